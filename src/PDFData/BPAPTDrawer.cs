@@ -1,0 +1,110 @@
+using System;
+using PdfFileWriter;
+using BelteTia.EDFFile;
+using System.Drawing;
+
+namespace BelteTia.PDFData
+{
+    /// <summary>
+    /// BPAP-T模式绘制器
+    /// </summary>
+    public class BPAPTDrawer : BaseTherapyModeDrawer
+    {
+        /// <summary>
+        /// Five settings rows plus the mode row: 6 × 0.22 = 1.32.
+        /// </summary>
+        protected override void DrawSpecificSettings(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)
+        {
+            double posX2 = 4.57;
+
+            // 处方IPAP和EPAP
+            if (summaryData.ASVand8CParameter.is8C && summaryData.ASVand8CParameter.iVOPSSwitch == "1")
+            {
+                // iVOPS Value
+                DrawiVOPSSettings(contents, summaryData, labelText, posX, posY, valueColor);
+            }
+            else
+            {
+                DrawLabelValue(contents, posX, posY, labelText.STIPAPText, summaryData.MaxPressure, valueColor);
+                DrawLabelValue(contents, posX2, posY, labelText.STEPAPText, summaryData.MinPressure, valueColor);
+            }
+            // A single row step follows either branch, although the iVOPS branch draws two rows.
+            posY -= 0.22;
+
+            // 起始压力、压力上升时间
+            DrawLabelValue(contents, posX, posY, labelText.StartPressureText, summaryData.StartPressure, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.TimeInRampText, summaryData.DelayTime, valueColor);
+            posY -= 0.22;
+
+            // 压力提升曲线和压力下降曲线
+            int levelValue;
+            // Slope levels are drawn only when the text parses as an integer. A blank cell still
+            // keeps the row.
+            if (Int32.TryParse(summaryData.STParameter.BoostSlope, out levelValue))
+            {
+                DrawLabelValue(contents, posX, posY, labelText.BoostSlopeText, UserInfoModify.GetLevel(levelValue), valueColor);
+            }
+            if (Int32.TryParse(summaryData.STParameter.BuckSlope, out levelValue))
+            {
+                DrawLabelValue(contents, posX2, posY, labelText.BuckSlopeText, UserInfoModify.GetLevel(levelValue), valueColor);
+            }
+            posY -= 0.22;
+
+            // 吸气时间或吸呼比
+            if (!summaryData.ASVand8CParameter.is8C && !summaryData.is5C)
+            {
+                // BreathRatio is appended as text after "1 : " with no conversion.
+                DrawLabelValue(contents, posX, posY, labelText.BreathRatioText, "1 : " + summaryData.STParameter.BreathRatio, valueColor);
+            }
+            else
+            {
+                // When both flags are set, the 5C value takes precedence over the 8C value.
+                string inhaleTime = summaryData.is5C ? summaryData.extend5CParameter.InhaleTime : summaryData.ASVand8CParameter.InhaleTime;
+                DrawLabelValue(contents, posX, posY, labelText.TinhaleTimeText, inhaleTime, valueColor);
+            }
+            posY -= 0.22;
+
+            // 呼吸频率
+            DrawLabelValue(contents, posX, posY, labelText.BreathRateText, summaryData.STParameter.BreathRate, valueColor);
+        }
+
+        private void DrawiVOPSSettings(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)
+        {
+            double posX2 = 4.57;
+            // Reached only when the switch is "1", so this always reads ON.
+            string value = summaryData.ASVand8CParameter.iVOPSSwitch == "0" ? "OFF" : "ON";
+            DrawLabelValue(contents, posX, posY, "iVOPS: ", value, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.STEPAPText, summaryData.ASVand8CParameter.ASVExPressure, valueColor);
+            posY -= 0.22;
+            DrawLabelValue(contents, posX, posY, labelText.MaximumIPAPText, summaryData.ASVand8CParameter.iVOPSMaxInPressure, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.MininumIPAPText, summaryData.ASVand8CParameter.iVOPSMinInPressure, valueColor);
+        }
+
+        protected override double GetSettingsHeight()
+        {
+            // 6 rows × 0.22: mode, IPAP/EPAP, start/ramp, slopes, inhale time or ratio, breath
+            // rate.
+            return 1.32;
+        }
+
+        protected override void DrawTherapyStatistics(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)
+        {
+            double posX2 = 4.57;
+
+            // 平均IPAP和当前目标IPAP
+            DrawLabelValue(contents, posX, posY, labelText.MeanIPAPText, summaryData.MeanCurPressure1, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
+            posY -= 0.22;
+
+            // 平均EPAP和当前目标EPAP
+            DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
+        }
+
+        protected override double GetStatisticsHeight()
+        {
+            // Two rows: mean/target IPAP and mean/target EPAP.
+            return 0.44;
+        }
+    }
+}

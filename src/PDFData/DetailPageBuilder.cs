@@ -1,0 +1,169 @@
+using System;
+using BelteTia.EDFFile;
+using PdfFileWriter;
+using System.Reflection;
+using Microsoft.VisualBasic.ApplicationServices;
+using BelteTia.SysConfig;
+using System.Drawing;
+
+namespace BelteTia.PDFData
+{
+    public abstract class DetailPageBuilder : BasePageBuilder
+    {
+        protected DetailGraphicsData detailGraphics;
+        protected EdfFileStruct.EdfFiles files;
+        protected DateTime date;
+        protected bool drawTitle;
+
+        protected DetailPageBuilder(DetailGraphicsData detailGraphics, EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
+            : base(labelText)
+        {
+            this.detailGraphics = detailGraphics;
+            this.files = files;
+            this.date = date;
+            this.drawTitle = drawTitle;
+        }
+
+        /// <summary>
+        /// Page, contents, header and footer are set up before the day's data is loaded, and
+        /// DrawContent runs last because it needs both the page and that data.
+        /// </summary>
+        public override void BuildPage(PdfDocument document)
+        {
+            Document = document;
+            Page = new PdfPage(this.Document);
+            Contents = new PdfContents(this.Page);
+            // This width applies to every line drawn on the page unless a later step changes it.
+            Contents.SetLineWidth(0.01);
+
+            DrawDetailHeaderFooter();
+
+            detailGraphics.GetDetailsByDay(date, files);
+ 
+            DrawContent();
+        }
+
+        private void DrawDetailHeaderFooter()
+        {
+            this.Contents.SaveGraphicsState();
+
+            // 画产品名称
+            PdfFont boldFont = PdfFont.CreatePdfFont(Document, "Arial", System.Drawing.FontStyle.Bold, true);
+            // A configured logo text takes priority; the label text is used only when the setting
+            // is null or empty.
+            string headerText = !string.IsNullOrEmpty(SystemSettings.m_LogoText) ? SystemSettings.m_LogoText : currentLabelText.LogoText;
+            Contents.DrawText(boldFont, 26.0, 1.0, 11.19, headerText);
+
+            // 画出产品版本
+            Contents.DrawText(normalFont, 10.0, 1.0, 10.89, currentLabelText.VesionText + " V" + GetVersion());
+            // 画页眉线
+            Contents.DrawLine(0, 10.69, A4Width, 10.69);
+            // 画页码
+            Contents.DrawText(normalFont, 10.0, 4.035, this.marginBottom, pageIndex + " / " + pageCount);
+
+            Contents.RestoreGraphicsState();
+        }
+
+        /// <summary>
+        /// The version is read from the assembly that holds PdfGenerator, not from the calling
+        /// program.
+        /// </summary>
+        private string GetVersion()
+        {
+            Assembly thisAssem = Assembly.GetAssembly(typeof(PdfGenerator));
+            AssemblyInfo info = new AssemblyInfo(thisAssem);
+            return info.Version.ToString();
+        }
+    }
+
+    public class DetailPage1Builder : DetailPageBuilder
+    {
+        public DetailPage1Builder(DetailGraphicsData detailGraphics, EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
+            : base(detailGraphics, files, date, drawTitle, labelText)
+        {
+        }
+
+        /// <summary>
+        /// With a title the first chart starts at 10.24, below the title line; without one it
+        /// starts at the header line, 10.69.
+        /// </summary>
+        protected override void DrawContent()
+        {
+            double imgHeight;
+
+            if (drawTitle == true)
+            {
+                imgHeight = 10.24;
+                Contents.SaveGraphicsState();
+                Contents.DrawText(boldFont, 16.0, 4.135, imgHeight, TextJustify.Center, currentLabelText.DetailReportText);
+                Contents.RestoreGraphicsState();
+            }
+            else
+                imgHeight = 10.69;
+
+            DrawPressureHigh(1.0, imgHeight);
+
+            // Each chart is 2.1 high, so moving down 4.2 leaves room for the pressure chart and
+            // its labels before the leak chart.
+            imgHeight -= 4.2;
+
+            DrawLeakWave(1.0, imgHeight);
+        }
+
+        /// <summary>
+        /// The pressure chart is scaled up to the allowed maximum display pressure with a mark
+        /// every 5 units.
+        /// </summary>
+        private void DrawPressureHigh(double posX, double posY)
+        {
+            ChartInfo chartInfo = new ChartInfo
+            {
+                YMaxValue = SummaryGraphicsData.AllowedMaxPressureShow,
+                YMarkGap = 5,
+                XAxisLength = 5.3,
+                YAxisHeight = 2.1
+            };
+            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+                Color.Blue, chartInfo, dg => { return dg.PressureDictionaryPub; },
+                dg => { return dg.PressurePeriod;}, WaveformDataType.Pressure, false);
+            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            trendBarChart1.Draw(posX, posY);
+        }
+
+        private void DrawPressureTitration(double posX, double posY)
+        {
+            ChartInfo chartInfo = new ChartInfo
+            {
+                YMaxValue = SummaryGraphicsData.AllowedMaxPressureShow,
+                YMarkGap = 5,
+                XAxisLength = 5.3,
+                YAxisHeight = 2.1
+            };
+            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+                Color.Red, chartInfo, dg => { return dg.PressureDictionaryPub; },
+                dg => { return dg.PressurePeriod; }, WaveformDataType.Pressure, false);
+            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            trendBarChart1.Draw(posX, posY);
+        }
+
+        /// <summary>
+        /// The leak chart uses a fixed scale of 0 to 60 with a mark every 10 units, whatever the
+        /// day's values are.
+        /// </summary>
+        private void DrawLeakWave(double posX, double posY)
+        {
+            ChartInfo chartInfo = new ChartInfo
+            {
+                YMaxValue = 60,
+                YMarkGap = 10,
+                XAxisLength = 5.3,
+                YAxisHeight = 2.1
+            };
+            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.LeakTitleText, currentLabelText.LeakUnitText,
+                Color.Orange, chartInfo, dg => { return dg.LeakDictionaryPub; },
+                dg => { return dg.LeakPeriod; }, WaveformDataType.Leak, false);
+            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            trendBarChart1.Draw(posX, posY);
+        }
+    }
+}
