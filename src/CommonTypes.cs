@@ -96,6 +96,7 @@ namespace BelteTia
         WiFi = 1,
         GSM = 2,
         Bluetooth = 4,
+        USB = 8,
     }
 
     /// <summary>

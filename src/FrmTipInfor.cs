@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BelteTia.Common;
-using BelteTia.DAL.DALUtility;
 using System.Drawing;
 
 namespace BelteTia
@@ -60,16 +59,25 @@ namespace BelteTia
             this.DialogResult = DialogResult.OK;
         }
 
+        /// <summary>
+        /// Leaves a plain message: the OK and Cancel buttons go, the close button stays.
+        /// </summary>
         public void HideBtns()
         {
+            Btn_OKTip.Visible = false;
+            Btn_CancelTip.Visible = false;
         }
 
         private void FrmTipInfor_Resize(object sender, EventArgs e)
         {
         }
 
+        /// <summary>
+        /// Hides the close button, so only OK or Cancel ends the dialog.
+        /// </summary>
         public void CloseBtns()
         {
+            Btn_CloseTip.Visible = false;
         }
     }
 }

@@ -38,7 +38,7 @@ namespace BelteTia
                 case MachineModel5.STW25M:
                 case MachineModel5.STN25M:
                 case MachineModel5.STK25M:
-                    return NetworkFeatures.Bluetooth | NetworkFeatures.Cellular;
+                    return NetworkFeatures.Bluetooth | NetworkFeatures.GSM;
                     
                 default:
                     return NetworkFeatures.None;

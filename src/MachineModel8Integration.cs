@@ -118,7 +118,7 @@ namespace BelteTia
             // M（MODEM）结尾机种
             if (modelStr.EndsWith("M"))
             {
-                return NetworkFeatures.GPRS;
+                return NetworkFeatures.GSM;
             }
             // W 和 Pro 结尾机种
             else if (modelStr.EndsWith("W") || modelStr.EndsWith("Pro"))
@@ -393,7 +393,7 @@ namespace BelteTia
                 case MachineModel7.ST730M:
                 case MachineModel7.AU725M:
                 case MachineModel7.AU730M:
-                    return NetworkFeatures.GPRS;
+                    return NetworkFeatures.GSM;
 
                 default:
                     // Any MachineModel7 member not listed here reports no connection.

@@ -10,54 +10,54 @@ namespace BelteTia
     public static class MachineModel8ModeMapping
     {
         /// <summary>
-        /// Each model maps to the full list of modes it accepts; CMODE appears in every entry. A
+        /// Each model maps to the full list of modes it accepts; CPAP appears in every entry. A
         /// model left out of this dictionary is treated as supporting nothing, so adding a
         /// MachineModel8 value needs a row here before any mode can be used on it. Duplicate keys
         /// in this initializer throw when the class is first touched.
         /// </summary>
         private static readonly Dictionary<MachineModel8, CureMode[]> ModelToModes = new Dictionary<MachineModel8, CureMode[]>
         {
-            { MachineModel8.M51, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M52, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M53, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M54, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M55, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M56, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M57, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M58, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M59, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M60, new[] { CureMode.CMODE, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
-            { MachineModel8.M61, new[] { CureMode.CMODE, CureMode.ASV, CureMode.AutoASV } },
-            { MachineModel8.M62, new[] { CureMode.CMODE, CureMode.ASV, CureMode.AutoASV } },
-            { MachineModel8.M130, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M131, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M132, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M133, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M134, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M135, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M136, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M137, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M138, new[] { CureMode.CMODE, CureMode.AUTO_CPAP } },
-            { MachineModel8.M139, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M140, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M141, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M142, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M143, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M144, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M145, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M146, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M147, new[] { CureMode.CMODE, CureMode.S, CureMode.AUTO_S } },
-            { MachineModel8.M148, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M149, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M150, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M151, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M152, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M153, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M154, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M155, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M156, new[] { CureMode.CMODE, CureMode.S, CureMode.T, CureMode.ST } },
-            { MachineModel8.M157, new[] { CureMode.CMODE, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
-            { MachineModel8.M158, new[] { CureMode.CMODE, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
+            { MachineModel8.CA820M, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.CA820W, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.CA820, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.BA825M, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.BA825W, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.BA825, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.ST830M, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.ST830W, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.ST830, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.AU830Pro, new[] { CureMode.CPAP, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
+            { MachineModel8.SV825W, new[] { CureMode.CPAP, CureMode.ASV, CureMode.AutoASV } },
+            { MachineModel8.SV825M, new[] { CureMode.CPAP, CureMode.ASV, CureMode.AutoASV } },
+            { MachineModel8.AXP20M, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.ZEU20M, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.NYX20M, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.AXP20W, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.ZEU20W, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.NYX20W, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.AXP20, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.ZEU20, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.NYX20, new[] { CureMode.CPAP, CureMode.AUTO_CPAP } },
+            { MachineModel8.AXP25M, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.ZEU25M, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.NYX25M, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.AXP25W, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.ZEU25W, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.NYX25W, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.AXP25, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.ZEU25, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.NYX25, new[] { CureMode.CPAP, CureMode.S, CureMode.AUTO_S } },
+            { MachineModel8.AXP30M, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.ZEU30M, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.NYX30M, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.AXP30W, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.ZEU30W, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.NYX30W, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.AXP30, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.ZEU30, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.NYX30, new[] { CureMode.CPAP, CureMode.S, CureMode.T, CureMode.ST } },
+            { MachineModel8.AXP30Pro, new[] { CureMode.CPAP, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
+            { MachineModel8.ZEU30Pro, new[] { CureMode.CPAP, CureMode.AUTO_CPAP, CureMode.S, CureMode.AUTO_S, CureMode.T, CureMode.ST, CureMode.ASV, CureMode.AutoASV } },
         };
 
         public static CureMode[] GetSupportedModes(MachineModel8 model)
@@ -79,7 +79,7 @@ namespace BelteTia
         {
             var modes = GetSupportedModes(model);
             // Linear scan over at most eight entries; an unknown model yields false for every
-            // mode, including CMODE.
+            // mode, including CPAP.
             return modes.Contains(mode);
         }
     }

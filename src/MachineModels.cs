@@ -246,5 +246,9 @@ namespace BelteTia
         NYX30 = 156,
         AXP30Pro = 157,
         ZEU30Pro = 158,
+        DF700 = 159,
+        DF900 = 160,
+        DF188W_H = 161,
+        DF368M_H = 162,
     }
 }

@@ -3,14 +3,10 @@
 using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Windows.Forms;
-using BelteTia.Classes;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Resources;
-using BelteTia.Classes.SystemModel;
-using Capital = BelteTia.Classes.SystemModel.Capital;
 
-using BelteTia.LogModel;
 
 #endregion
 

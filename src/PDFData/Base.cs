@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
-using BelteTia.EventStatisticsPageData;
 using PdfFileWriter;
 using BelteTia.SysConfig;
 

@@ -4,9 +4,7 @@ using System.Text;
 using System.Globalization;
 using System.Resources;
 
-using IDataPlotter;
 
-using DataPlotter;
 
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 
-using IDataPlotter;
 
-using DataPlotter;
 
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 
-using IDataPlotter;
 
-using DataPlotter;
 
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using BelteTia.BFF.TempBffStruct;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
 using PdfFileWriter;

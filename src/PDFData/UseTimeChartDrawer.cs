@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using BelteTia.EDFFile;
-using BelteTia.WaveForm;
 using PdfFileWriter;
 
 namespace BelteTia.PDFData

@@ -234,8 +234,6 @@ namespace BelteTia.ViewModel
         #endregion
 
         #region public方法
-        private static string showMode;
-        private static string toMode;
         public string ShowMode
         {
             set

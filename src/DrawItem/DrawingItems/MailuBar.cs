@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BelteTia.SysConfig;
-using NORVEVODataAccess;
 
 namespace BelteTia.DrawItem.DrawingItems
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using DataApi;
-using BelteTia.EmControl;
 
 namespace BelteTia.EDFFile.EdfFileStruct
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BelteTia.EDFFile.EdfFileStruct;
-using BelteTia.EmControl;
 using System.Windows.Forms;
 using BelteTia.EDFFile.PublicData;
 using BelteTia.EDFFile.StatisticJson;
