@@ -4,6 +4,8 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using BelteTia.Common;
+using BelteTia.FrmModel;
+using BelteTia.PDFData;
 using BelteTia.SysConfig;
 
 namespace BelteTia
@@ -44,6 +46,24 @@ namespace BelteTia
             {
             }
             return new CultureInfo("en-US");
+        }
+
+        /// <summary>
+        /// The print command, also LongInfor_Data's report button: the report options, then on OK
+        /// the report of SelectedDate.
+        /// </summary>
+        public static void PrintReport(IWin32Window owner)
+        {
+            using (var printer = new FrmPrinter())
+            {
+                if (printer.ShowDialog(owner) == DialogResult.OK)
+                    PdfGenerator.Print(SelectedDate);
+            }
+        }
+
+        private void btn_Print_Click(object sender, EventArgs e)
+        {
+            PrintReport(this);
         }
 
         private void btn_About_Click(object sender, EventArgs e)

@@ -11,11 +11,11 @@ namespace BelteTia.PDFData
     public abstract class DetailPageBuilder : BasePageBuilder
     {
         protected DetailGraphicsData detailGraphics;
-        protected EdfFileStruct.EdfFiles files;
+        protected BelteTia.EDFFile.EdfFileStruct.EdfFiles files;
         protected DateTime date;
         protected bool drawTitle;
 
-        protected DetailPageBuilder(DetailGraphicsData detailGraphics, EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
+        protected DetailPageBuilder(DetailGraphicsData detailGraphics, BelteTia.EDFFile.EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
             : base(labelText)
         {
             this.detailGraphics = detailGraphics;
@@ -59,7 +59,7 @@ namespace BelteTia.PDFData
             // 画页眉线
             Contents.DrawLine(0, 10.69, A4Width, 10.69);
             // 画页码
-            Contents.DrawText(normalFont, 10.0, 4.035, this.marginBottom, pageIndex + " / " + pageCount);
+            Contents.DrawText(normalFont, 10.0, 4.035, marginBottom, pageIndex + " / " + pageCount);
 
             Contents.RestoreGraphicsState();
         }
@@ -78,7 +78,7 @@ namespace BelteTia.PDFData
 
     public class DetailPage1Builder : DetailPageBuilder
     {
-        public DetailPage1Builder(DetailGraphicsData detailGraphics, EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
+        public DetailPage1Builder(DetailGraphicsData detailGraphics, BelteTia.EDFFile.EdfFileStruct.EdfFiles files, DateTime date, bool drawTitle, PatientLableText labelText)
             : base(detailGraphics, files, date, drawTitle, labelText)
         {
         }

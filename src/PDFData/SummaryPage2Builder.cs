@@ -145,8 +145,8 @@ namespace BelteTia.PDFData
             var leakDrawer = new EnhancedChartDrawer(leakConfig, summaryGraphics, datePeriod, 
                 limitValue: 20, 
                 limitLabel: "20 " + rm.GetString("summaryGraph_leak_unit", ci),
-                limitColor: Color.FromArgb(255, 103, 157, 110), 
-                limitText: rm.GetString("summaryGraph_leak_limit90", ci));
+                limitLineColor: Color.FromArgb(255, 103, 157, 110), 
+                limitLineText: rm.GetString("summaryGraph_leak_limit90", ci));
             
             leakDrawer.SetDrawingContext(this.Document, this.Contents, this.normalFont, this.boldFont);
             leakDrawer.Draw(1, y);

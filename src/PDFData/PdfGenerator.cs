@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTia.EDFFile;
+using BelteTia.SysConfig;
+using PdfFileWriter;
+
+namespace BelteTia.PDFData
+{
+    /// <summary>
+    /// 报告生成: builds the PDF report of a period from the parts FrmPrinter chose, in the order
+    /// of its boxes (basic info, statistics, summary graphs, detail graphs).
+    /// </summary>
+    public static class PdfGenerator
+    {
+        public static bool IsBasicInfoPrinted = true;
+
+        public static bool IsSummaryInfoPrinted = true;
+
+        public static bool IsSummaryGraphicInfoPrinted = true;
+
+        public static bool IsDetailGraphicInfoPrinted = true;
+
+        /// <summary>Detail pages are made for this many last days of use in the period (3, 7 or 14).</summary>
+        public static int DayCountNeed = SystemSettings.DrawReportDayCount == "14" ? 14 : SystemSettings.DrawReportDayCount == "7" ? 7 : 3;
+
+        public static string ReportFolder => Path.Combine(Application.StartupPath, "Reports");
+
+        /// <summary>
+        /// Writes the report of the period for the current patient into the reports folder, lists
+        /// it in Reporter and opens it with the system's viewer; returns its path.
+        /// </summary>
+        public static string Print(NEsPair<DateTime> period)
+        {
+            NewPatientInfo patient = MainForm.Patient;
+            Directory.CreateDirectory(ReportFolder);
+            string path = Path.Combine(ReportFolder, "Report_" + patient.PatientID + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".pdf");
+            Build(path, period, patient, MainForm.Treatment, MainForm.analysis, MainForm.summaryGraphics);
+            Database.AddReport(patient.PatientID, patient.LastName, patient.FirstName, path);
+            Process.Start(new ProcessStartInfo(path));
+            return path;
+        }
+
+        /// <summary>
+        /// Writes the report to fileName and returns its page count. The builders share static
+        /// state (the first summary page, the day loaded into the detail data), so the pages are
+        /// built one after the other.
+        /// </summary>
+        public static int Build(string fileName, NEsPair<DateTime> period, NewPatientInfo patient, TreatMentInfo treat,
+            DataAnalysisHelper analysis, SummaryGraphicsData summaryGraphics)
+        {
+            PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo)
+                ?? PatientLableText.GetPdfTextByCultureInfo(new CultureInfo("en-US"));
+            var document = new PdfDocument(PaperType.A4, false, UnitOfMeasure.Inch, fileName);
+            var fonts = new PdfFontManager(document, MainForm.cultureInfo);
+            PdfFont normalFont = fonts.GetNormalFont(), boldFont = fonts.GetBoldFont();
+            SummaryPageBuilder.ResetFirstPageIndex();
+
+            // The chart drawers keep only days strictly inside their period, so it gets a day more
+            // on each side.
+            var chartPeriod = new NEsPair<DateTime> { Begin = period.Begin.Date.AddDays(-1), End = period.End.Date.AddDays(1) };
+            var pages = new List<IPageBuilder>();
+            if (IsBasicInfoPrinted)
+                pages.Add(new BasicInfoPageBuilder(patient, treat, labels, analysis, analysis.Summary));
+            if (IsSummaryInfoPrinted)
+                pages.Add(new StatisticsReportPageBuilder(patient, treat, labels, analysis, analysis.Summary));
+            if (IsSummaryGraphicInfoPrinted)
+            {
+                // Page 1 of the groups (usage, pressure, AHI) is SummaryPage1Builder's.
+                pages.Add(new SummaryPage1Builder(summaryGraphics, analysis, chartPeriod, labels));
+                pages.AddRange(DynamicSummaryChartManager.GetDynamicPageGroups().Skip(1)
+                    .Select(g => new FlexibleSummaryPageBuilder(g, summaryGraphics, analysis, chartPeriod, labels)));
+            }
+            if (IsDetailGraphicInfoPrinted)
+                pages.AddRange(DetailPages(period, analysis, labels));
+
+            for (int i = 0; i < pages.Count; i++)
+            {
+                pages[i].NormalFont = normalFont;
+                pages[i].BoldFont = boldFont;
+                pages[i].PageIndex = i + 1;
+                pages[i].PageCount = pages.Count;
+                pages[i].BuildPage(document);
+            }
+            document.CreateFile();
+            return pages.Count;
+        }
+
+        /// <summary>
+        /// Three charts a page for each of the last DayCountNeed days of use; the charts follow the
+        /// same flags as the summary pages, and only the first detail page has the title.
+        /// </summary>
+        private static IEnumerable<IPageBuilder> DetailPages(NEsPair<DateTime> period, DataAnalysisHelper analysis, PatientLableText labels)
+        {
+            var charts = new List<WaveformDataType> { WaveformDataType.Pressure, WaveformDataType.Leak, WaveformDataType.Event, WaveformDataType.Flow };
+            if (!SummaryGraphicsData.IsModelCA)
+                charts.AddRange(new[] { WaveformDataType.Chaoqi, WaveformDataType.Fztq, WaveformDataType.BreathRate, WaveformDataType.IERatio });
+            charts.Add(WaveformDataType.FlmIndex);
+            if (SummaryGraphicsData.IsSummaryGraphShowSpo)
+                charts.AddRange(new[] { WaveformDataType.SpO2, WaveformDataType.BPM });
+
+            var detailGraphics = new DetailGraphicsData();
+            var days = analysis.UsedDatesForSummaryGraphic.Where(d => d >= period.Begin.Date && d <= period.End.Date)
+                .OrderBy(d => d).ToList();
+            bool title = true;
+            foreach (DateTime day in days.Skip(Math.Max(0, days.Count - DayCountNeed)))
+            {
+                for (int i = 0; i < charts.Count; i += 3)
+                {
+                    yield return new FlexibleDetailPageBuilder(detailGraphics, analysis.Files, day, charts.Skip(i).Take(3).ToList(), title, labels);
+                    title = false;
+                }
+            }
+        }
+    }
+}
