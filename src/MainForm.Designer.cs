@@ -60,7 +60,7 @@ namespace BelteTia
             // 
             this.btn_ReportList.Name = "btn_ReportList";
             resources.ApplyResources(this.btn_ReportList, "btn_ReportList");
-            this.btn_ReportList.Enabled = false;
+            this.btn_ReportList.Click += new System.EventHandler(this.btn_ReportList_Click);
             // 
             // btn_Settings
             // 

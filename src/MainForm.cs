@@ -4,6 +4,7 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using BelteTia.Common;
+using BelteTia.FrmModel;
 using BelteTia.SysConfig;
 
 namespace BelteTia
@@ -44,6 +45,12 @@ namespace BelteTia
             {
             }
             return new CultureInfo("en-US");
+        }
+
+        private void btn_ReportList_Click(object sender, EventArgs e)
+        {
+            using (Form list = cultureInfo.ToString() == "zh-CN" ? new FrmReportList() : (Form)new FrmReportList_Eng())
+                list.ShowDialog(this);
         }
 
         private void btn_About_Click(object sender, EventArgs e)

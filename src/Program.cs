@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using BelteTia.EDFFile;
 using BelteTia.SysConfig;
 
 namespace BelteTia
@@ -19,6 +20,9 @@ namespace BelteTia
                 FontOperate.InstallFont("simhei.ttf", "simhei");
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                // Before anything opens the database: its tables are made and it is upgraded to the current version.
+                if (!Database.Prepare())
+                    MessageBox.Show(MainForm.cultureInfo.ToString() == "zh-CN" ? "数据库创建或升级失败！" : "The database could not be created or upgraded!");
                 Application.Run(new MainForm());
             }
             catch(OutOfMemoryException)

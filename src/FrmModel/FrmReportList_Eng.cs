@@ -132,17 +132,19 @@ namespace BelteTia.FrmModel
             if (File.Exists(strFilePath)) //如果存在报告
             {
                 // Starting a file path lets the shell open it with the program tied to its
-                // extension.
+                // extension; Mono's shell start runs only executables, so on Linux xdg-open gets the file.
                 var ps = new System.Diagnostics.Process
                 {
-                    StartInfo = new System.Diagnostics.ProcessStartInfo(strFilePath)
+                    StartInfo = Environment.OSVersion.Platform == PlatformID.Unix
+                        ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + strFilePath + "\"")
+                        : new System.Diagnostics.ProcessStartInfo(strFilePath)
                 };
                 ps.Start();
             }
         }
 
         /// <summary>
-        ///     名
+        ///     姓
         /// </summary>
         private void textBox_lastname_TextChanged(object sender, EventArgs e)
         {
@@ -151,7 +153,7 @@ namespace BelteTia.FrmModel
         }
 
         /// <summary>
-        ///     姓
+        ///     名
         /// </summary>
         private void textBox_Name_TextChanged(object sender, EventArgs e)
         {
@@ -215,12 +217,12 @@ namespace BelteTia.FrmModel
                 return;
             } //检索条件
             var strQuery = "select * from Reporter where ";
-            if (!string.IsNullOrEmpty(textBox_Name.Text.Trim())) //输入了姓
+            if (!string.IsNullOrEmpty(textBox_Name.Text.Trim())) //输入了名
             {
                 // Single quotes are doubled so a name like O'Neil stays inside the SQL string
                 // literal. textBox_Name feeds FirstName and textBox_lastname feeds LastName.
                 strQuery = strQuery + "FirstName like'%" + textBox_Name.Text.Trim().Replace("'", "''") + "%'";
-                if (!string.IsNullOrEmpty(textBox_lastname.Text.Trim())) //输入了名
+                if (!string.IsNullOrEmpty(textBox_lastname.Text.Trim())) //输入了姓
                 {
                     // AND is added only when both names are given, so a single name leaves no
                     // dangling operator.
@@ -228,7 +230,7 @@ namespace BelteTia.FrmModel
                 }
             }
 
-            if (!string.IsNullOrEmpty(textBox_lastname.Text.Trim())) //输入了名
+            if (!string.IsNullOrEmpty(textBox_lastname.Text.Trim())) //输入了姓
             {
                 strQuery = strQuery + "LastName like'%" + textBox_lastname.Text.Trim().Replace("'", "''") + "%'";
             }
@@ -563,7 +565,7 @@ namespace BelteTia.FrmModel
             this.label_patientName.Name = "label_patientName";
             this.label_patientName.Size = new System.Drawing.Size(115, 16);
             this.label_patientName.TabIndex = 0;
-            this.label_patientName.Text = "First Name：";
+            this.label_patientName.Text = "Surname：";
             // 
             // btn_browse
             // 
