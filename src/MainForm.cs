@@ -66,6 +66,12 @@ namespace BelteTia
             PrintReport(this);
         }
 
+        private void btn_ReportList_Click(object sender, EventArgs e)
+        {
+            using (Form list = cultureInfo.ToString() == "zh-CN" ? new FrmReportList() : (Form)new FrmReportList_Eng())
+                list.ShowDialog(this);
+        }
+
         private void btn_About_Click(object sender, EventArgs e)
         {
             using (var about = new FrmAboutUs())
