@@ -39,19 +39,19 @@ namespace BelteTia.PDFData
             NewPatientInfo patient = MainForm.Patient;
             Directory.CreateDirectory(ReportFolder);
             string path = Path.Combine(ReportFolder, "Report_" + patient.PatientID + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".pdf");
-            Build(path, period, patient, MainForm.Treatment, MainForm.analysis, MainForm.summaryGraphics);
+            Build(path, period, patient, MainForm.Treatment, MainForm.analysis);
             Database.AddReport(patient.PatientID, patient.LastName, patient.FirstName, path);
             Process.Start(new ProcessStartInfo(path));
             return path;
         }
 
         /// <summary>
-        /// Writes the report to fileName and returns its page count. The builders share static
+        /// Writes the report of analysis (whose Summary is that of the period) to fileName and
+        /// returns its page count. The builders share static
         /// state (the first summary page, the day loaded into the detail data), so the pages are
         /// built one after the other.
         /// </summary>
-        public static int Build(string fileName, NEsPair<DateTime> period, NewPatientInfo patient, TreatMentInfo treat,
-            DataAnalysisHelper analysis, SummaryGraphicsData summaryGraphics)
+        public static int Build(string fileName, NEsPair<DateTime> period, NewPatientInfo patient, TreatMentInfo treat, DataAnalysisHelper analysis)
         {
             PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo)
                 ?? PatientLableText.GetPdfTextByCultureInfo(new CultureInfo("en-US"));
@@ -71,9 +71,9 @@ namespace BelteTia.PDFData
             if (IsSummaryGraphicInfoPrinted)
             {
                 // Page 1 of the groups (usage, pressure, AHI) is SummaryPage1Builder's.
-                pages.Add(new SummaryPage1Builder(summaryGraphics, analysis, chartPeriod, labels));
+                pages.Add(new SummaryPage1Builder(analysis.Graphics, analysis, chartPeriod, labels));
                 pages.AddRange(DynamicSummaryChartManager.GetDynamicPageGroups().Skip(1)
-                    .Select(g => new FlexibleSummaryPageBuilder(g, summaryGraphics, analysis, chartPeriod, labels)));
+                    .Select(g => new FlexibleSummaryPageBuilder(g, analysis.Graphics, analysis, chartPeriod, labels)));
             }
             if (IsDetailGraphicInfoPrinted)
                 pages.AddRange(DetailPages(period, analysis, labels));
