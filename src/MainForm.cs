@@ -57,7 +57,7 @@ namespace BelteTia
             using (var printer = new FrmPrinter())
             {
                 if (printer.ShowDialog(owner) == DialogResult.OK)
-                    PdfGenerator.Print(SelectedDate);
+                    PdfGenerator.Print();
             }
         }
 

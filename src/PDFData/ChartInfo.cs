@@ -10,9 +10,11 @@ namespace BelteTia.PDFData
     {
         public PointD Origin { get; set; }
 
-        public double XAxisLength { get; set; }
+        /// <summary>5.3 unless a chart sets it; the summary charts keep it.</summary>
+        public double XAxisLength { get; set; } = 5.3;
 
-        public double YAxisHeight { get; set; }
+        /// <summary>2.1 unless a chart sets it; the summary charts keep it.</summary>
+        public double YAxisHeight { get; set; } = 2.1;
 
         public double YMaxValue { get; set; }
 

@@ -31,28 +31,32 @@ namespace BelteTia.PDFData
         public static string ReportFolder => Path.Combine(Application.StartupPath, "Reports");
 
         /// <summary>
-        /// Writes the report of the period for the current patient into the reports folder, lists
-        /// it in Reporter and opens it with the system's viewer; returns its path.
+        /// Writes the report of MainForm.SelectedDate for the current patient into the reports
+        /// folder, lists it in Reporter and opens it with the system's viewer; returns its path.
         /// </summary>
-        public static string Print(NEsPair<DateTime> period)
+        public static string Print()
         {
             NewPatientInfo patient = MainForm.Patient;
             Directory.CreateDirectory(ReportFolder);
             string path = Path.Combine(ReportFolder, "Report_" + patient.PatientID + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".pdf");
-            Build(path, period, patient, MainForm.Treatment, MainForm.analysis);
+            Build(path);
             Database.AddReport(patient.PatientID, patient.LastName, patient.FirstName, path);
             Process.Start(new ProcessStartInfo(path));
             return path;
         }
 
         /// <summary>
-        /// Writes the report of analysis (whose Summary is that of the period) to fileName and
-        /// returns its page count. The builders share static
-        /// state (the first summary page, the day loaded into the detail data), so the pages are
-        /// built one after the other.
+        /// Writes the report of MainForm.analysis (its Summary is that of MainForm.SelectedDate, which
+        /// the pages and the drawers read too) for MainForm.Patient and MainForm.Treatment to
+        /// fileName; returns its page count. The builders share static state (the first summary
+        /// page, the night loaded into the detail data), so the pages are built one after the other.
         /// </summary>
-        public static int Build(string fileName, NEsPair<DateTime> period, NewPatientInfo patient, TreatMentInfo treat, DataAnalysisHelper analysis)
+        public static int Build(string fileName)
         {
+            NewPatientInfo patient = MainForm.Patient;
+            TreatMentInfo treat = MainForm.Treatment;
+            DataAnalysisHelper analysis = MainForm.analysis;
+            NEsPair<DateTime> period = MainForm.SelectedDate;
             PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo)
                 ?? PatientLableText.GetPdfTextByCultureInfo(new CultureInfo("en-US"));
             var document = new PdfDocument(PaperType.A4, false, UnitOfMeasure.Inch, fileName);
@@ -76,7 +80,7 @@ namespace BelteTia.PDFData
                     .Select(g => new FlexibleSummaryPageBuilder(g, analysis.Graphics, analysis, chartPeriod, labels)));
             }
             if (IsDetailGraphicInfoPrinted)
-                pages.AddRange(DetailPages(period, analysis, labels));
+                pages.AddRange(DetailPages(analysis, labels));
 
             for (int i = 0; i < pages.Count; i++)
             {
@@ -91,10 +95,10 @@ namespace BelteTia.PDFData
         }
 
         /// <summary>
-        /// Three charts a page for each of the last DayCountNeed days of use; the charts follow the
-        /// same flags as the summary pages, and only the first detail page has the title.
+        /// Three charts a page for each of the last DayCountNeed days of use in the period; the
+        /// charts follow the same flags as the summary pages; only the first detail page has the title.
         /// </summary>
-        private static IEnumerable<IPageBuilder> DetailPages(NEsPair<DateTime> period, DataAnalysisHelper analysis, PatientLableText labels)
+        private static IEnumerable<IPageBuilder> DetailPages(DataAnalysisHelper analysis, PatientLableText labels)
         {
             var charts = new List<WaveformDataType> { WaveformDataType.Pressure, WaveformDataType.Leak, WaveformDataType.Event, WaveformDataType.Flow };
             if (!SummaryGraphicsData.IsModelCA)
@@ -104,8 +108,7 @@ namespace BelteTia.PDFData
                 charts.AddRange(new[] { WaveformDataType.SpO2, WaveformDataType.BPM });
 
             var detailGraphics = new DetailGraphicsData();
-            var days = analysis.UsedDatesForSummaryGraphic.Where(d => d >= period.Begin.Date && d <= period.End.Date)
-                .OrderBy(d => d).ToList();
+            var days = analysis.UsedDatesForSummaryGraphic.OrderBy(d => d).ToList();
             bool title = true;
             foreach (DateTime day in days.Skip(Math.Max(0, days.Count - DayCountNeed)))
             {

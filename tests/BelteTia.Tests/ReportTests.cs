@@ -1,0 +1,106 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTia.EDFFile;
+using BelteTia.EDFFile.EdfFileStruct;
+using BelteTia.FrmModel;
+using BelteTia.PDFData;
+using Xunit;
+
+namespace BelteTia.Tests
+{
+    [Collection("Database")]
+    public class ReportTests
+    {
+        /// <summary>Builds the report with the flags (basic, statistics, summary graphs, detail graphs); the text of each page.</summary>
+        private static string[] Report(bool dd, int days, params bool[] flags)
+        {
+            SummaryGraphicsData.IsUsedForDD = dd;
+            PdfGenerator.DayCountNeed = days;
+            PdfGenerator.IsBasicInfoPrinted = flags[0];
+            PdfGenerator.IsSummaryInfoPrinted = flags[1];
+            PdfGenerator.IsSummaryGraphicInfoPrinted = flags[2];
+            PdfGenerator.IsDetailGraphicInfoPrinted = flags[3];
+            string pdf = TestCard.NewFolder("report.pdf");
+            int count = PdfGenerator.Build(pdf);
+            var info = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                string[] pages = p.StandardOutput.ReadToEnd().TrimEnd('\f').Split('\f');
+                Assert.Equal(count, pages.Length);
+                for (int i = 0; i < count; i++)
+                    Assert.Contains((i + 1) + "/" + count, pages[i].Replace(" ", ""));
+                return pages;
+            }
+        }
+
+        [Fact]
+        public void ReportHasThePagesTheFlagsAskForAndTheirText()
+        {
+            string card = TestCard.NewFolder("report");
+            TestCard.Write(card, "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
+            var files = new EdfFiles();
+            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+            MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 2), End = new DateTime(2024, 3, 9) };
+            MainForm.analysis = ImportStore.Analyse(files);
+            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            MainForm.Patient = new NewPatientInfo { LastName = "Doe", FirstName = "Jane", PatientID = "P-42" };
+            MainForm.Treatment = new TreatMentInfo { HospitalName = "North Clinic", Diagnosis = "OSA" };
+            bool dd = SummaryGraphicsData.IsUsedForDD;
+            int days = PdfGenerator.DayCountNeed;
+            try
+            {
+                // DD style, all parts: basic info, statistics, 4 summary pages, and 4 pages for each of the last 3 nights.
+                string[] pages = Report(true, 3, true, true, true, true);
+                Assert.Equal(18, pages.Length);
+                Assert.Contains("Basic Information", pages[0]);
+                Assert.Contains("P-42", pages[0]);
+                Assert.Contains("North Clinic", pages[0]);
+                Assert.Contains("Statistics Report", pages[1]);
+                Assert.Contains("03/02/2024", pages[1]);
+                Assert.Contains("Summary Report", pages[2]);
+                Assert.Contains("Usage", pages[2]);
+                Assert.Contains("Central Apnea Index", pages[3]);
+                Assert.Contains("Detailed Graphs", pages[6]);
+                Assert.Contains("Pressure", pages[6]);
+                // The nights of 03/07 to 03/09, each drawn noon to noon and dated by its morning.
+                Assert.Contains("03/08/2024", pages[6]);
+                Assert.Contains("03/10/2024", pages[14]);
+
+                // The standard style has no central apnea chart; the summary graphs alone.
+                pages = Report(false, 3, false, false, true, false);
+                Assert.Equal(4, pages.Length);
+                Assert.Contains("Summary Report", pages[0]);
+                Assert.DoesNotContain(pages, p => p.Contains("Central Apnea Index"));
+
+                // Detail graphs alone, 7 nights.
+                pages = Report(false, 7, false, false, false, true);
+                Assert.Equal(28, pages.Length);
+                Assert.Contains("Detailed Graphs", pages[0]);
+            }
+            finally
+            {
+                SummaryGraphicsData.IsUsedForDD = dd;
+                PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
+                PdfGenerator.DayCountNeed = days;
+            }
+        }
+
+        [Fact]
+        public void PrintWithNoPartTickedIsRefused()
+        {
+            using (var printer = new FrmPrinter())
+            {
+                printer.Show();
+                foreach (var box in new[] { "cBox_PatInfor", "cBox_LogStatic", "cBox_LogGraphic", "cBox_DetInfor" })
+                    ((CheckBox)printer.Controls.Find(box, true).Single()).Checked = false;
+                ((Button)printer.Controls.Find("Btn_Print", true).Single()).PerformClick();
+                Assert.True(printer.Controls.Find("label_tip", true).Single().Visible);
+                Assert.Equal(DialogResult.None, printer.DialogResult);
+                Assert.True(PdfGenerator.IsBasicInfoPrinted);
+            }
+        }
+    }
+}
