@@ -49,11 +49,11 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public uint Useseconds { get; set; }    // 治疗时间（秒）
         /// <summary>
-        /// 无用字段，
+        /// IPAP压力合计：IPAP（0.1 cmH2O）× 分钟
         /// </summary>
         public uint TpIn { get; set; }          //IPAP压力合计
         /// <summary>
-        /// 无用字段
+        /// EPAP压力合计：EPAP（0.1 cmH2O）× 分钟
         /// </summary>
         public uint TpEx { get; set; }          //EPAP压力合计
         /// <summary>
@@ -65,13 +65,17 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public uint CureTime { get; set; }      //治疗时间
         /// <summary>
-        /// 没用字段
+        /// CSR时间（秒）
         /// </summary>
         public uint CsrTime { get; set; }       // CSR时间
         /// <summary>
-        /// 没用字段
+        /// 血氧低于88%总时间（秒）
         /// </summary>
         public uint OxyLow88Time { get; set; }  // 血氧低于88%总时间
+        /// <summary>
+        /// CHY（中枢性低通气）次数
+        /// </summary>
+        public uint Chy { get; set; }
 
         /// <summary>
         /// IPAP压力50%
@@ -82,6 +86,10 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public ushort InhalePressMax { get; set; }
         /// <summary>
+        /// IPAP压力90%（滴定压力）
+        /// </summary>
+        public ushort InhalePress90 { get; set; }
+        /// <summary>
         /// epap压力50%
         /// </summary>
         public ushort ExhalePress50 { get; set; }
@@ -89,6 +97,10 @@ namespace BelteTia.EDFFile.PublicData
         /// EPAP压力最大值
         /// </summary>
         public ushort ExhalePressMax { get; set; }
+        /// <summary>
+        /// EPAP压力90%
+        /// </summary>
+        public ushort ExhalePress90 { get; set; }
         /// <summary>
         /// RERA次数
         /// </summary>
@@ -113,6 +125,10 @@ namespace BelteTia.EDFFile.PublicData
         /// 漏气指数最大值
         /// </summary>
         public byte LeakMax { get; set; }
+        /// <summary>
+        /// 平均漏气
+        /// </summary>
+        public byte LeakAve { get; set; }
         /// <summary>
         /// 最小血氧值
         /// </summary>
@@ -146,11 +162,11 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public byte BrMax { get; set; }
         /// <summary>
-        /// 50%潮气量
+        /// 50%潮气量（10 mL）
         /// </summary>
         public byte Vt50 { get; set; }
         /// <summary>
-        /// 90%潮气量
+        /// 90%潮气量（10 mL）
         /// </summary>
         public byte Vt90 { get; set; }
         /// <summary>
@@ -158,11 +174,11 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public byte VtMax { get; set; }
         /// <summary>
-        /// 50%分钟通气量
+        /// 50%分钟通气量（0.1 L/min）
         /// </summary>
         public byte Mv50 { get; set; }
         /// <summary>
-        /// 90%分钟通气量
+        /// 90%分钟通气量（0.1 L/min）
         /// </summary>
         public byte Mv90 { get; set; }
         /// <summary>
@@ -170,11 +186,11 @@ namespace BelteTia.EDFFile.PublicData
         /// </summary>
         public byte MvMax { get; set; }
         /// <summary>
-        /// 50%比例
+        /// 50%吸呼比（Ti/Te，%）
         /// </summary>
         public byte IeRatio50 { get; set; }
         /// <summary>
-        /// 90%比例
+        /// 90%吸呼比（Ti/Te，%）
         /// </summary>
         public byte IeRatio90 { get; set; }
         /// <summary>
