@@ -27,7 +27,13 @@ namespace BelteTia
             this.btn_Exit = new System.Windows.Forms.ToolStripButton();
             this.panel_Patient = new System.Windows.Forms.Panel();
             this.panel_Data = new System.Windows.Forms.Panel();
+            this.panel_Period = new System.Windows.Forms.FlowLayoutPanel();
+            this.label_Period = new System.Windows.Forms.Label();
+            this.dateTimePicker_Begin = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePicker_End = new System.Windows.Forms.DateTimePicker();
+            this.label_Analysis = new System.Windows.Forms.Label();
             this.toolStrip_Main.SuspendLayout();
+            this.panel_Period.SuspendLayout();
             this.SuspendLayout();
             // 
             // toolStrip_Main
@@ -47,7 +53,7 @@ namespace BelteTia
             this.btn_Import.Image = global::BelteTia.Properties.Resources.Home;
             this.btn_Import.Name = "btn_Import";
             resources.ApplyResources(this.btn_Import, "btn_Import");
-            this.btn_Import.Enabled = false;
+            this.btn_Import.Click += new System.EventHandler(this.btn_Import_Click);
             // 
             // btn_Print
             // 
@@ -96,10 +102,36 @@ namespace BelteTia
             this.panel_Data.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Data.Name = "panel_Data";
             // 
+            // panel_Period: the period the main window shows (MainForm.SelectedDate)
+            // 
+            this.panel_Period.AutoSize = true;
+            this.panel_Period.Controls.Add(this.label_Period);
+            this.panel_Period.Controls.Add(this.dateTimePicker_Begin);
+            this.panel_Period.Controls.Add(this.dateTimePicker_End);
+            this.panel_Period.Controls.Add(this.label_Analysis);
+            this.panel_Period.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_Period.Name = "panel_Period";
+            this.label_Period.AutoSize = true;
+            this.label_Period.Margin = new System.Windows.Forms.Padding(6, 9, 3, 0);
+            this.label_Period.Name = "label_Period";
+            resources.ApplyResources(this.label_Period, "label_Period");
+            this.dateTimePicker_Begin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePicker_Begin.Name = "dateTimePicker_Begin";
+            this.dateTimePicker_Begin.Width = 120;
+            this.dateTimePicker_Begin.ValueChanged += new System.EventHandler(this.dateTimePicker_ValueChanged);
+            this.dateTimePicker_End.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePicker_End.Name = "dateTimePicker_End";
+            this.dateTimePicker_End.Width = 120;
+            this.dateTimePicker_End.ValueChanged += new System.EventHandler(this.dateTimePicker_ValueChanged);
+            this.label_Analysis.AutoSize = true;
+            this.label_Analysis.Margin = new System.Windows.Forms.Padding(12, 9, 3, 0);
+            this.label_Analysis.Name = "label_Analysis";
+            // 
             // MainForm
             // 
             this.ClientSize = new System.Drawing.Size(1280, 800);
             this.Controls.Add(this.panel_Data);
+            this.Controls.Add(this.panel_Period);
             this.Controls.Add(this.panel_Patient);
             this.Controls.Add(this.toolStrip_Main);
             this.Name = "MainForm";
@@ -107,6 +139,8 @@ namespace BelteTia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.toolStrip_Main.ResumeLayout(false);
             this.toolStrip_Main.PerformLayout();
+            this.panel_Period.ResumeLayout(false);
+            this.panel_Period.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -123,5 +157,10 @@ namespace BelteTia
         private System.Windows.Forms.ToolStripButton btn_Exit;
         private System.Windows.Forms.Panel panel_Patient;
         private System.Windows.Forms.Panel panel_Data;
+        private System.Windows.Forms.FlowLayoutPanel panel_Period;
+        private System.Windows.Forms.Label label_Period;
+        private System.Windows.Forms.DateTimePicker dateTimePicker_Begin;
+        private System.Windows.Forms.DateTimePicker dateTimePicker_End;
+        private System.Windows.Forms.Label label_Analysis;
     }
 }

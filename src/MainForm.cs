@@ -1,9 +1,12 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using BelteTia.Common;
+using BelteTia.EDFFile;
+using BelteTia.EDFFile.EdfFileStruct;
 using BelteTia.FrmModel;
 using BelteTia.SysConfig;
 
@@ -26,10 +29,142 @@ namespace BelteTia
         /// </summary>
         public static NEsPair<DateTime> SelectedDate = new NEsPair<DateTime> { Begin = DateTime.Today.AddDays(-6), End = DateTime.Today };
 
+        /// <summary>
+        /// The import shown (its card, day data and the summary of SelectedDate); null before any.
+        /// </summary>
+        public static DataAnalysisHelper analysis;
+
+        /// <summary>
+        /// The ID of the current patient, stored with each import (the patient panel sets it).
+        /// </summary>
+        public static string PatientID = string.Empty;
+
+        /// <summary>
+        /// The most days the period shows after an import or a reopen: the card's last ones.
+        /// </summary>
+        public const int DefaultPeriodDays = 30;
+
+        private bool settingPeriod;
+
         public MainForm()
         {
             InitializeComponent();
             LanguageHelper.SetLanguage(cultureInfo, this, typeof(MainForm));
+            dateTimePicker_Begin.CustomFormat = dateTimePicker_End.CustomFormat = resourceManager.GetString("datetimeFormat", cultureInfo);
+            dateTimePicker_Begin.Format = dateTimePicker_End.Format = DateTimePickerFormat.Custom;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            try
+            {
+                Reopen();
+            }
+            catch (Exception)
+            {
+                // An unreadable database was reported at start (Program.Main); the window opens empty.
+            }
+        }
+
+        /// <summary>
+        /// Shows the newest stored import again; false when there is none or its data is gone.
+        /// </summary>
+        public bool Reopen()
+        {
+            ImportRecordInfo info = ImportStore.Latest();
+            DataAnalysisHelper reopened = info == null ? null : ImportStore.Open(info);
+            if (reopened != null)
+            {
+                SetAnalysis(reopened);
+            }
+            return reopened != null;
+        }
+
+        private void btn_Import_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Import(dialog.SelectedPath);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Imports the card in folder: reads it, analyses it, stores it for PatientID and shows it,
+        /// with FrmProgressBar over the work. A folder without DATAFILE or CONFIG\config.bin is
+        /// refused with a message. False when nothing was imported.
+        /// </summary>
+        public bool Import(string folder)
+        {
+            if (!Directory.Exists(Path.Combine(folder, "DATAFILE")) || !File.Exists(Path.Combine(folder, "CONFIG", "config.bin")))
+            {
+                MessageBox.Show(this, resourceManager.GetString("import_not_card", cultureInfo), Text);
+                return false;
+            }
+            using (var bar = new FrmProgressBar { StartPosition = FormStartPosition.CenterParent })
+            {
+                bar.SetContext(resourceManager.GetString("import_reading", cultureInfo));
+                bar.Show(this);
+                var files = new EdfFiles();
+                CardReadResult read = EdfFileHelper.ReadCard(folder, files, progress: (day, percent) => bar.SetProgress(percent * 30 / 100));
+                DataAnalysisHelper imported = read == CardReadResult.Ok ? ImportStore.Analyse(files) : null;
+                bar.SetContext(resourceManager.GetString("import_storing", cultureInfo));
+                bar.SetProgress(35);
+                string stored = imported == null ? null : ImportStore.Save(folder, imported, PatientID, bar.SetProgress);
+                bar.SetProgress(100);
+                bar.Close();
+                if (stored == null)
+                {
+                    MessageBox.Show(this, string.Format(resourceManager.GetString("import_failed", cultureInfo), read), Text);
+                    return false;
+                }
+                SetAnalysis(imported);
+            }
+            return true;
+        }
+
+        /// <summary>Makes a the analysis shown, with the card's last days as the period.</summary>
+        private void SetAnalysis(DataAnalysisHelper a)
+        {
+            analysis = a;
+            NEsPair<DateTime> data = a.DataPeriod() ?? new NEsPair<DateTime> { Begin = DateTime.Today, End = DateTime.Today };
+            DateTime begin = data.End.AddDays(1 - DefaultPeriodDays);
+            SetPeriod(begin < data.Begin ? data.Begin : begin, data.End);
+        }
+
+        /// <summary>Sets SelectedDate and the two pickers, recomputes the summary and shows it.</summary>
+        public void SetPeriod(DateTime begin, DateTime end)
+        {
+            SelectedDate = new NEsPair<DateTime> { Begin = begin.Date, End = end.Date };
+            settingPeriod = true;
+            dateTimePicker_Begin.Value = SelectedDate.Begin;
+            dateTimePicker_End.Value = SelectedDate.End;
+            settingPeriod = false;
+            analysis?.Analyse(SelectedDate);
+            ShowAnalysis();
+        }
+
+        private void dateTimePicker_ValueChanged(object sender, EventArgs e)
+        {
+            if (!settingPeriod && dateTimePicker_Begin.Value.Date <= dateTimePicker_End.Value.Date)
+            {
+                SetPeriod(dateTimePicker_Begin.Value, dateTimePicker_End.Value);
+            }
+        }
+
+        /// <summary>
+        /// Shows MainForm.analysis for SelectedDate; runs after each import, reopen and change of
+        /// the period. For now a line under the pickers; the statistics page and the charts (in
+        /// panel_Data) are to be shown from here.
+        /// </summary>
+        public void ShowAnalysis()
+        {
+            SummaryData s = analysis?.Summary;
+            label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
+                s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
         }
 
         public static CultureInfo GetCulture(string name)

@@ -26,9 +26,17 @@ namespace BelteTia.FrmModel
 		/// <param name="tip">提示信息</param>
 		public void SetContext(string tip)
 		{
-			// Only the text changes; progressBar1 is never advanced here, so the bar stays at its
-			// initial value.
+			// Only the text changes; SetProgress moves the bar.
 			this.label1.Text = tip;
+		}
+
+		/// <summary>
+		/// Moves the bar to percent (0..100) and repaints at once, so that work on the UI thread shows it.
+		/// </summary>
+		public void SetProgress(int percent)
+		{
+			this.progressBar1.Value = System.Math.Max(0, System.Math.Min(100, percent));
+			this.Refresh();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace BelteTia.Tests
 {
+    [Collection("Database")]
     public class DatabaseTests : IDisposable
     {
         public DatabaseTests() => Dispose();

@@ -140,14 +140,10 @@ namespace BelteTia.EDFFile.StatisticLoad
 
                 // 1. 加载使用时段数据
                 List<NEsPair<DateTime>> segments;
-                // The list is created only when absent. Entries from an earlier load are kept, not
-                // cleared.
+                // A new list each time, so days of data loaded earlier are dropped.
                 if (summaryData != null && model.UseTimeSegments != null)
                 {
-                    if (summaryData.UseTimeForDrawing == null)
-                    {
-                        summaryData.UseTimeForDrawing = new System.Collections.Generic.SortedList<DateTime, List<NEsPair<DateTime>>>();
-                    }
+                    summaryData.UseTimeForDrawing = new System.Collections.Generic.SortedList<DateTime, List<NEsPair<DateTime>>>();
 
                     foreach (var kvp in model.UseTimeSegments)
                     {
@@ -158,8 +154,6 @@ namespace BelteTia.EDFFile.StatisticLoad
                             End = ts.End
                         }).ToList();
 
-                        // SortedList.Add throws on a day already present. The catch below then
-                        // returns false, after the day statistics above were already replaced.
                         summaryData.UseTimeForDrawing.Add(kvp.Key, segments);
                     }
 
@@ -173,26 +167,17 @@ namespace BelteTia.EDFFile.StatisticLoad
                 // 2. 加载治疗模式数据
                 if (summaryData != null && model.CureModes != null)
                 {
-                    if (summaryData.ModelToUsetimeForDrawing == null)
-                    {
-                        summaryData.ModelToUsetimeForDrawing = new System.Collections.Generic.SortedList<DateTime, List<CureMode>>();
-                    }
+                    summaryData.ModelToUsetimeForDrawing = new System.Collections.Generic.SortedList<DateTime, List<CureMode>>();
 
                     foreach (var kvp in model.CureModes)
                     {
-                        // As above, a day already in the list makes Add throw and the whole load
-                        // return false.
                         summaryData.ModelToUsetimeForDrawing.Add(kvp.Key, kvp.Value);
                     }
 
                     // 判断是否包含ST模式
                     var containsST = summaryData.ModelToUsetimeForDrawing.SelectMany(kv => kv.Value).Any(mode => mode == CureMode.T || mode == CureMode.ST);
-                    // The flag is only set to true here, on model 8 when no day has T or ST, and
-                    // is never reset to false.
-                    if (!containsST && ConfigDataBase.IsModel8())
-                    {
-                        SummaryGraphicsData.IsContainsST = true;
-                    }
+                    // True when some session ran in T or ST, as SummaryGraphicsData computes it.
+                    SummaryGraphicsData.IsContainsST = containsST;
 
                     LogInfo(string.Format("已加载 {0} 天的治疗模式数据", model.CureModes.Count));
                 }
