@@ -108,6 +108,8 @@ namespace BelteTia
             {
                 bar.SetContext(resourceManager.GetString("import_reading", cultureInfo));
                 bar.Show(this);
+                // Once, before the work holds the UI thread: the window repaints where the folder dialog was.
+                Application.DoEvents();
                 var files = new EdfFiles();
                 CardReadResult read = EdfFileHelper.ReadCard(folder, files, progress: (day, percent) => bar.SetProgress(percent * 30 / 100));
                 DataAnalysisHelper imported = read == CardReadResult.Ok ? ImportStore.Analyse(files) : null;

@@ -36,7 +36,8 @@ namespace BelteTia.FrmModel
 		public void SetProgress(int percent)
 		{
 			this.progressBar1.Value = System.Math.Max(0, System.Math.Min(100, percent));
-			this.Refresh();
+			this.label1.Refresh();
+			this.progressBar1.Refresh();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -63,6 +64,22 @@ namespace BelteTia.Tests
             Assert.NotEmpty(night.UsetimeDateList);
             Assert.NotEmpty(night.FlowDictionaryPub);
             Assert.Equal(night.FlowDictionaryPub.Keys, night.FlowPeriod.Keys);
+
+            // A V1 row (the whole card at DictionaryPath) is reopened by reading the card.
+            using (var conn = new SQLiteConnection("Data Source=" + Database.DbPath + ";Version=3;"))
+            using (var cmd = new SQLiteCommand("INSERT INTO ImportRecond (PatientID, RecondDate, StartDate, EndDate, DictionaryPath, DataVersion) "
+                + "VALUES ('', @d, @d, @d, @card, 1);", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@d", DateTime.Now);
+                cmd.Parameters.AddWithValue("@card", card);
+                cmd.ExecuteNonQuery();
+            }
+            SummaryGraphicsData.DayStatisticForDrawingPub.Clear();
+            using (var form = new MainForm())
+                Assert.True(form.Reopen());
+            Assert.Equal(days.Values.Select(d => d.Useseconds), SummaryGraphicsData.DayStatisticForDrawingPub.Values.Select(d => d.Useseconds));
+            Assert.Equal(card, MainForm.analysis.Files.RootPath);
         }
 
         [Fact]
