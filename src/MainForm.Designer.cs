@@ -60,6 +60,7 @@ namespace BelteTia
             this.btn_Print.Image = global::BelteTia.Properties.Resources.ic_report_bg;
             this.btn_Print.Name = "btn_Print";
             resources.ApplyResources(this.btn_Print, "btn_Print");
+            this.btn_Print.Enabled = false;
             this.btn_Print.Click += new System.EventHandler(this.btn_Print_Click);
             // 
             // btn_ReportList

@@ -168,6 +168,7 @@ namespace BelteTia
             SummaryData s = analysis?.Summary;
             label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
                 s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
+            btn_Print.Enabled = s != null;
         }
 
         public static CultureInfo GetCulture(string name)

@@ -41,7 +41,8 @@ namespace BelteTia.PDFData
             string path = Path.Combine(ReportFolder, "Report_" + patient.PatientID + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".pdf");
             Build(path);
             Database.AddReport(patient.PatientID, patient.LastName, patient.FirstName, path);
-            Process.Start(new ProcessStartInfo(path));
+            // Mono's shell start runs only executables, so on Linux the file goes to xdg-open.
+            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path + "\"") : new ProcessStartInfo(path));
             return path;
         }
 
