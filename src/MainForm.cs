@@ -166,9 +166,9 @@ namespace BelteTia
         public void ShowAnalysis()
         {
             SummaryData s = analysis?.Summary;
+            btn_Print.Enabled = s != null;
             label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
                 s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
-            btn_Print.Enabled = s != null;
         }
 
         public static CultureInfo GetCulture(string name)
