@@ -164,12 +164,12 @@ namespace BelteTia
                     // 6系(ST-6)：最大压力 25.0 cmH2O = 250
                     return new PressureLimits(250, 250);
                     
-                // For this case the model is shifted up by 6 before the lookup, which is the
-                // reverse of the offset used in GetPressureLimits.
+                // MachineModel7 numbers are the MachineModel number less 6; GetMaxPressureLimits
+                // takes the MachineModel number itself.
                 case 2:
                     // 7系：根据具体型号查询压力限制
-                    if (Enum.IsDefined(typeof(MachineModel7), (int)model + 6))
-                        return GetMaxPressureLimits((MachineModel)((int)model + 6));
+                    if (Enum.IsDefined(typeof(MachineModel7), (int)model - 6))
+                        return GetMaxPressureLimits(model);
                     // A model that its series table does not define gets the series-wide maximum
                     // of 300/250, not a value looked up per model.
                     return new PressureLimits(300, 250);

@@ -1,16 +1,210 @@
 namespace BelteTia.FrmModel
 {
     using BelteTia;
+    using BelteTia.Common;
+    using BelteTia.EDFFile;
     using BelteTia.EDFFile.EdfFileStruct;
     using System;
     using System.Data;
     using System.Data.SQLite;
     using System.IO;
     using System.IO.Ports;
+    using System.Linq;
     using System.Windows.Forms;
 
     public partial class FrmTreatmentSetting : Form
     {
+        /// <summary>
+        /// The mode texts SaveParametersChs compares, in CureMode order.
+        /// </summary>
+        private static readonly string[] ModeTexts = { "CPAP", "APAP", "BPAP-S", "AutoBPAP-S", "BPAP-T", "BPAP-ST", "ASV", "Auto ASV" };
+
+        /// <summary>
+        /// The settings read from the file; null when it could not be read.
+        /// </summary>
+        private ConfigData configBin;
+
+        /// <summary>
+        /// Reads configPath (a card's CONFIG\config.bin) with ReadConfigBin, which also sets
+        /// ConfigDataBase to its layout, and fills the controls for its model and mode.
+        /// </summary>
+        public FrmTreatmentSetting(string configPath)
+        {
+            InitializeComponent();
+            LanguageHelper.SetLanguage(MainForm.cultureInfo, this, typeof(FrmTreatmentSetting));
+            EdfFiles files = new EdfFiles();
+            if (!EdfFileHelper.ReadConfigBin(new FileInfo(configPath), files))
+            {
+                return;
+            }
+            configBin = files.ConfigBin;
+            MachineModel model = (MachineModel)configBin.Model;
+            label_Model.Text += model;
+            // Limits in tenths of cmH2O: inspiratory boxes and supports up to the inhale limit,
+            // expiratory boxes up to the exhale limit.
+            PressureLimits limits = VentilatorPressureHelper.GetMaxPressuresByModelCheck(ConfigDataBase.IsModel5(), ConfigDataBase.IsModel6(),
+                ConfigDataBase.IsModel6AddST(), ConfigDataBase.IsModel7(), ConfigDataBase.IsModel8(), model);
+            NumericUpDown[] exhale = { Lab_ExPressure, Lab_MinExPressure, Lab_TExPressure, Lab_STExPressure, Lab_asv_ExPressure,
+                Lab_autoASV_MinExPressure, Lab_autoASV_MaxExPressure };
+            NumericUpDown[] inhale = { Lab_CpapPressure, Lab_MinPressure, Lab_MaxPressure, Lab_InPressure, Lab_MaxInPressure, Lab_TInPressure,
+                Lab_STInPressure, Lab_StartPressure, Lab_PressureSupport, Lab_asv_MaxPS, Lab_asv_MinPS, Lab_autoASV_MaxPS, Lab_autoASV_MinPS };
+            foreach (NumericUpDown box in inhale.Concat(exhale))
+            {
+                box.DecimalPlaces = 1;
+                box.Increment = 0.5M;
+                box.Maximum = (exhale.Contains(box) ? limits.MaxExhalePressure : limits.MaxInhalePressure) / 10M;
+            }
+            Set(Lab_CpapPressure, configBin.CpapPressure);
+            Set(Lab_MinPressure, configBin.AcpapMinPressure);
+            Set(Lab_MaxPressure, configBin.AcpapMaxPressure);
+            Set(Lab_InPressure, configBin.BpapInPressure);
+            Set(Lab_ExPressure, configBin.BpapExPressure);
+            Set(Lab_MaxInPressure, configBin.AutosMaxPressure);
+            Set(Lab_MinExPressure, configBin.AutosMinPressure);
+            Set(Lab_PressureSupport, configBin.AutosPressureSupport);
+            Set(Lab_InhaleSensitive, configBin.inhaleSensitive);
+            Set(Lab_BreatheFit, configBin.BreatheFit);
+            if (ConfigDataBase.IsModel6AddST())
+            {
+                Set(Lab_TInPressure, configBin.D6ST.TInPressure);
+                Set(Lab_TExPressure, configBin.D6ST.TExPressue);
+                Set(Lab_STInPressure, configBin.D6ST.STInPressure);
+                Set(Lab_STExPressure, configBin.D6ST.STExPressue);
+                Set(Lab_BreathRate, configBin.D6ST.BreathRate);
+            }
+            else
+            {
+                Set(Lab_TInPressure, Block.TInPressure);
+                Set(Lab_TExPressure, Block.TExPressue);
+                Set(Lab_STInPressure, Block.STInPressure);
+                Set(Lab_STExPressure, Block.STExPressue);
+                Set(Lab_BreathRate, Block.BreathRate);
+            }
+            // The ASV values are tenths, the slopes are stored one above the list index.
+            Set(Lab_asv_ExPressure, configBin.D8.AVAPSExPressure / 10.0);
+            Set(Lab_asv_MaxPS, configBin.D8.ASVMaxPS / 10.0);
+            Set(Lab_asv_MinPS, configBin.D8.ASVMinPS / 10.0);
+            Set(Lab_autoASV_MaxExPressure, configBin.D8.AutoASVMaxExPressure / 10.0);
+            Set(Lab_autoASV_MinExPressure, configBin.D8.AutoASVMinExPressure / 10.0);
+            Set(Lab_autoASV_MaxPS, configBin.D8.AutoASVMaxPS / 10.0);
+            Set(Lab_autoASV_MinPS, configBin.D8.AutoASVMinPS / 10.0);
+            Set(Lab_Boost_Slope, configBin.D8.BoostSlope - 1);
+            Set(Lab_Buck_Slope, configBin.D8.BuckSlope - 1);
+            Set(Lab_StartPressure, configBin.StartPressure);
+            Set(Lab_CureDelay, configBin.CureDelay);
+            Set(Lab_DepType, configBin.DepType);
+            Set(Lab_DepLevel, configBin.DepLevel);
+            Set(Lab_HumidifyLevel, configBin.HumidifyLevel);
+            Set(Lab_HeatTubeTem, configBin.HeatTubeTem);
+            Set(Lab_SmartTemCtrl, configBin.smartTemCtrl);
+            Set(Lab_SmartOnOff, configBin.smartOnOff);
+            Set(Lab_Mask, configBin.Mask);
+            Set(Lab_Pipe, configBin.Pipe);
+            // Only the 6-series file holds the trigger sensitivity and the smart settings, and
+            // SaveParametersChs takes smart on/off for the plain 6-series file only.
+            bool model6 = ConfigDataBase.IsModel6() || ConfigDataBase.IsModel6AddST();
+            if (!model6)
+            {
+                label_InhaleSensitive.Tag = Lab_InhaleSensitive.Tag = string.Empty;
+            }
+            label_SmartTemCtrl.Visible = Lab_SmartTemCtrl.Visible = model6;
+            label_SmartOnOff.Visible = Lab_SmartOnOff.Visible = ConfigDataBase.IsModel6();
+            // The model's modes (the 6-series table is empty: those its layout holds) and the
+            // file's own mode.
+            CureMode[] modes = VentilatorHelper.GetSupportedModes(model);
+            if (modes.Length == 0)
+            {
+                modes = Enumerable.Range(0, ConfigDataBase.IsModel8() ? 8 : ConfigDataBase.IsModel6() ? 4 : 6).Cast<CureMode>().ToArray();
+            }
+            foreach (CureMode mode in modes.Concat(new[] { configBin.CureModel }).Where(m => m < CureMode.Unknown).Distinct().OrderBy(m => m))
+            {
+                comBox_WorkMode.Items.Add(ModeTexts[(int)mode]);
+            }
+            comBox_WorkMode.SelectedItem = configBin.CureModel < CureMode.Unknown ? ModeTexts[(int)configBin.CureModel] : comBox_WorkMode.Items[0];
+        }
+
+        /// <summary>
+        /// The block of the 7-, 8- or 5-series file that holds the T and ST settings.
+        /// </summary>
+        private ConfigD7 Block
+        {
+            get { return ConfigDataBase.IsModel7() ? configBin.D7 : ConfigDataBase.IsModel8() ? (ConfigD7)configBin.D8 : configBin.D5; }
+        }
+
+        private static void Set(NumericUpDown box, double value)
+        {
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, (decimal)value));
+        }
+
+        private static void Set(ComboBox box, int index)
+        {
+            box.SelectedIndex = index >= 0 && index < box.Items.Count ? index : -1;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (configBin == null)
+            {
+                MessageBox.Show(this, resourceManager.GetString("configUnreadable", MainForm.cultureInfo), Text);
+                Close();
+            }
+        }
+
+        /// <summary>
+        /// Shows the rows of the mode chosen: each row's Tag lists the modes it belongs to.
+        /// </summary>
+        private void comBox_WorkMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string mode = (string)comBox_WorkMode.SelectedItem;
+            foreach (Control control in table_Mode.Controls)
+            {
+                control.Visible = ((string)control.Tag).Split('|').Contains(mode);
+            }
+        }
+
+        /// <summary>
+        /// The tube temperature applies to the heated tube only.
+        /// </summary>
+        private void Lab_Pipe_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Lab_HeatTubeTem.Enabled = Lab_Pipe.SelectedIndex == 2;
+        }
+
+        /// <summary>
+        /// Copies the T and ST pressures and the backup rate into the block of the card's layout.
+        /// </summary>
+        private void SaveSTshow()
+        {
+            if (ConfigDataBase.IsModel6AddST())
+            {
+                configBin.D6ST.TInPressure = (double)Lab_TInPressure.Value;
+                configBin.D6ST.TExPressue = (double)Lab_TExPressure.Value;
+                configBin.D6ST.STInPressure = (double)Lab_STInPressure.Value;
+                configBin.D6ST.STExPressue = (double)Lab_STExPressure.Value;
+                configBin.D6ST.BreathRate = (byte)Lab_BreathRate.Value;
+            }
+            else
+            {
+                Block.TInPressure = (double)Lab_TInPressure.Value;
+                Block.TExPressue = (double)Lab_TExPressure.Value;
+                Block.STInPressure = (double)Lab_STInPressure.Value;
+                Block.STExPressue = (double)Lab_STExPressure.Value;
+                Block.BreathRate = (byte)Lab_BreathRate.Value;
+            }
+        }
+
+        private void Btn_Save_Click(object sender, EventArgs e)
+        {
+            SaveParametersChs();
+            Close();
+        }
+
+        private void Btn_Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         /// <summary>
         /// Copies the form controls into configBin, then writes the layout for the current device
         /// model to configBin.FilePath. Model6/Model6AddST, Model7, Model8 and Model5 each have a

@@ -26,6 +26,17 @@ namespace DeviceCard
         private static readonly string[] ModeTexts = { "CPAP", "APAP", "BPAP-S", "AutoBPAP-S", "BPAP-T", "BPAP-ST", "ASV", "Auto ASV" };
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private static Random rnd;
+        /// <summary>
+        /// The settings a device offers as a list or in steps (FrmTreatmentSetting shows them so):
+        /// their random value is put into the range lowest..highest.
+        /// </summary>
+        private static readonly Dictionary<string, int[]> Ranges = new Dictionary<string, int[]>
+        {
+            { "CureDelay", new[] { 0, 60 } }, { "DepType", new[] { 0, 2 } }, { "DepLevel", new[] { 0, 2 } }, { "Mask", new[] { 0, 2 } },
+            { "Pipe", new[] { 0, 2 } }, { "inhaleSensitive", new[] { 1, 5 } }, { "BreatheFit", new[] { 0, 4 } }, { "HumidifyLevel", new[] { 0, 5 } },
+            { "smartTemCtrl", new[] { 0, 1 } }, { "smartOnOff", new[] { 0, 1 } }, { "BreathRate", new[] { 5, 30 } },
+            { "BoostSlope", new[] { 1, 6 } }, { "BuckSlope", new[] { 1, 6 } },
+        };
         private static readonly Dictionary<string, object> cfg = new Dictionary<string, object>();
         private static readonly Dictionary<string, long[]> sums = new Dictionary<string, long[]>();
         private static readonly SortedDictionary<DateTime, List<string>> useTimes = new SortedDictionary<DateTime, List<string>>();
@@ -171,6 +182,11 @@ namespace DeviceCard
                 {
                     v = type == "B" ? (object)(byte)rnd.Next(0, 100) : type == "U" ? (object)(ushort)rnd.Next(0, 60000) : type[0] == 'R'
                         ? (object)Enumerable.Range(0, int.Parse(type.Substring(1), Inv)).Select(i => (byte)rnd.Next(1, 256)).ToArray() : rnd.Next(0, 60) * 0.5;
+                    int[] range;
+                    if (Ranges.TryGetValue(name.Substring(name.IndexOf('.') + 1), out range))
+                    {
+                        v = (byte)(range[0] + (byte)v % (range[1] - range[0] + 1));
+                    }
                     cfg[name] = v;
                 }
                 byte[] add = type == "B" ? new[] { (byte)v } : type == "U" ? BitConverter.GetBytes((ushort)v) : type == "F" ? BitConverter.GetBytes((float)(double)v)

@@ -12,7 +12,7 @@ namespace BelteTia.Tests
 {
     public class CardReadingTests
     {
-        private static object Member(object owner, string path)
+        internal static object Member(object owner, string path)
         {
             foreach (string name in path.Split('.'))
             {
