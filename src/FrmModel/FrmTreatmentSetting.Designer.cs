@@ -144,7 +144,10 @@ namespace BelteTia.FrmModel
             this.groupBox_Mode.Name = "groupBox_Mode";
             this.groupBox_Mode.Size = new System.Drawing.Size(370, 230);
             // table_Mode
+            this.table_Mode.AutoSize = true;
             this.table_Mode.ColumnCount = 2;
+            this.table_Mode.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.table_Mode.Controls.Add(this.label_CpapPressure, 0, 0);
             this.table_Mode.Controls.Add(this.Lab_CpapPressure, 1, 0);
             this.table_Mode.Controls.Add(this.label_MinPressure, 0, 1);
@@ -193,9 +196,33 @@ namespace BelteTia.FrmModel
             this.table_Mode.Controls.Add(this.Lab_Boost_Slope, 1, 22);
             this.table_Mode.Controls.Add(this.label_Buck_Slope, 0, 23);
             this.table_Mode.Controls.Add(this.Lab_Buck_Slope, 1, 23);
-            this.table_Mode.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.table_Mode.Location = new System.Drawing.Point(8, 22);
             this.table_Mode.Name = "table_Mode";
             this.table_Mode.RowCount = 24;
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Mode.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             // groupBox_Common
             resources.ApplyResources(this.groupBox_Common, "groupBox_Common");
             this.groupBox_Common.Controls.Add(this.table_Common);
@@ -203,7 +230,10 @@ namespace BelteTia.FrmModel
             this.groupBox_Common.Name = "groupBox_Common";
             this.groupBox_Common.Size = new System.Drawing.Size(370, 330);
             // table_Common
+            this.table_Common.AutoSize = true;
             this.table_Common.ColumnCount = 2;
+            this.table_Common.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.table_Common.Controls.Add(this.label_StartPressure, 0, 0);
             this.table_Common.Controls.Add(this.Lab_StartPressure, 1, 0);
             this.table_Common.Controls.Add(this.label_CureDelay, 0, 1);
@@ -224,9 +254,19 @@ namespace BelteTia.FrmModel
             this.table_Common.Controls.Add(this.Lab_Mask, 1, 8);
             this.table_Common.Controls.Add(this.label_Pipe, 0, 9);
             this.table_Common.Controls.Add(this.Lab_Pipe, 1, 9);
-            this.table_Common.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.table_Common.Location = new System.Drawing.Point(8, 22);
             this.table_Common.Name = "table_Common";
             this.table_Common.RowCount = 10;
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.table_Common.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             // label_CpapPressure
             resources.ApplyResources(this.label_CpapPressure, "label_CpapPressure");
             this.label_CpapPressure.Anchor = System.Windows.Forms.AnchorStyles.Left;
