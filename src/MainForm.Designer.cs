@@ -72,7 +72,7 @@ namespace BelteTia
             // 
             this.btn_Settings.Name = "btn_Settings";
             resources.ApplyResources(this.btn_Settings, "btn_Settings");
-            this.btn_Settings.Enabled = false;
+            this.btn_Settings.Click += new System.EventHandler(this.btn_Settings_Click);
             // 
             // btn_About
             // 

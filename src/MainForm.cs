@@ -184,6 +184,20 @@ namespace BelteTia
             return new CultureInfo("en-US");
         }
 
+        /// <summary>
+        /// Opens the treatment settings of the data shown: CONFIG\config.bin of its card or of its stored import.
+        /// </summary>
+        private void btn_Settings_Click(object sender, EventArgs e)
+        {
+            if (analysis == null)
+            {
+                MessageBox.Show(this, resourceManager.GetString("no_data_text", cultureInfo), Text);
+                return;
+            }
+            using (var settings = new FrmTreatmentSetting(Path.Combine(analysis.Files.RootPath, "CONFIG", "config.bin")))
+                settings.ShowDialog(this);
+        }
+
         private void btn_ReportList_Click(object sender, EventArgs e)
         {
             using (Form list = cultureInfo.ToString() == "zh-CN" ? new FrmReportList() : (Form)new FrmReportList_Eng())
