@@ -8,7 +8,9 @@ using BelteTia.Common;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
 using BelteTia.FrmModel;
+using BelteTia.PDFData;
 using BelteTia.SysConfig;
+using BelteTia.ViewModel;
 
 namespace BelteTia
 {
@@ -52,6 +54,7 @@ namespace BelteTia
             LanguageHelper.SetLanguage(cultureInfo, this, typeof(MainForm));
             dateTimePicker_Begin.CustomFormat = dateTimePicker_End.CustomFormat = resourceManager.GetString("datetimeFormat", cultureInfo);
             dateTimePicker_Begin.Format = dateTimePicker_End.Format = DateTimePickerFormat.Custom;
+            HostPatientAndStatistics();
         }
 
         protected override void OnLoad(EventArgs e)
@@ -159,14 +162,15 @@ namespace BelteTia
 
         /// <summary>
         /// Shows MainForm.analysis for SelectedDate; runs after each import, reopen and change of
-        /// the period. For now a line under the pickers; the statistics page and the charts (in
-        /// panel_Data) are to be shown from here.
+        /// the period. A line under the pickers and the statistics page (ShowStatistics); the charts
+        /// (in panel_Data) are to be shown from here.
         /// </summary>
         public void ShowAnalysis()
         {
             SummaryData s = analysis?.Summary;
             label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
                 s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
+            ShowStatistics();
         }
 
         public static CultureInfo GetCulture(string name)
@@ -200,5 +204,61 @@ namespace BelteTia
         {
             Close();
         }
+
+        #region Patient panel and statistics page
+
+        /// <summary>
+        /// The current patient and treatment, the last ones saved to the database; imports and reports carry its PatientID.
+        /// </summary>
+        public static NewPatientInfo Patient = new NewPatientInfo();
+        public static TreatMentInfo Treatment = new TreatMentInfo();
+
+        private UserInfor userInfor;
+        private LongInfor_Data statisticsPage;
+
+        /// <summary>
+        /// Reads the current patient back and hosts the patient panel, disabled until data is loaded, and the
+        /// statistics page, hidden until then.
+        /// </summary>
+        private void HostPatientAndStatistics()
+        {
+            Database.ReadPatient(Patient, Treatment);
+            PatientID = Patient.PatientID;
+            userInfor = new UserInfor { Dock = DockStyle.Top };
+            userInfor.EditPatientInfo += EditPatientInfo;
+            userInfor.SetEnabled(false);
+            panel_Patient.Controls.Add(userInfor);
+            statisticsPage = new LongInfor_Data { Height = 960, ShowMode = "ST", Visible = false };
+            panel_Data.Controls.Add(statisticsPage);
+        }
+
+        /// <summary>
+        /// Shows the summary of analysis on the statistics page; after each import, reopen and change of period.
+        /// </summary>
+        private void ShowStatistics()
+        {
+            bool loaded = analysis?.Summary != null;
+            userInfor.SetEnabled(loaded);
+            statisticsPage.Visible = loaded;
+            if (loaded)
+            {
+                // SetData posts to the page, so its handle must exist first.
+                _ = statisticsPage.Handle;
+                statisticsPage.SetData(analysis);
+            }
+        }
+
+        private void EditPatientInfo()
+        {
+            using (var dialog = new FrmPatientInfo(Patient, Treatment))
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Database.SavePatient(Patient, Treatment);
+                    PatientID = Patient.PatientID;
+                    userInfor.RefreshInfo();
+                }
+        }
+
+        #endregion
     }
 }

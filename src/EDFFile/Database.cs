@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
+using BelteTia.PDFData;
 using BelteTia.SysConfig;
 
 namespace BelteTia.EDFFile
@@ -54,6 +56,75 @@ namespace BelteTia.EDFFile
                     cmd.Parameters.AddWithValue("@date", DateTime.Today.ToString("yyyy-MM-dd"));
                     cmd.Parameters.AddWithValue("@path", reportPath);
                 });
+        }
+
+        /// <summary>
+        /// Saves the patient and its treatment as the Patient row of its PatientID. The row saved last is the
+        /// current patient, which ReadPatient reads back.
+        /// </summary>
+        public static void SavePatient(NewPatientInfo p, TreatMentInfo t)
+        {
+            var values = new Dictionary<string, object>
+            {
+                ["PatientID"] = p.PatientID, ["LastName"] = p.LastName, ["FirstName"] = p.FirstName,
+                ["BirthDay"] = (object)p.BirthDay?.ToString("yyyy-MM-dd") ?? DBNull.Value, ["Sex"] = p.Sex,
+                ["Height"] = p.Height, ["HeightUnit"] = p.HeightUnit, ["Weight"] = p.Weight, ["WeightUnit"] = p.WeightUnit, ["BMI"] = p.BMI,
+                ["TelePhone"] = p.TelePhone, ["MobilePhone"] = p.MobilePhone, ["Address"] = p.Address, ["Email"] = p.Email,
+                ["HospitalName"] = t.HospitalName, ["MainDoctor"] = t.MainDoctor, ["SecDoctor"] = t.SecDoctor, ["Diagnosis"] = t.Diagnosis,
+            };
+            Execute("INSERT OR REPLACE INTO Patient (" + string.Join(", ", values.Keys) + ") VALUES (@" + string.Join(", @", values.Keys) + ");",
+                cmd =>
+                {
+                    foreach (var value in values)
+                        cmd.Parameters.AddWithValue("@" + value.Key, value.Value);
+                });
+        }
+
+        /// <summary>
+        /// Fills p and t from the Patient row saved last; false, leaving them as they are, without one or without a
+        /// readable database.
+        /// </summary>
+        public static bool ReadPatient(NewPatientInfo p, TreatMentInfo t)
+        {
+            if (!File.Exists(DbPath))
+                return false;
+            try
+            {
+                using (var conn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DbPath }.ToString()))
+                using (var cmd = new SQLiteCommand("SELECT * FROM Patient ORDER BY rowid DESC LIMIT 1;", conn))
+                {
+                    conn.Open();
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        if (!r.Read())
+                            return false;
+                        Func<string, string> text = c => r[c] as string ?? "";
+                        Func<string, double> number = c => r[c] is DBNull ? 0 : Convert.ToDouble(r[c]);
+                        p.PatientID = text("PatientID");
+                        p.LastName = text("LastName");
+                        p.FirstName = text("FirstName");
+                        p.BirthDay = r["BirthDay"] as DateTime?;
+                        p.Sex = (int)number("Sex");
+                        p.Height = number("Height");
+                        p.HeightUnit = (int)number("HeightUnit");
+                        p.Weight = number("Weight");
+                        p.WeightUnit = (int)number("WeightUnit");
+                        p.TelePhone = text("TelePhone");
+                        p.MobilePhone = text("MobilePhone");
+                        p.Address = text("Address");
+                        p.Email = text("Email");
+                        t.HospitalName = text("HospitalName");
+                        t.MainDoctor = text("MainDoctor");
+                        t.SecDoctor = text("SecDoctor");
+                        t.Diagnosis = text("Diagnosis");
+                        return true;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static void Execute(string sql, Action<SQLiteCommand> bind = null)

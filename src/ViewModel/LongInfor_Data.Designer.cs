@@ -288,7 +288,7 @@ namespace BelteTia.ViewModel
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 128F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.panel_IE_Rate, 0, 8);
+            this.tableLayoutPanel1.Controls.Add(this.panel_IE_Rate, 1, 8);
             this.tableLayoutPanel1.Controls.Add(this.label_IE_Rate, 0, 8);
             this.tableLayoutPanel1.Controls.Add(this.panel_Respiratory_Rate, 1, 7);
             this.tableLayoutPanel1.Controls.Add(this.label_Respiratory_Rate, 0, 7);

@@ -595,8 +595,9 @@ namespace BelteTia.ViewModel
 
             //总用时
 
-            int totalminnute = (int)Math.Round(Summary.TotolHours * 60 % 60);
-            Lab_TotalTime.Text = Math.Floor(Summary.TotolHours).ToString() + ":" + totalminnute.ToString("D2");
+            // Rounded to whole minutes before the split into h:mm, so 1.999 h shows "2:00".
+            int totalminnute = (int)Math.Round(Summary.TotolHours * 60);
+            Lab_TotalTime.Text = (totalminnute / 60).ToString() + ":" + (totalminnute % 60).ToString("D2");
             Lab_AvrTime.Text = Summary.PerDayHours;
             Lab_Median_DailyUsage.Text = Summary.PerDayHours_Useddays;
 
@@ -637,8 +638,9 @@ namespace BelteTia.ViewModel
                 Lab_AI.Text = (Convert.ToDouble(Summary.Ai) + Convert.ToDouble(Summary.Csa)).ToString();
                 Lab_HI.Text = Summary.Hi;
 
-                Lab_oahi.Text = Summary.Csa;
-                Lab_oai.Text = Summary.CsrPercent + " temps d’utilisation" + Summary.Csr;
+                // The standard style shows AHI, AI, HI and CSA; the obstructive/central labels are hidden
+                // (CheckVisible), and CSR is filled below for every style.
+                Lab_CSA.Text = Summary.Csa;
             }
 
             if (MainForm.cultureInfo.ToString() == "fr")

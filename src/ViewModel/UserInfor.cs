@@ -44,19 +44,16 @@ namespace BelteTia.ViewModel
             {
 
                 label_Name.Text = UserInfoModify.GetName(Patient.LastName, Patient.FirstName);
-                // A null birthday leaves the age label unchanged rather than clearing it, so an
-                // earlier patient's age can remain visible.
-                if (Patient.BirthDay != null)
-                    label_Age.Text = UserInfoModify.GetAge((DateTime)Patient.BirthDay);
+                // A null birthday clears the age label, so an earlier patient's age does not remain.
+                label_Age.Text = Patient.BirthDay != null ? UserInfoModify.GetAge((DateTime)Patient.BirthDay) : "";
                 label_BMI.Text = Patient.BMI.ToString("f1");
-                // Load shows height with two decimals and no unit, while RefreshInfo uses one
-                // decimal plus the unit text.
-                label_High.Text= Patient.Height.ToString("f2");
+                // Height and weight as RefreshInfo shows them: one decimal plus the unit text.
+                label_High.Text = Patient.Height.ToString("f1") + " " + UserInfoModify.GetHeightUnit(Patient.HeightUnit);
                 label_No.Text = Patient.PatientID;
                 label_Sex.Text = UserInfoModify.GetSex(Patient.Sex.ToString());
                 label_TelPhone.Text = Patient.TelePhone;
 
-                label_Wight.Text = Patient.Weight.ToString("f1");
+                label_Wight.Text = Patient.Weight.ToString("f1") + " " + UserInfoModify.GetWeightUnit(Patient.WeightUnit);
             }
 
             // Keeps the edit button above the title label, which is added to the same container
@@ -75,8 +72,7 @@ namespace BelteTia.ViewModel
             if (Patient != null)
             {
                 label_Name.Text = UserInfoModify.GetName(Patient.LastName, Patient.FirstName);
-                if (Patient.BirthDay != null)
-                    label_Age.Text = UserInfoModify.GetAge((DateTime)Patient.BirthDay);
+                label_Age.Text = Patient.BirthDay != null ? UserInfoModify.GetAge((DateTime)Patient.BirthDay) : "";
                 label_BMI.Text = Patient.BMI.ToString("f1");
                 // Height 172.5 with its unit gives "172.5" followed by a space and the unit text
                 // from GetHeightUnit.

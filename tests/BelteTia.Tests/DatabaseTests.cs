@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
 using BelteTia.FrmModel;
+using BelteTia.PDFData;
+using BelteTia.ViewModel;
 using Xunit;
 
 namespace BelteTia.Tests
@@ -113,6 +115,45 @@ namespace BelteTia.Tests
                 Assert.Equal(new[] { "Zhang", "Old" }, Names());
                 Assert.Equal(2, Sql("select * from Reporter").Rows.Count);
             }
+        }
+    
+        [Fact]
+        public void PatientEditedOnThePanelIsSavedAndReadBackAtTheNextStart()
+        {
+            Assert.True(Database.Prepare());
+            Database.SavePatient(new NewPatientInfo { LastName = "Smith", FirstName = "Ann", PatientID = "P7", BirthDay = DateTime.Today.AddYears(-50),
+                Sex = 2, Height = 165, Weight = 60.5 }, new TreatMentInfo { HospitalName = "City clinic" });
+            string[] Shown(Form form) => new[] { "label_Name", "label_Age", "label_Sex", "label_High", "label_BMI" }
+                .Select(name => form.Controls.Find(name, true).Single().Text).ToArray();
+            var edited = new[] { "Ann Brown", "", "Female", "165.0 cm", "22.2" };
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Assert.Equal(new[] { "Ann Smith", "50", "Female", "165.0 cm", "22.2" }, Shown(form));
+                // The edit dialog: a new last name, no birthday, OK.
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var dialog in Application.OpenForms.OfType<FrmPatientInfo>().ToList())
+                        {
+                            dialog.Controls[0].Controls.OfType<TextBox>().First().Text = "Brown";
+                            dialog.Controls[0].Controls.OfType<DateTimePicker>().Single().Checked = false;
+                            dialog.AcceptButton.PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    form.Controls.Find("panel_Patient", true).Single().Controls.OfType<UserInfor>().Single().SetEnabled(true);
+                    ((Button)form.Controls.Find("btn_EditUserInfo", true).Single()).PerformClick();
+                }
+                Assert.Equal(edited, Shown(form));
+            }
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Assert.Equal(edited, Shown(form));
+            }
+            Assert.Equal("City clinic", MainForm.Treatment.HospitalName);
         }
     }
 }

@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BelteTia.EDFFile;
+using BelteTia.ViewModel;
+using Xunit;
+
+namespace BelteTia.Tests
+{
+    /// <summary>
+    /// Alone, because the page reads SummaryGraphicsData's static flags, which the import tests set.
+    /// </summary>
+    [CollectionDefinition("Statistics page", DisableParallelization = true)]
+    public class StatisticsPageCollection
+    {
+    }
+
+    [Collection("Statistics page")]
+    public class StatisticsPageTests
+    {
+        [Fact]
+        public void SetDataShowsTheSummaryInTheStandardAndTheDDStyle()
+        {
+            var summary = new SummaryData
+            {
+                DMode = "ST830W", WorkModel = "BPAP-ST", MaxPressure = "15.0 cmH2O", TotolHours = 1.9999, DayCount = 7, MoreThanFourCount = 4,
+                TimeDuration_Pair = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 7) },
+                AHi_total = "5.5", AHi = "5", Ai = "1.5", Hi = "2.5", Csa = "1", Chi = "0.5", Is_ShowChiFlag = true, CsrPercent = "3.0%", Csr = " (0:10)",
+                LeakPercent50 = "12.0", Xueyang50 = "95.0",
+            };
+            summary.STParameter.ChaoqiP5090 = new NEsPair<double> { Begin = 450, End = 520 };
+            var analysis = new DataAnalysisHelper(null, null);
+            typeof(DataAnalysisHelper).GetProperty("Summary").SetValue(analysis, summary);
+            SummaryGraphicsData.IsModelCA = false;
+            SummaryGraphicsData.IsSummaryGraphShowSpo = true;
+            using (var form = new Form())
+            {
+                var page = new LongInfor_Data { ShowMode = "ST" };
+                form.Controls.Add(page);
+                form.Show();
+                string[] Shown(params string[] names) => names.Select(n => page.Controls.Find(n, true).Single())
+                    .Select(c => c.Visible ? c.Text : "hidden").ToArray();
+
+                SummaryGraphicsData.IsUsedForDD = false;
+                page.SetData(analysis);
+                Application.DoEvents();
+                Assert.Equal(new[] { "ST830W", "03/01/2024 - 03/07/2024", "15.0 cmH2O", "7", "2:00", "450.0 mL", "12.0 L/min", "95.0%" },
+                    Shown("Lab_DeviceID", "Lab_UseTimer_Time", "Lab_WorkPara2", "Lab_TotalDays", "Lab_TotalTime", "Lab_50Tidai", "Lab_AvrLeak", "Lab_50xueyang"));
+                Assert.Equal(new[] { "5", "2.5", "2.5", "1", "3.0% (0:10)", "hidden", "hidden", "hidden", "hidden", "hidden" },
+                    Shown("Lab_AHI", "Lab_AI", "Lab_HI", "Lab_CSA", "Lab_CSR", "Lab_oahi", "Lab_oai", "Lab_ohi", "Lab_cahi", "Lab_chi"));
+                Assert.Equal(new[] { "OAHI", "OAI" }, new[] { "Lab_oahi", "Lab_oai" }.Select(n => page.Controls.Find(n, true).Single().Text));
+
+                SummaryGraphicsData.IsUsedForDD = true;
+                page.SetData(analysis);
+                Application.DoEvents();
+                Assert.Equal(new[] { "5.5", "2.5", "3", "1", "3.0% (0:10)", "4", "1.5", "2.5", "1.5", "0.5" },
+                    Shown("Lab_AHI", "Lab_AI", "Lab_HI", "Lab_CSA", "Lab_CSR", "Lab_oahi", "Lab_oai", "Lab_ohi", "Lab_cahi", "Lab_chi"));
+            }
+        }
+    }
+}
