@@ -7,15 +7,6 @@ using Xunit;
 
 namespace BelteTia.Tests
 {
-    /// <summary>
-    /// Alone, because the page reads SummaryGraphicsData's static flags, which the import tests set.
-    /// </summary>
-    [CollectionDefinition("Statistics page", DisableParallelization = true)]
-    public class StatisticsPageCollection
-    {
-    }
-
-    [Collection("Statistics page")]
     public class StatisticsPageTests
     {
         [Fact]
