@@ -33,7 +33,8 @@ namespace BelteTia.Tests
 
         public static string NewFolder(string name)
         {
-            return Path.Combine(Path.GetTempPath(), "BelteTiaTests", name);
+            // One folder per test run, so that runs side by side do not share their cards.
+            return Path.Combine(Path.GetTempPath(), "BelteTiaTests" + Process.GetCurrentProcess().Id, name);
         }
     }
 }
