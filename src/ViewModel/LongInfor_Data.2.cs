@@ -49,7 +49,8 @@ namespace BelteTia.ViewModel
 
         private void roundButton1_Click(object sender, EventArgs e)
         {
-            // The hidden "generate report" button; the PDF report (issue 8) starts here.
+            // The hidden "generate report" button: the print command of the main window.
+            MainForm.PrintReport(FindForm());
         }
 
         /// <summary>
