@@ -59,6 +59,19 @@ namespace BelteTia
         Chy = 11,
     }
 
+    /// <summary>
+    /// The event kind a host passes as the type of a detail chart's SetData: EventDrawing takes Ai,
+    /// Hi, Csa and Chi, FlowDrawing takes Csr (3) for its CSR shading; 0 is none of them.
+    /// </summary>
+    public enum SleepEventType
+    {
+        Ai = 1,
+        Hi = 2,
+        Csr = 3,
+        Csa = 4,
+        Chi = 5,
+    }
+
     internal interface IDrawing
     {
         /// <summary>

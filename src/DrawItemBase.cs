@@ -51,7 +51,7 @@ namespace BelteTia.DrawItem.DrawingItems
         /// <summary>
         /// Changing Top rebuilds the axis positions, because every tick is stored as an absolute
         /// pixel Y; with zoom active the scaled axis is rebuilt from the new top instead of the
-        /// standard one.
+        /// standard one, and shifted by the scroll offset as GetYPosition shifts the bars.
         /// </summary>
         public int Top
         {
@@ -72,7 +72,8 @@ namespace BelteTia.DrawItem.DrawingItems
                         scaledTop = top + margin - (scaleFactor - 1) * UnitHeight;
                         scaledOffsetMax = (scaleFactor - 1) * UnitHeight;
                         CreateScaleYAxis();
-                        DrawingYAxisList = ScaleYAxisList;
+                        CreateScaleMoveYAxis();
+                        DrawingYAxisList = ScaleMoveYAxisList;
                     }
                 }
             }
@@ -367,9 +368,10 @@ namespace BelteTia.DrawItem.DrawingItems
                 {
                     dScale = 1;
                 }
-                ScaleFactor = 1;
-                // AdjustScaleFactor multiplies: from 1, adding (dScale - 1) times 1 lands exactly
+                // SetScaleToMin clears factor and scroll first, since AdjustScaleFactor is ignored
+                // while scrolled; it multiplies: from 1, adding (dScale - 1) times 1 lands exactly
                 // on dScale.
+                SetScaleToMin();
                 AdjustScaleFactor(dScale - 1);
             }
         }
@@ -471,8 +473,8 @@ namespace BelteTia.DrawItem.DrawingItems
 
         /// <summary>
         /// Grows the zoom by a fraction of the current factor, e.g. factor 2 with 0.5 becomes 3.
-        /// Ignored while scrolled; falling to 1 or below resets zoom and scroll to the standard
-        /// axis.
+        /// Ignored while scrolled; falling to 1 or below resets zoom and scroll and rebuilds the
+        /// standard axis labels.
         /// </summary>
         public void AdjustScaleFactor(float factor)
         {
@@ -487,6 +489,7 @@ namespace BelteTia.DrawItem.DrawingItems
                 scaleFactor = 1;
                 scaleOffset = 0;
                 scaleFlag = false;
+                CreateStandardYAxis();
                 return;
             }
 

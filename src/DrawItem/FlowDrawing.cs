@@ -5,6 +5,7 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using BelteTia.EDFFile;
+using BelteTia.EDFFile.EdfFileStruct;
 
 namespace BelteTia.DrawItem
 {
@@ -39,8 +40,8 @@ namespace BelteTia.DrawItem
 
         private List<PointF[]> pointArrayList = new List<PointF[]>();
 
-        List<EdfFileStruct.EDFData> csrlist;
-        public List<EdfFileStruct.EDFData> CsrDataS
+        List<EDFData> csrlist;
+        public List<EDFData> CsrDataS
         {
             get;
             set;
@@ -84,7 +85,7 @@ namespace BelteTia.DrawItem
             // Only type 3 carries CSR event records; other types are ignored here.
             if (type == 3)
             {
-                this.CsrDataS = (List<EdfFileStruct.EDFData>)obj;
+                this.CsrDataS = (List<EDFData>)obj;
                 SelectedDate = selectedDate;
                 UpdateCsrList();
             }
@@ -94,7 +95,7 @@ namespace BelteTia.DrawItem
         /// Filtering and point building run only when the window really changes, since both scan
         /// every record.
         /// </summary>
-        public void SetTime(DateTime b, DateTime e)
+        public override void SetTime(DateTime b, DateTime e)
         {
             if (b != this.BeginTime || e != this.EndTime)
             {

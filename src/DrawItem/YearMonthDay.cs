@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using System.Runtime.Remoting.Messaging;
 using BelteTia.EDFFile;
-using BelteTia.PDFData;
 using BelteTia.EDFFile.EdfFileStruct;
 using System.Runtime.Remoting.Contexts;
 
