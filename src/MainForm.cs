@@ -162,8 +162,8 @@ namespace BelteTia
 
         /// <summary>
         /// Shows MainForm.analysis for SelectedDate; runs after each import, reopen and change of
-        /// the period. A line under the pickers and the statistics page (ShowStatistics); the charts
-        /// (in panel_Data) are to be shown from here.
+        /// the period. A line under the pickers, the statistics page (ShowStatistics) and the charts
+        /// under it (ShowCharts, MainForm.Charts.cs).
         /// </summary>
         public void ShowAnalysis()
         {
@@ -171,6 +171,7 @@ namespace BelteTia
             label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
                 s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
             ShowStatistics();
+            ShowCharts();
         }
 
         public static CultureInfo GetCulture(string name)

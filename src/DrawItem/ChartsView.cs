@@ -21,8 +21,8 @@ namespace BelteTia.DrawItem
         const int AxisLeft = 200, DayLeft = 210, SummaryTop = 30, SummaryRow = 200, DetailRow = 150;
         const int NightTop = SummaryTop + 6 * SummaryRow, DetailTop = NightTop + 40;
 
-        internal readonly DrawItemBase[] Summary = { new AHIAIDrewing(), new CSADrawing(), new CSRDrawing(), new LeakDrawing(), new MailuBar(), new BreathRateDrawing() };
-        internal readonly DrawingBase[] Details = { new FlowDrawing(), new EventDrawing(), new FztqDrawing(), new FlmIndexDrawing() };
+        readonly DrawItemBase[] Summary = { new AHIAIDrewing(), new CSADrawing(), new CSRDrawing(), new LeakDrawing(), new MailuBar(), new BreathRateDrawing() };
+        readonly DrawingBase[] Details = { new FlowDrawing(), new EventDrawing(), new FztqDrawing(), new FlmIndexDrawing() };
         readonly DateTimePicker nightPicker = new DateTimePicker { Format = DateTimePickerFormat.Short, Left = AxisLeft, Top = NightTop + 8, Width = 120 };
         readonly ToolTip tip = new ToolTip();
         EdfFiles files;
@@ -30,11 +30,8 @@ namespace BelteTia.DrawItem
         Point dragFrom;
         bool dragged;
         string tipText;
-
-        /// <summary>
-        /// The shown night's date at midnight.
-        /// </summary>
-        public DateTime Night { get; private set; }
+        // The shown night's date at midnight.
+        DateTime night;
 
         public ChartsView()
         {
@@ -59,7 +56,7 @@ namespace BelteTia.DrawItem
             for (int i = 1; i < Summary.Length; i++)
                 Summary[i].SetData(data.UseTimeForDrawing, series[i - 1]);
             LayoutDays();
-            Night = DateTime.MinValue;
+            night = DateTime.MinValue;
             ShowNight(last);
         }
 
@@ -69,7 +66,7 @@ namespace BelteTia.DrawItem
         /// </summary>
         void LayoutDays()
         {
-            int w = Math.Max(4, Math.Min(32, (Width - DayLeft - 10) / ((last - first).Days + 1)));
+            int w = Math.Max(4, Math.Min(32, (PlotRight - DayLeft) / ((last - first).Days + 1)));
             var months = Enumerable.Range(0, (last.Year - first.Year) * 12 + last.Month - first.Month + 1).Select(m => new DateTime(first.Year, first.Month, 1).AddMonths(m))
                 .Select(m => new YearMonthDay { Year = m.Year, Month = m.Month, DayCount = DateTime.DaysInMonth(m.Year, m.Month), Left = DayLeft + (m - first).Days * w, Right = DayLeft + (m.AddMonths(1) - first).Days * w }).ToList();
             foreach (var item in Summary)
@@ -84,16 +81,16 @@ namespace BelteTia.DrawItem
         /// <summary>
         /// Loads one night from the card and shows all of it, noon to noon.
         /// </summary>
-        public void ShowNight(DateTime day)
+        void ShowNight(DateTime day)
         {
-            if (files == null || day == Night)
+            if (files == null || day == night)
                 return;
-            Night = day;
+            night = day;
             nightPicker.Value = day;
             var dg = new DetailGraphicsData();
             dg.GetDetailsByDay(day, files);
             Details[0].SetData(dg.FlowDictionaryPub, dg.FlowPeriod, day);
-            Details[0].SetData(dg.CsrDateList, day, (int)SleepEventType.Csr);
+            Details[0].SetData(SummaryGraphicsData.Samples(dg.UsetimeDateList, u => u.CsrEvent).ToList(), day, (int)SleepEventType.Csr);
             Details[1].SetData(dg.AiDateList, day, (int)SleepEventType.Ai);
             Details[1].SetData(dg.HiDateList, day, (int)SleepEventType.Hi);
             Details[1].SetData(dg.CsaDateList, day, (int)SleepEventType.Csa);
@@ -106,15 +103,20 @@ namespace BelteTia.DrawItem
         /// <summary>
         /// Keeps the window 10 s to 24 h long and inside the night, then hands it to every row.
         /// </summary>
-        public void SetWindow(DateTime b, DateTime e)
+        void SetWindow(DateTime b, DateTime e)
         {
-            DateTime nb = Night.AddHours(12), ne = Night.AddHours(36);
+            DateTime nb = night.AddHours(12), ne = night.AddHours(36);
             var span = TimeSpan.FromTicks(Math.Max(TimeSpan.TicksPerSecond * 10, Math.Min((e - b).Ticks, (ne - nb).Ticks)));
             b = b < nb ? nb : b + span > ne ? ne - span : b;
             foreach (var item in Details)
                 item.SetTime(b, b + span);
             Invalidate();
         }
+
+        /// <summary>
+        /// The right end of the plots, leaving room for a scroll bar that Mono lays over the control.
+        /// </summary>
+        int PlotRight => Width - 30;
 
         DrawItemBase SummaryAt(int y) => y >= SummaryTop && y < NightTop ? Summary[(y - SummaryTop) / SummaryRow] : null;
 
@@ -126,7 +128,15 @@ namespace BelteTia.DrawItem
             return x >= DayLeft && day <= last ? day : (DateTime?)null;
         }
 
-        DateTime TimeAt(int x) => Details[0].BeginTime.AddTicks((long)((Details[0].EndTime - Details[0].BeginTime).Ticks * (double)(x - AxisLeft) / (Width - 10 - AxisLeft)));
+        /// <summary>
+        /// The time at x, in whole milliseconds: GetValue finds its samples with AddMilliseconds,
+        /// which rounds to them.
+        /// </summary>
+        DateTime TimeAt(int x)
+        {
+            long t = Details[0].BeginTime.Ticks + (long)((Details[0].EndTime - Details[0].BeginTime).Ticks * (double)(x - AxisLeft) / (PlotRight - AxisLeft));
+            return new DateTime(t - t % TimeSpan.TicksPerMillisecond);
+        }
 
         protected override void OnResize(EventArgs e)
         {
@@ -145,7 +155,7 @@ namespace BelteTia.DrawItem
             for (var day = first; day <= last; day = day.AddDays(1))
             {
                 float x = DayLeft + (day - first).Days * w;
-                if (day == Night)
+                if (day == night)
                     g.FillRectangle(Brushes.LightYellow, x, SummaryTop, w, NightTop - SummaryTop);
                 if (day == first || day.Day == 1)
                     g.DrawString(day.ToString("yyyy-MM"), Font, Brushes.Black, x, 0);
@@ -153,9 +163,9 @@ namespace BelteTia.DrawItem
                     g.DrawString(day.Day.ToString(), Font, grey, x, 14);
             }
             for (int i = 0; i < Summary.Length; i++)
-                Summary[i].Drawing(g, SummaryTop + i * SummaryRow, Width - 10);
+                Summary[i].Drawing(g, SummaryTop + i * SummaryRow, PlotRight);
             for (int i = 0; i < Details.Length; i++)
-                Details[i].Drawing(g, DetailTop + i * DetailRow, Width - 10);
+                Details[i].Drawing(g, DetailTop + i * DetailRow, PlotRight);
             var span = Details[0].EndTime - Details[0].BeginTime;
             g.DrawString(Details[0].BeginTime.ToString("g") + " - " + Details[0].EndTime.ToString("g"), Font, Brushes.Black, AxisLeft + 130, NightTop + 12);
             for (int k = 0; k <= 5; k++)
@@ -185,13 +195,13 @@ namespace BelteTia.DrawItem
                 if (SummaryAt(dragFrom.Y) is DrawItemBase row)
                     row.AdjustScalePosOffset(e.Y - dragFrom.Y);
                 else if (DetailAt(dragFrom.Y) != null)
-                    SetWindow(TimeAt(AxisLeft + dragFrom.X - e.X), TimeAt(Width - 10 + dragFrom.X - e.X));
+                    SetWindow(TimeAt(AxisLeft + dragFrom.X - e.X), TimeAt(PlotRight + dragFrom.X - e.X));
                 dragFrom = e.Location;
                 Invalidate();
                 return;
             }
             string text = null;
-            if (SummaryAt(e.Y) is DrawItemBase item && DayAt(e.X) is DateTime day)
+            if (SummaryAt(e.Y) is DrawItemBase item && DayAt(e.X) is DateTime day && item.GetCurContext(day) != "")
                 text = day.ToString("d") + "\r\n" + item.GetCurContext(day);
             else if (DetailAt(e.Y) is DrawingBase detail && e.X > AxisLeft && detail.GetValue(TimeAt(e.X)) is string value)
                 text = TimeAt(e.X).ToString("HH:mm:ss") + "\r\n" + value;
@@ -212,28 +222,37 @@ namespace BelteTia.DrawItem
                 ShowNight(day);
         }
 
-        protected override void OnMouseWheel(MouseEventArgs e)
+        /// <summary>
+        /// The wheel over a row's plot is used here and goes no further: Mono hands WM_MOUSEWHEEL on
+        /// to the parent, and panel_Data would scroll too. Elsewhere it scrolls panel_Data.
+        /// </summary>
+        protected override void WndProc(ref Message m)
         {
-            if (files != null && SummaryAt(e.Y) is DrawItemBase row)
+            if (m.Msg == 0x020A && Wheel(PointToClient(MousePosition), (short)((long)m.WParam >> 16)))
+                return;
+            base.WndProc(ref m);
+        }
+
+        bool Wheel(Point p, int delta)
+        {
+            if (p.X <= AxisLeft || files == null)
+                return false;
+            if (SummaryAt(p.Y) is DrawItemBase row)
             {
                 // Zooming starts from the unscrolled axis, as AdjustScaleFactor is ignored while scrolled.
                 row.AdjustScalePosOffset(float.MinValue);
-                row.AdjustScaleFactor(e.Delta > 0 ? 0.25f : -0.2f);
+                row.AdjustScaleFactor(delta > 0 ? 0.25f : -0.2f);
             }
-            else if (files != null && DetailAt(e.Y) != null && e.X > AxisLeft)
+            else if (DetailAt(p.Y) != null)
             {
-                DateTime t = TimeAt(e.X), b = Details[0].BeginTime, en = Details[0].EndTime;
-                double f = e.Delta > 0 ? 0.5 : 2;
-                SetWindow(t.AddTicks((long)((b - t).Ticks * f)), t.AddTicks((long)((en - t).Ticks * f)));
+                DateTime t = TimeAt(p.X), b = Details[0].BeginTime, e = Details[0].EndTime;
+                double f = delta > 0 ? 0.5 : 2;
+                SetWindow(t.AddTicks((long)((b - t).Ticks * f)), t.AddTicks((long)((e - t).Ticks * f)));
             }
             else
-            {
-                base.OnMouseWheel(e);
-                return;
-            }
-            if (e is HandledMouseEventArgs h)
-                h.Handled = true;
+                return false;
             Invalidate();
+            return true;
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

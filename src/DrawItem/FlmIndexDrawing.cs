@@ -13,8 +13,8 @@ namespace BelteTia.DrawItem
         /// </summary>
         private List<NEsPair<DateTime>> useTimeList = new List<NEsPair<DateTime>>();
         /// <summary>
-        /// This is the sample spacing in milliseconds used by every key and lookup. The public
-        /// Period property is separate, and nothing here reads it.
+        /// This is the sample spacing in milliseconds used by every key and lookup, taken from
+        /// periodDic in SetData. The public Period property is separate, and nothing here reads it.
         /// </summary>
         private static int period = 2000;
 
@@ -62,6 +62,7 @@ namespace BelteTia.DrawItem
                 // data
                 Dictionary<DateTime, short> dataList = new Dictionary<DateTime, short>();
 
+                period = (int)Math.Round((double)periodDic[item.Key]);
                 DateTime tStatBeg = item.Key.Begin;
                 // A segment that begins exactly at midnight carries on from the previous segment
                 // that ended at midnight. Its timeline resumes at that segment's last key, so the
@@ -77,7 +78,7 @@ namespace BelteTia.DrawItem
                     if (i == 0)
                         dataList.Add(tStatBeg, item2);
 
-                    // Each sample is keyed at the end of its own 2000 ms step, so the first sample
+                    // Each sample is keyed at the end of its own period step, so the first sample
                     // fills two keys: one at the segment start and one a step later. This makes
                     // the curve begin exactly at the segment start.
                     tStatBeg = tStatBeg.AddMilliseconds(period);
@@ -89,7 +90,7 @@ namespace BelteTia.DrawItem
                     var last = dataList.Last();
                     // When the segment end falls inside the last step, the last value is repeated
                     // at the exact end time. The curve then reaches the end instead of stopping up
-                    // to 2000 ms short.
+                    // to one period short.
                     if (last.Key < item.Key.End && last.Key.AddMilliseconds(period) > item.Key.End)
                     {
                         dataList.Add(item.Key.End, last.Value);
