@@ -312,7 +312,8 @@ namespace DeviceCard
                 bool insp = Math.Sin(2 * Math.PI * phase) > 0;
                 for (int k = 0; k < 25; k++, phase += rate1 / 60 / 25)
                 {
-                    flow[i * 25 + k] = (short)Math.Round(300 * factor * Math.Sin(2 * Math.PI * phase) + rnd.Next(-20, 21));
+                    // Total flow through the mask: the vent's steady 30 L/min plus the breathing.
+                    flow[i * 25 + k] = (short)Math.Round(300 + 300 * factor * Math.Sin(2 * Math.PI * phase) + rnd.Next(-20, 21));
                 }
                 pressure[i] = (short)(insp ? ipap(level[i]) : epap(level[i]));
                 leak[i] = (short)(s.Contains("Leak;") ? 600 + rnd.Next(0, 200) : 80 + rnd.Next(-20, 21));
