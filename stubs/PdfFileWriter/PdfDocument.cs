@@ -20,7 +20,10 @@ namespace PdfFileWriter
             PageWidth = landscape ? height : width;
             PageHeight = landscape ? width : height;
             this.fileName = fileName;
+            // Streams are written uncompressed: under Mono the deflate streams come out unterminated.
             Document = new PdfSharp.Pdf.PdfDocument();
+            Document.Options.NoCompression = true;
+            Document.Options.CompressContentStreams = false;
         }
 
         internal PdfSharp.Pdf.PdfDocument Document { get; }

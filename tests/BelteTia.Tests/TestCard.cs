@@ -10,6 +10,19 @@ namespace BelteTia.Tests
     /// </summary>
     internal static class TestCard
     {
+        private static readonly string Root = Path.Combine(Path.GetTempPath(), "BelteTiaTests" + Process.GetCurrentProcess().Id);
+
+        static TestCard()
+        {
+            // The folders of earlier runs whose process has ended go.
+            foreach (string old in Directory.GetDirectories(Path.GetTempPath(), "BelteTiaTests*"))
+            {
+                int id;
+                if (int.TryParse(Path.GetFileName(old).Substring("BelteTiaTests".Length), out id) && !Process.GetProcesses().Any(p => p.Id == id))
+                    Directory.Delete(old, true);
+            }
+        }
+
         public static string[] Write(string folder, string arguments)
         {
             if (Directory.Exists(folder))
@@ -34,7 +47,7 @@ namespace BelteTia.Tests
         public static string NewFolder(string name)
         {
             // One folder per test run, so that runs side by side do not share their cards.
-            return Path.Combine(Path.GetTempPath(), "BelteTiaTests" + Process.GetCurrentProcess().Id, name);
+            return Path.Combine(Root, name);
         }
     }
 }
