@@ -4,6 +4,17 @@ using System.Windows.Forms;
 public static class ControlHelper
 {
     /// <summary>
+    /// Opens file with the program the system ties to its extension. Mono's shell start runs only
+    /// executables, so on Linux the file is handed to xdg-open.
+    /// </summary>
+    public static System.Diagnostics.ProcessStartInfo ViewerStartInfo(string file)
+    {
+        return System.Environment.OSVersion.Platform == System.PlatformID.Unix
+            ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + file + "\"")
+            : new System.Diagnostics.ProcessStartInfo(file);
+    }
+
+    /// <summary>
     /// CheckBox、RoundButton文字显示格式
     /// </summary>
     /// <param name="TextAlign"></param>

@@ -281,9 +281,8 @@ namespace BelteTia.FrmModel
 			if(System.IO.File.Exists(strFile))
 			{
 			   System.Diagnostics.Process p = new  System.Diagnostics.Process();                 
-			   // The file is opened with whatever program the system associates with its extension; Mono's
-			   // shell start runs only executables, so on Linux the file is handed to xdg-open.
-			   p.StartInfo = Environment.OSVersion.Platform == PlatformID.Unix ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + strFile + "\"") : new  System.Diagnostics.ProcessStartInfo(strFile); 
+			   // The file is opened with whatever program the system associates with its extension.
+			   p.StartInfo = ControlHelper.ViewerStartInfo(strFile); 
 			   p.Start();  						
 			}
 		}

@@ -132,12 +132,10 @@ namespace BelteTia.FrmModel
             if (File.Exists(strFilePath)) //如果存在报告
             {
                 // Starting a file path lets the shell open it with the program tied to its
-                // extension; Mono's shell start runs only executables, so on Linux xdg-open gets the file.
+                // extension.
                 var ps = new System.Diagnostics.Process
                 {
-                    StartInfo = Environment.OSVersion.Platform == PlatformID.Unix
-                        ? new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + strFilePath + "\"")
-                        : new System.Diagnostics.ProcessStartInfo(strFilePath)
+                    StartInfo = ControlHelper.ViewerStartInfo(strFilePath)
                 };
                 ps.Start();
             }

@@ -41,8 +41,7 @@ namespace BelteTia.PDFData
             string path = Path.Combine(ReportFolder, "Report_" + patient.PatientID + DateTime.Now.ToString("_yyyyMMdd_HHmmss") + ".pdf");
             Build(path);
             Database.AddReport(patient.PatientID, patient.LastName, patient.FirstName, path);
-            // Mono's shell start runs only executables, so on Linux the file goes to xdg-open.
-            Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? new ProcessStartInfo("xdg-open", "\"" + path + "\"") : new ProcessStartInfo(path));
+            Process.Start(ControlHelper.ViewerStartInfo(path));
             return path;
         }
 
