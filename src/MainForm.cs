@@ -37,11 +37,6 @@ namespace BelteTia
         public static DataAnalysisHelper analysis;
 
         /// <summary>
-        /// The ID of the current patient, stored with each import (the patient panel sets it).
-        /// </summary>
-        public static string PatientID = string.Empty;
-
-        /// <summary>
         /// The most days the period shows after an import or a reopen: the card's last ones.
         /// </summary>
         public const int DefaultPeriodDays = 30;
@@ -96,7 +91,7 @@ namespace BelteTia
         }
 
         /// <summary>
-        /// Imports the card in folder: reads it, analyses it, stores it for PatientID and shows it,
+        /// Imports the card in folder: reads it, analyses it, stores it for the current patient and shows it,
         /// with FrmProgressBar over the work. A folder without DATAFILE or CONFIG\config.bin is
         /// refused with a message. False when nothing was imported.
         /// </summary>
@@ -118,7 +113,7 @@ namespace BelteTia
                 DataAnalysisHelper imported = read == CardReadResult.Ok ? ImportStore.Analyse(files) : null;
                 bar.SetContext(resourceManager.GetString("import_storing", cultureInfo));
                 bar.SetProgress(35);
-                string stored = imported == null ? null : ImportStore.Save(folder, imported, PatientID, bar.SetProgress);
+                string stored = imported == null ? null : ImportStore.Save(folder, imported, Patient.PatientID, bar.SetProgress);
                 bar.SetProgress(100);
                 bar.Close();
                 if (stored == null)
@@ -257,7 +252,6 @@ namespace BelteTia
         private void HostPatientAndStatistics()
         {
             Database.ReadPatient(Patient, Treatment);
-            PatientID = Patient.PatientID;
             userInfor = new UserInfor { Dock = DockStyle.Top };
             userInfor.EditPatientInfo += EditPatientInfo;
             userInfor.SetEnabled(false);
@@ -288,7 +282,6 @@ namespace BelteTia
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     Database.SavePatient(Patient, Treatment);
-                    PatientID = Patient.PatientID;
                     userInfor.RefreshInfo();
                 }
         }
