@@ -90,10 +90,9 @@ namespace BelteTia.EDFFile
                 return false;
             try
             {
-                using (var conn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DbPath }.ToString()))
-                using (var cmd = new SQLiteCommand("SELECT * FROM Patient ORDER BY rowid DESC LIMIT 1;", conn))
+                return Run(cmd =>
                 {
-                    conn.Open();
+                    cmd.CommandText = "SELECT * FROM Patient ORDER BY rowid DESC LIMIT 1;";
                     using (var r = cmd.ExecuteReader())
                     {
                         if (!r.Read())
@@ -119,7 +118,7 @@ namespace BelteTia.EDFFile
                         t.Diagnosis = text("Diagnosis");
                         return true;
                     }
-                }
+                });
             }
             catch (Exception)
             {
@@ -129,12 +128,24 @@ namespace BelteTia.EDFFile
 
         private static void Execute(string sql, Action<SQLiteCommand> bind = null)
         {
+            Run(cmd =>
+            {
+                cmd.CommandText = sql;
+                bind?.Invoke(cmd);
+                return cmd.ExecuteNonQuery();
+            });
+        }
+
+        /// <summary>
+        /// Runs work with a command on an open connection to the file, which is closed after it.
+        /// </summary>
+        public static T Run<T>(Func<SQLiteCommand, T> work)
+        {
             using (var conn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = DbPath }.ToString()))
-            using (var cmd = new SQLiteCommand(sql, conn))
+            using (var cmd = new SQLiteCommand { Connection = conn })
             {
                 conn.Open();
-                bind?.Invoke(cmd);
-                cmd.ExecuteNonQuery();
+                return work(cmd);
             }
         }
     }

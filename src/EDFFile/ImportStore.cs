@@ -41,7 +41,7 @@ namespace BelteTia.EDFFile
                 return null;
             }
             long bytes = StatisticsDataExporter.CopyRecentDetailData(cardPath, root, DetailDataDays, progress);
-            Run(cmd =>
+            Database.Run(cmd =>
             {
                 // StatisticsDataPath is the file itself: ImportRecordInfo.GetDataRootPath returns its folder.
                 cmd.CommandText = "INSERT INTO ImportRecond (PatientID, RecondDate, StartDate, EndDate, DataSize, DictionaryPath, StatisticsDataPath, "
@@ -63,7 +63,7 @@ namespace BelteTia.EDFFile
         /// <summary>The newest ImportRecond row, or null when there is none.</summary>
         public static ImportRecordInfo Latest()
         {
-            DataTable table = Run(cmd => new SQLiteHelper(cmd).Select("SELECT * FROM ImportRecond ORDER BY RecondID DESC LIMIT 1;"));
+            DataTable table = Database.Run(cmd => new SQLiteHelper(cmd).Select("SELECT * FROM ImportRecond ORDER BY RecondID DESC LIMIT 1;"));
             return table.Rows.Count == 0 ? null : ImportRecordInfo.FromDataRow(table.Rows[0]);
         }
 
@@ -88,16 +88,6 @@ namespace BelteTia.EDFFile
             EdfFileHelper.ReadCard(root, files);
             SummaryGraphicsData.SetDevice(files.ConfigBin);
             return new DataAnalysisHelper(files, graphics);
-        }
-
-        private static T Run<T>(Func<SQLiteCommand, T> work)
-        {
-            using (var conn = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = Database.DbPath }.ToString()))
-            using (var cmd = new SQLiteCommand { Connection = conn })
-            {
-                conn.Open();
-                return work(cmd);
-            }
         }
     }
 }
