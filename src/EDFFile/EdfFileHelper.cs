@@ -360,7 +360,7 @@ namespace BelteTia.EDFFile
             foreach (UseTimeData whole in joined)
             {
                 UseTimeData u = whole;
-                DateTime noon = u.BeginDate.AddHours(-12).Date.AddDays(1).AddHours(12);
+                DateTime noon = SummaryGraphicsData.TherapyDay(u.BeginDate).AddDays(1).AddHours(12);
                 while (u.EndDate > noon)
                 {
                     UseTimeData before = new UseTimeData { Model = u.Model, BeginDate = u.BeginDate, RecordDate = noon, Duration = (float)(noon - u.BeginDate).TotalSeconds };
@@ -374,7 +374,7 @@ namespace BelteTia.EDFFile
             foreach (UseTimeData u in result)
             {
                 DateTime b = u.BeginDate, e = u.EndDate;
-                u.Date = b.AddHours(-12).Date;
+                u.Date = SummaryGraphicsData.TherapyDay(b);
                 u.PressureData = Slice(files.PressureFiles, f => f.DataList, b, e);
                 u.FlowData = Slice(files.FlowFiles, f => f.DataList, b, e);
                 u.LeakData = Slice(files.LeakFiles, f => f.DataList, b, e);
