@@ -37,6 +37,11 @@ namespace BelteTia
         public static DataAnalysisHelper analysis;
 
         /// <summary>
+        /// The card folder of the import shown (ImportRecond.DictionaryPath); null before any.
+        /// </summary>
+        private string cardFolder;
+
+        /// <summary>
         /// The most days the period shows after an import or a reopen: the card's last ones.
         /// </summary>
         public const int DefaultPeriodDays = 30;
@@ -74,7 +79,7 @@ namespace BelteTia
             DataAnalysisHelper reopened = info == null ? null : ImportStore.Open(info);
             if (reopened != null)
             {
-                SetAnalysis(reopened);
+                SetAnalysis(reopened, info.DictionaryPath);
             }
             return reopened != null;
         }
@@ -121,15 +126,16 @@ namespace BelteTia
                     MessageBox.Show(this, string.Format(resourceManager.GetString("import_failed", cultureInfo), read), Text);
                     return false;
                 }
-                SetAnalysis(imported);
+                SetAnalysis(imported, folder);
             }
             return true;
         }
 
-        /// <summary>Makes a the analysis shown, with the card's last days as the period.</summary>
-        private void SetAnalysis(DataAnalysisHelper a)
+        /// <summary>Shows a, the analysis of the card in folder card, with the card's last days as the period.</summary>
+        private void SetAnalysis(DataAnalysisHelper a, string card)
         {
             analysis = a;
+            cardFolder = card;
             NEsPair<DateTime> data = a.DataPeriod() ?? new NEsPair<DateTime> { Begin = DateTime.Today, End = DateTime.Today };
             DateTime begin = data.End.AddDays(1 - DefaultPeriodDays);
             SetPeriod(begin < data.Begin ? data.Begin : begin, data.End);
@@ -165,7 +171,7 @@ namespace BelteTia
             SummaryData s = analysis?.Summary;
             btn_Print.Enabled = s != null;
             label_Analysis.Text = s == null ? string.Empty : string.Format(resourceManager.GetString("period_summary", cultureInfo),
-                s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), s.AHi);
+                s.DayUsedCout, s.DayCount, s.TotolHours.ToString("f1"), SummaryGraphicsData.IsUsedForDD ? s.AHi_total : s.AHi);
             ShowStatistics();
             ShowCharts();
         }
@@ -204,7 +210,16 @@ namespace BelteTia
         }
 
         /// <summary>
-        /// Opens the treatment settings of the data shown: CONFIG\config.bin of its card or of its stored import.
+        /// CONFIG\config.bin of the card of the data shown while the card is there, else of the data read (its stored import).
+        /// </summary>
+        public string ConfigBinPath()
+        {
+            string card = cardFolder == null ? null : Path.Combine(cardFolder, "CONFIG", "config.bin");
+            return File.Exists(card) ? card : Path.Combine(analysis.Files.RootPath, "CONFIG", "config.bin");
+        }
+
+        /// <summary>
+        /// Opens the treatment settings of the data shown: ConfigBinPath.
         /// </summary>
         private void btn_Settings_Click(object sender, EventArgs e)
         {
@@ -213,7 +228,7 @@ namespace BelteTia
                 MessageBox.Show(this, resourceManager.GetString("no_data_text", cultureInfo), Text);
                 return;
             }
-            using (var settings = new FrmTreatmentSetting(Path.Combine(analysis.Files.RootPath, "CONFIG", "config.bin")))
+            using (var settings = new FrmTreatmentSetting(ConfigBinPath()))
                 settings.ShowDialog(this);
         }
 

@@ -25,7 +25,7 @@ namespace BelteTia.EDFFile
         public static bool IsModelCA { get; set; }
         /// <summary>Some day has oximeter data.</summary>
         public static bool IsSummaryGraphShowSpo { get; set; }
-        public static bool IsUsedForDD { get; set; } = SystemSettings.m_IsUsedForDD == "true";
+        public static bool IsUsedForDD { get; set; } = !string.IsNullOrEmpty(SystemSettings.m_IsUsedForDD) && SystemSettings.m_IsUsedForDD.ToLower() == "true";
         /// <summary>Top of the pressure axes in cmH2O: the device's highest pressure.</summary>
         public static double AllowedMaxPressureShow { get; set; } = 20;
 

@@ -580,6 +580,7 @@ namespace BelteTia.FrmModel
             this.label_HeatTubeTem.Name = "label_HeatTubeTem";
             // Lab_HeatTubeTem
             this.Lab_HeatTubeTem.Maximum = 30M;
+            this.Lab_HeatTubeTem.Minimum = 16M;
             this.Lab_HeatTubeTem.Name = "Lab_HeatTubeTem";
             this.Lab_HeatTubeTem.Size = new System.Drawing.Size(110, 24);
             // label_SmartTemCtrl

@@ -136,6 +136,10 @@ namespace BelteTia.ViewModel
             Show(asv8C && Summary.ASVand8CParameter.isASVorAutoASV, WorkParameter_asv_targetMV, Lab_asv_targetMV);
             Show(ivops, WorkParameter_ivops_targetFlow, Lab_ivops_targetFlow, WorkParameter_ivops_MaxInPress, Lab_ivops_MaxInPress,
                 WorkParameter_ivops_MinInPress, Lab_ivops_MinInPress);
+            // CPAP and APAP: one row, mean treatment pressure and titration pressure; the other modes an IPAP and an EPAP row.
+            Show(dep, CureParameter1CApap, CureParameter2Apap);
+            Show(!dep, CureParameter1Bpap, CureParameter2, CureParameter3Bpap, CureParameter4, Lab_CurePara3, Lab_CurePara4);
+            Show(false, CureParameter1, CureParameter3);
 
             bool dd = SummaryGraphicsData.IsUsedForDD;
             Show(dd, label_oahi, Lab_oahi, label_oai, Lab_oai, label_ohi, Lab_ohi, label_cahi, Lab_cahi, label_chi, Lab_chi);

@@ -18,9 +18,11 @@ namespace BelteTia.Tests
             Assert.True(Database.Prepare());
             string card = TestCard.NewFolder("import14");
             string[] written = TestCard.Write(card, "--days 14 --start 20240301 --model 58 --mode APAP --rate 6 --seed 3");
+            string cardConfig = Path.Combine(card, "CONFIG", "config.bin");
             using (var form = new MainForm())
             {
                 Assert.True(form.Import(card));
+                Assert.Equal(cardConfig, form.ConfigBinPath());
             }
             var imported = MainForm.analysis;
             var days = SummaryGraphicsData.DayStatisticForDrawingPub.ToDictionary(kv => kv.Key, kv => kv.Value);
@@ -48,12 +50,17 @@ namespace BelteTia.Tests
             Assert.Equal(15, Directory.GetDirectories(Path.Combine(row.GetDataRootPath(), "DATAFILE")).Length);
 
             // A restart: the same day statistics and summary from storage, and the last night still has its data.
+            // The treatment settings edit the card's config.bin, and the stored copy once the card is gone.
             SummaryGraphicsData.DayStatisticForDrawingPub.Clear();
             MainForm.analysis = null;
             using (var form = new MainForm())
             {
                 Assert.True(form.Reopen());
                 form.SetPeriod(first, first.AddDays(6));
+                Assert.Equal(cardConfig, form.ConfigBinPath());
+                Directory.Move(card, card + "-moved");
+                Assert.Equal(Path.Combine(row.GetDataRootPath(), "CONFIG", "config.bin"), form.ConfigBinPath());
+                Directory.Move(card + "-moved", card);
             }
             Assert.Equal(days.Keys, SummaryGraphicsData.DayStatisticForDrawingPub.Keys);
             Assert.Equal(days.Values.Select(d => d.Useseconds + "/" + d.Ai + "/" + d.Hi + "/" + d.Leak90 + "/" + d.InhalePress90),

@@ -2,15 +2,17 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
+using BelteTia.EDFFile.EdfFileStruct;
 using BelteTia.ViewModel;
 using Xunit;
 
 namespace BelteTia.Tests
 {
+    [Collection("Database")]
     public class StatisticsPageTests
     {
         [Fact]
-        public void SetDataShowsTheSummaryInTheStandardAndTheDDStyle()
+        public void ShowAnalysisShowsTheSummaryInTheStandardAndTheDDStyle()
         {
             var summary = new SummaryData
             {
@@ -20,21 +22,26 @@ namespace BelteTia.Tests
                 LeakPercent50 = "12.0", Xueyang50 = "95.0",
             };
             summary.STParameter.ChaoqiP5090 = new NEsPair<double> { Begin = 450, End = 520 };
-            var analysis = new DataAnalysisHelper(null, null);
+            var analysis = new DataAnalysisHelper(new EdfFiles(), new SummaryGraphicsData());
             typeof(DataAnalysisHelper).GetProperty("Summary").SetValue(analysis, summary);
             SummaryGraphicsData.IsModelCA = false;
             SummaryGraphicsData.IsSummaryGraphShowSpo = true;
-            using (var form = new Form())
+            using (var form = new MainForm())
             {
-                var page = new LongInfor_Data { ShowMode = "ST" };
-                form.Controls.Add(page);
                 form.Show();
-                string[] Shown(params string[] names) => names.Select(n => page.Controls.Find(n, true).Single())
+                // The page as the main window hosts it, fed by ShowAnalysis with the period line.
+                var page = form.Controls.Find("panel_Data", true).Single().Controls.OfType<LongInfor_Data>().Single();
+                page.ShowMode = "ST";
+                MainForm.analysis = analysis;
+                string[] Shown(params string[] names) => names.Select(n => form.Controls.Find(n, true).Single())
                     .Select(c => c.Visible ? c.Text : "hidden").ToArray();
+                string[] pressureCaptions = { "CureParameter1CApap", "CureParameter2Apap", "CureParameter1Bpap", "CureParameter3Bpap", "CureParameter1", "CureParameter3", "Lab_CurePara3" };
 
                 SummaryGraphicsData.IsUsedForDD = false;
-                page.SetData(analysis);
+                form.ShowAnalysis();
                 Application.DoEvents();
+                Assert.EndsWith("AHI 5/h", Shown("label_Analysis")[0]);
+                Assert.Equal(new[] { "hidden", "hidden", "平均吸气压力：", "平均呼气压力：", "hidden", "hidden", "" }, Shown(pressureCaptions));
                 Assert.Equal(new[] { "ST830W", "03/01/2024 - 03/07/2024", "15.0 cmH2O", "7", "2:00", "450.0 mL", "12.0 L/min", "95.0%" },
                     Shown("Lab_DeviceID", "Lab_UseTimer_Time", "Lab_WorkPara2", "Lab_TotalDays", "Lab_TotalTime", "Lab_50Tidai", "Lab_AvrLeak", "Lab_50xueyang"));
                 Assert.Equal(new[] { "5", "2.5", "2.5", "1", "3.0% (0:10)", "hidden", "hidden", "hidden", "hidden", "hidden" },
@@ -42,8 +49,11 @@ namespace BelteTia.Tests
                 Assert.Equal(new[] { "OAHI", "OAI" }, new[] { "Lab_oahi", "Lab_oai" }.Select(n => page.Controls.Find(n, true).Single().Text));
 
                 SummaryGraphicsData.IsUsedForDD = true;
-                page.SetData(analysis);
+                summary.WorkModel = "APAP";
+                form.ShowAnalysis();
                 Application.DoEvents();
+                Assert.EndsWith("AHI 5.5/h", Shown("label_Analysis")[0]);
+                Assert.Equal(new[] { "平均治疗压力：", "滴定压力：", "hidden", "hidden", "hidden", "hidden", "hidden" }, Shown(pressureCaptions));
                 Assert.Equal(new[] { "5.5", "2.5", "3", "1", "3.0% (0:10)", "4", "1.5", "2.5", "1.5", "0.5" },
                     Shown("Lab_AHI", "Lab_AI", "Lab_HI", "Lab_CSA", "Lab_CSR", "Lab_oahi", "Lab_oai", "Lab_ohi", "Lab_cahi", "Lab_chi"));
             }

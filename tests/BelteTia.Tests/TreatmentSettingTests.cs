@@ -68,16 +68,16 @@ namespace BelteTia.Tests
         }
 
         [Fact]
-        public void TubeTemperatureOutside16To30IsRefused()
+        public void TubeTemperatureTypedBelow16IsTakenAs16()
         {
             byte[] before, after;
             ConfigData read = Save(58, form =>
             {
                 Find<ComboBox>(form, "Lab_Pipe").SelectedIndex = 2;
-                Find<NumericUpDown>(form, "Lab_HeatTubeTem").Value = 15;
+                Find<NumericUpDown>(form, "Lab_HeatTubeTem").Text = "10";
             }, out before, out after);
 
-            Assert.Equal(before[99], read.HeatTubeTem);
+            Assert.Equal(16, read.HeatTubeTem);
         }
     }
 }
