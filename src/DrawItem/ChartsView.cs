@@ -176,6 +176,13 @@ namespace BelteTia.DrawItem
             }
         }
 
+        /// <summary>The wheel goes to the focused control, so the charts take the focus as soon as the pointer is over them.</summary>
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            Focus();
+        }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);

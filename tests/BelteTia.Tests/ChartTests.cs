@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using BelteTia.DrawItem;
 using BelteTia.DrawItem.DrawingItems;
 using BelteTia.EDFFile;
@@ -17,6 +18,14 @@ namespace BelteTia.Tests
     {
         public float Y(float v) => GetYPosition(v);
         public Dictionary<string, float> Axis => DrawingYAxisList;
+    }
+
+    /// <summary>
+    /// ChartsView with the pointer's entering at hand (Mono raises no MouseEnter for a warped pointer).
+    /// </summary>
+    class ChartsProbe : ChartsView
+    {
+        public void Enter() => OnMouseEnter(EventArgs.Empty);
     }
 
     public class ChartTests
@@ -176,6 +185,24 @@ namespace BelteTia.Tests
             Paint(flow, night, night.AddMinutes(10)).Dispose();
             Assert.Equal("30.0\r\nCSR:22:03 - 22:05", flow.GetValue(night.AddSeconds(190)));
             Assert.Equal("5.0", flow.GetValue(night.AddSeconds(5)));
+        }
+
+        [Fact]
+        public void ThePointerOverTheChartsGivesThemTheWheelWithoutAClick()
+        {
+            using (var form = new Form())
+            {
+                var box = new TextBox();
+                var view = new ChartsProbe();
+                form.Controls.Add(box);
+                form.Controls.Add(view);
+                form.Show();
+                form.Activate();
+                Application.DoEvents();
+                box.Focus();
+                view.Enter();
+                Assert.True(view.ContainsFocus);
+            }
         }
     }
 }
