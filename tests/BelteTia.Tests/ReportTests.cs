@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,6 +51,7 @@ namespace BelteTia.Tests
             MainForm.Treatment = new TreatMentInfo { HospitalName = "North Clinic", Diagnosis = "OSA" };
             bool dd = SummaryGraphicsData.IsUsedForDD;
             int days = PdfGenerator.DayCountNeed;
+            CultureInfo culture = MainForm.cultureInfo;
             try
             {
                 // DD style, all parts: basic info, statistics, 4 summary pages, and 4 pages for each of the last 3 nights.
@@ -79,9 +81,17 @@ namespace BelteTia.Tests
                 pages = Report(false, 7, false, false, false, true);
                 Assert.Equal(28, pages.Length);
                 Assert.Contains("Detailed Graphs", pages[0]);
+
+                // A Japanese report: its labels in the font of "simhei", the figures beside them.
+                MainForm.cultureInfo = new CultureInfo("ja");
+                pages = Report(false, 3, true, true, false, false);
+                Assert.Contains("基本情報", pages[0]);
+                Assert.Contains("患者ID：P-42", pages[0].Replace(" ", ""));
+                Assert.Contains("最小圧力：5.5cmH2O", pages[1].Replace(" ", ""));
             }
             finally
             {
+                MainForm.cultureInfo = culture;
                 SummaryGraphicsData.IsUsedForDD = dd;
                 PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
                 PdfGenerator.DayCountNeed = days;
