@@ -25,6 +25,10 @@ namespace BelteTia.EDFFile
         public static bool IsModelCA { get; set; }
         /// <summary>Some day has oximeter data.</summary>
         public static bool IsSummaryGraphShowSpo { get; set; }
+        /// <summary>
+        /// The DD report style: on only when the setting text is "true" in any letter case; null, empty or any
+        /// other text selects style 2 (standard). The print dialog's style buttons set it.
+        /// </summary>
         public static bool IsUsedForDD { get; set; } = !string.IsNullOrEmpty(SystemSettings.m_IsUsedForDD) && SystemSettings.m_IsUsedForDD.ToLower() == "true";
         /// <summary>Top of the pressure axes in cmH2O: the device's highest pressure.</summary>
         public static double AllowedMaxPressureShow { get; set; } = 20;

@@ -29,10 +29,9 @@ namespace BelteTia.FrmModel
 		bool isDetail = PdfGenerator.IsDetailGraphicInfoPrinted;					// 是否需要打印详细彩色图
 
 		/// <summary>
-		/// Style is on only when the setting text is "true" in any letter case; null, empty or any
-		/// other text selects style 2.
+		/// The report style in force (SummaryGraphicsData.IsUsedForDD, read from the setting).
 		/// </summary>
-		private bool IsUsedForDD = !string.IsNullOrEmpty(SystemSettings.m_IsUsedForDD) && SystemSettings.m_IsUsedForDD.ToLower() == "true";
+		private bool IsUsedForDD = SummaryGraphicsData.IsUsedForDD;
 
 		private IContainer components;
 
