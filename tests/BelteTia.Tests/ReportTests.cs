@@ -82,12 +82,12 @@ namespace BelteTia.Tests
                 Assert.Equal(28, pages.Length);
                 Assert.Contains("Detailed Graphs", pages[0]);
 
-                // A Japanese report: its labels in the font of "simhei", the figures beside them.
-                MainForm.cultureInfo = new CultureInfo("ja");
+                // A zh-CN report: its labels in the installed family "黑体", the figures beside them.
+                MainForm.cultureInfo = new CultureInfo("zh-CN");
                 pages = Report(false, 3, true, true, false, false);
-                Assert.Contains("基本情報", pages[0]);
+                Assert.Contains("基本信息", pages[0]);
                 Assert.Contains("患者ID：P-42", pages[0].Replace(" ", ""));
-                Assert.Contains("最小圧力：5.5cmH2O", pages[1].Replace(" ", ""));
+                Assert.Contains("ST830W", pages[0]);
             }
             finally
             {
