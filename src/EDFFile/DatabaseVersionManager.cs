@@ -149,11 +149,12 @@ namespace BelteTia.EDFFile
             // same file.
             string connStr = string.Format("Data Source={0};Version=3;", dbPath);
             
+            // 1. 备份数据库. Outside the try: a failed backup goes to the caller, and no older
+            // backup is restored over the file.
+            BackupDatabase(dbPath);
+            
             try
             {
-                // 1. 备份数据库
-                BackupDatabase(dbPath);
-                
                 // 2. 连接数据库
                 using (var conn = new SQLiteConnection(connStr))
                 {

@@ -67,6 +67,27 @@ namespace BelteTia.Tests
         }
 
         [Fact]
+        public void AV1FileWhoseBackupFailsIsReportedAndKeepsItsImports()
+        {
+            // An older backup of the V1 file, then an import. Folders hold the new backup's name (and, as Mono copies into a
+            // folder, the file's name within it), so that copy fails.
+            Sql("create table ImportRecond (RecondID INTEGER PRIMARY KEY, DictionaryPath VARCHAR(255));");
+            File.Copy(Database.DbPath, Database.DbPath + ".backup_20200101000000");
+            Sql("insert into ImportRecond values (1, 'd');");
+            var blocked = Enumerable.Range(0, 10).Select(s => Database.DbPath + ".backup_" + DateTime.Now.AddSeconds(s).ToString("yyyyMMddHHmmss")).ToList();
+            blocked.ForEach(d => Directory.CreateDirectory(Path.Combine(d, Path.GetFileName(Database.DbPath))));
+            try
+            {
+                Assert.False(Database.Prepare());
+            }
+            finally
+            {
+                blocked.ForEach(d => Directory.Delete(d, true));
+            }
+            Assert.Equal(1, Sql("select * from ImportRecond").Rows.Count);
+        }
+
+        [Fact]
         public void AFileThatIsNoDatabaseIsReported()
         {
             File.WriteAllText(Database.DbPath, "not a database, but long enough to be read as a header by sqlite");
