@@ -107,6 +107,16 @@ namespace BelteTia.Tests
         }
 
         [Fact]
+        public void PeriodFromTheEveningPastTheNextNoonIsSplitAtThatNoon()
+        {
+            // 22:00 to 14:00 the next day, split as the reader does: the part before is 22:00-12:00, the part after 12:00-14:00.
+            DateTime begin = new DateTime(2024, 3, 1, 22, 0, 0), noon = begin.AddHours(14), end = noon.AddHours(2);
+            var period = new UseTimeData { BeginDate = begin, EndDate = end, RecordDate = end, Duration = 16 * 3600 };
+            UseTimeData after = period - new UseTimeData { BeginDate = begin, RecordDate = noon, Duration = 14 * 3600 };
+            Assert.Equal(new[] { begin, noon, noon, end }, new[] { period.BeginDate, period.EndDate, after.BeginDate, after.EndDate });
+        }
+
+        [Fact]
         public void FolderThatIsNoCardIsReported()
         {
             string card = TestCard.NewFolder("nocard");

@@ -196,8 +196,8 @@ namespace BelteTia.EDFFile.EdfFileStruct
             {
                 result.Duration += 1;
             }
-            // lhv now ends at noon of the day it began on.
-            lhv.RecordDate = lhv.BeginDate.Date.AddHours(12.0);
+            // lhv now ends at rhv's noon, where the after-noon part begins.
+            lhv.RecordDate = rhv.RecordDate;
             lhv.EndDate = lhv.RecordDate;
             lhv.Duration = rhv.Duration;
             return result;
