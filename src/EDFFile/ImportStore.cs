@@ -41,6 +41,10 @@ namespace BelteTia.EDFFile
                 return null;
             }
             long bytes = StatisticsDataExporter.CopyRecentDetailData(cardPath, root, DetailDataDays, progress);
+            if (bytes < 0)
+            {
+                return null;
+            }
             Database.Run(cmd =>
             {
                 // StatisticsDataPath is the file itself: ImportRecordInfo.GetDataRootPath returns its folder.
@@ -50,7 +54,7 @@ namespace BelteTia.EDFFile
                 cmd.Parameters.AddWithValue("@date", DateTime.Now);
                 cmd.Parameters.AddWithValue("@start", model.DataStartDate);
                 cmd.Parameters.AddWithValue("@end", model.DataEndDate);
-                cmd.Parameters.AddWithValue("@size", Math.Max(0, bytes) + new FileInfo(Path.Combine(root, "statistics.json")).Length);
+                cmd.Parameters.AddWithValue("@size", bytes + new FileInfo(Path.Combine(root, "statistics.json")).Length);
                 cmd.Parameters.AddWithValue("@card", cardPath);
                 cmd.Parameters.AddWithValue("@json", Path.Combine(root, "statistics.json"));
                 cmd.Parameters.AddWithValue("@detail", Path.Combine(root, "DATAFILE"));

@@ -103,5 +103,27 @@ namespace BelteTia.Tests
                 Assert.False(form.Import(folder));
             }
         }
+
+        [Theory]
+        [InlineData("CONFIG")]
+        [InlineData("DATAFILE/20240301")]
+        public void ACardWhoseFileCannotBeCopiedIsNotStored(string folder)
+        {
+            Assert.True(Database.Prepare());
+            string card = TestCard.NewFolder("locked");
+            TestCard.Write(card, "--days 1 --start 20240301");
+            Func<int> rows = () => Database.Run(cmd => new SQLiteHelper(cmd).Select("SELECT * FROM ImportRecond;")).Rows.Count;
+            int before = rows();
+            // A locked file of the card fails its copy: the import ends with its message and stores no row.
+            using (var form = new MainForm())
+            using (var closer = new Timer { Interval = 300 })
+            using (new FileStream(Path.Combine(card, folder, "other.bin"), FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+            {
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+                closer.Start();
+                Assert.False(form.Import(card));
+            }
+            Assert.Equal(before, rows());
+        }
     }
 }

@@ -208,9 +208,8 @@ namespace BelteTia.EDFFile.StatisticJson
                 foreach (DirectoryInfo dateFolder in dateFolders)
                 {
                     string destDateFolder = Path.Combine(destDataPath, dateFolder.Name);
-                    // CopyDirectory logs and swallows its own errors, so a folder that fails
-                    // partway still counts as processed and adds only the bytes copied before the
-                    // failure.
+                    // A folder that fails partway throws from CopyDirectory, so the copy ends
+                    // with -1 and the folder is not counted as processed.
                     long copiedBytes = CopyDirectory(dateFolder.FullName, destDateFolder);
                     totalBytes += copiedBytes;
                     processedDays++;
@@ -259,8 +258,7 @@ namespace BelteTia.EDFFile.StatisticJson
                     Directory.CreateDirectory(destDirectory);
                 }
 
-                // Success does not mean every file was copied, because CopyDirectory hides its
-                // failures and returns the partial byte count.
+                // A file that fails to copy throws from CopyDirectory, so the result is false.
                 long copiedBytes = CopyDirectory(sourceConfigPath, destConfigPath);
                 LogInfo($"已复制CONFIG文件夹，共 {copiedBytes / 1024} KB");
                 return true;
@@ -491,8 +489,7 @@ namespace BelteTia.EDFFile.StatisticJson
         /// </summary>
         private static long CopyDirectory(string sourceDir, string destDir)
         {
-            // Declared outside the try so the catch can return the bytes copied before the
-            // failure.
+            // The catch logs a failure and rethrows it to the caller.
             long totalBytes = 0;
 
             try
@@ -525,8 +522,7 @@ namespace BelteTia.EDFFile.StatisticJson
                 foreach (DirectoryInfo subDir in subDirs)
                 {
                     string destSubDirPath = Path.Combine(destDir, subDir.Name);
-                    // A failing subtree adds whatever it managed to copy and does not stop its
-                    // siblings.
+                    // A failing subtree throws and stops its siblings.
                     totalBytes += CopyDirectory(subDir.FullName, destSubDirPath);
                 }
 
@@ -535,7 +531,7 @@ namespace BelteTia.EDFFile.StatisticJson
             catch (Exception ex)
             {
                 LogError($"复制目录失败 {sourceDir}: {ex.Message}");
-                return totalBytes;
+                throw;
             }
         }
 
