@@ -60,7 +60,7 @@ namespace BelteTia
         }
         public override bool Equals(object obj)
         {
-            NEsPair<T> pair = obj as NEsPair<T>;
+            Pair<T> pair = obj as Pair<T>;
             if (pair == null)
             {
                 return false;
@@ -82,8 +82,8 @@ namespace BelteTia
 
         public object Clone()
         {
-            // The copy is built as an NEsPair<T>, with each member cloned through its own Clone.
-            return new NEsPair<T>
+            // Each member is cloned through its own Clone.
+            return new Pair<T>
             {
                 Begin = (T)Begin.Clone(),
                 End = (T)End.Clone()
