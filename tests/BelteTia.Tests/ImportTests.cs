@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
+using BelteTia.EDFFile.StatisticLoad;
 using Xunit;
 
 namespace BelteTia.Tests
@@ -66,6 +67,9 @@ namespace BelteTia.Tests
             Assert.Equal(days.Values.Select(d => d.Useseconds + "/" + d.Ai + "/" + d.Hi + "/" + d.Leak90 + "/" + d.InhalePress90),
                 SummaryGraphicsData.DayStatisticForDrawingPub.Values.Select(d => d.Useseconds + "/" + d.Ai + "/" + d.Hi + "/" + d.Leak90 + "/" + d.InhalePress90));
             Assert.Equal(7, MainForm.analysis.Summary.DayCount);
+            // A second load into the same summary (a refresh) replaces its days.
+            Assert.True(HybridDataLoadStrategy.LoadStatisticsJson(row.GetDataRootPath(), MainForm.analysis.Graphics));
+            Assert.Equal(days.Keys, MainForm.analysis.Graphics.UseTimeForDrawing.Keys);
             var night = new DetailGraphicsData();
             night.GetDetailsByDay(new DateTime(2024, 3, 14), MainForm.analysis.Files);
             Assert.NotEmpty(night.UsetimeDateList);
