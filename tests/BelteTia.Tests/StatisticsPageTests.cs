@@ -47,6 +47,10 @@ namespace BelteTia.Tests
                 Assert.Equal(new[] { "5", "2.5", "2.5", "1", "3.0% (0:10)", "hidden", "hidden", "hidden", "hidden", "hidden" },
                     Shown("Lab_AHI", "Lab_AI", "Lab_HI", "Lab_CSA", "Lab_CSR", "Lab_oahi", "Lab_oai", "Lab_ohi", "Lab_cahi", "Lab_chi"));
                 Assert.Equal(new[] { "OAHI", "OAI" }, new[] { "Lab_oahi", "Lab_oai" }.Select(n => page.Controls.Find(n, true).Single().Text));
+                // The I:E values sit in the value column of their row, beside their caption, as the rows above do.
+                Control[] ie = new[] { "label_IE_Rate", "panel_IE_Rate", "panel_Respiratory_Rate" }.Select(n => page.Controls.Find(n, true).Single()).ToArray();
+                Assert.Equal(ie[2].Left, ie[1].Left);
+                Assert.InRange(ie[0].Top + ie[0].Height / 2, ie[1].Top, ie[1].Bottom);
 
                 SummaryGraphicsData.IsUsedForDD = true;
                 summary.WorkModel = "APAP";
