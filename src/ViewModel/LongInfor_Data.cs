@@ -532,10 +532,13 @@ namespace BelteTia.ViewModel
 
 
                 // ASV/AutoASV/ST的呼气灵敏度
-                if (!string.IsNullOrEmpty(Summary.Huqilingmin))
+                if (Summary.Huqilingmin == "Conflict")
                 {
-                    // Only the empty case is guarded here. A "Conflict" value, which the
-                    // Lab_WorkPara8 branch tolerates, would make int.Parse throw.
+                    // Blanked as in the Lab_WorkPara8 branch, because int.Parse would throw on it.
+                    Lab_asv_ExhaleSensity.Text = "";
+                }
+                else if (!string.IsNullOrEmpty(Summary.Huqilingmin))
+                {
                     Lab_asv_ExhaleSensity.Text = UserInfoModify.GetLevel(int.Parse(Summary.Huqilingmin));
                 }
 

@@ -60,6 +60,14 @@ namespace BelteTia.Tests
                 Assert.Equal(new[] { "平均治疗压力：", "滴定压力：", "hidden", "hidden", "hidden", "hidden", "hidden" }, Shown(pressureCaptions));
                 Assert.Equal(new[] { "5.5", "2.5", "3", "1", "3.0% (0:10)", "4", "1.5", "2.5", "1.5", "0.5" },
                     Shown("Lab_AHI", "Lab_AI", "Lab_HI", "Lab_CSA", "Lab_CSR", "Lab_oahi", "Lab_oai", "Lab_ohi", "Lab_cahi", "Lab_chi"));
+
+                // An 8C ASV summary whose exhale sensitivity is "Conflict" shows it blank, as the Lab_WorkPara8 row does.
+                summary.WorkModel = "ASV";
+                summary.ASVand8CParameter.is8C = true;
+                summary.Huqilingmin = "Conflict";
+                form.ShowAnalysis();
+                Application.DoEvents();
+                Assert.Equal(new[] { "ASV", "" }, Shown("Lab_WorkPara1", "Lab_asv_ExhaleSensity"));
             }
         }
     }
