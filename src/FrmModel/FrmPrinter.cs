@@ -93,26 +93,23 @@ namespace BelteTia.FrmModel
             this.cBox_LogStatic.Checked = this.isStaticData;										// 更改统计信息打印标识
             this.cBox_LogGraphic.Checked = this.isStaticGraphic;									// 更改彩色统计信息打印标识
             this.cBox_DetInfor.Checked = this.isDetail;											// 更改详细数据打印标识
-            // The day radios are set only when detail charts are on; otherwise the designer
-            // default (3 days) stays checked.
-            if (this.isDetail)
+            // The day radios show the stored count whether or not detail charts are on, so Print
+            // keeps it.
+            this.radioBtn_3Day.Checked = false;
+            this.radioBtn_7Day.Checked = false;
+            this.radioBtn_14Day.Checked = false;
+            // Any stored value other than "7" or "14", including empty, falls back to 3 days.
+            if (SystemSettings.DrawReportDayCount == "7")
             {
-                this.radioBtn_3Day.Checked = false;
-                this.radioBtn_7Day.Checked = false;
-                this.radioBtn_14Day.Checked = false;
-                // Any stored value other than "7" or "14", including empty, falls back to 3 days.
-                if (SystemSettings.DrawReportDayCount == "7")
-                {
-                    this.radioBtn_7Day.Checked = true;
-                }
-                else if (SystemSettings.DrawReportDayCount == "14")
-                {
-                    this.radioBtn_14Day.Checked = true;
-                }
-                else
-                {
-                    this.radioBtn_3Day.Checked = true;
-                }
+                this.radioBtn_7Day.Checked = true;
+            }
+            else if (SystemSettings.DrawReportDayCount == "14")
+            {
+                this.radioBtn_14Day.Checked = true;
+            }
+            else
+            {
+                this.radioBtn_3Day.Checked = true;
             }
             // Setting Checked here fires the style CheckedChanged handlers, which write settings
             // to disk each time the dialog loads.
