@@ -280,10 +280,12 @@ namespace BelteTia.FrmModel
 			// A missing file is ignored without any message to the user.
 			if(System.IO.File.Exists(strFile))
 			{
-			   System.Diagnostics.Process p = new  System.Diagnostics.Process();                 
-			   // The file is opened with whatever program the system associates with its extension.
-			   p.StartInfo = ControlHelper.ViewerStartInfo(strFile); 
-			   p.Start();  						
+			   using (System.Diagnostics.Process p = new  System.Diagnostics.Process())
+			   {
+			      // The file is opened with whatever program the system associates with its extension.
+			      p.StartInfo = ControlHelper.ViewerStartInfo(strFile); 
+			      p.Start();  						
+			   }
 			}
 		}
 		void datePicker_Start_ValueChanged(object sender, EventArgs e)

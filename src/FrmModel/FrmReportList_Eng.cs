@@ -133,11 +133,13 @@ namespace BelteTia.FrmModel
             {
                 // Starting a file path lets the shell open it with the program tied to its
                 // extension.
-                var ps = new System.Diagnostics.Process
+                using (var ps = new System.Diagnostics.Process
                 {
                     StartInfo = ControlHelper.ViewerStartInfo(strFilePath)
-                };
-                ps.Start();
+                })
+                {
+                    ps.Start();
+                }
             }
         }
 
