@@ -64,7 +64,8 @@ namespace BelteTia.UserControls
             {
                 //填充奇数行
                 if (i % 2 == 1)
-                    graphics.FillRectangle(new SolidBrush(backgroundColor), left + 1, top + 1, ClientRectangle.Width - 2, rowHeights[i] - 1);
+                    using (SolidBrush brush = new SolidBrush(backgroundColor))
+                        graphics.FillRectangle(brush, left + 1, top + 1, ClientRectangle.Width - 2, rowHeights[i] - 1);
                 top += rowHeights[i];
             }
 
@@ -89,6 +90,8 @@ namespace BelteTia.UserControls
             // Needs at least one column. This line marks the right edge of the first column.
             left += colWidths[0];
             graphics.DrawLine(narrowPen, left, top, left, bottom);
+            pen.Dispose();
+            narrowPen.Dispose();
 
 
             // The base paint runs last, so Paint handlers on the panel draw on top of this grid.

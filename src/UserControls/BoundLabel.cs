@@ -37,10 +37,13 @@ namespace BelteTia.UserControls
                 textColor = ControlHelper.ColorToGray(this.ForeColor);
             }
 
-            System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(this.ClientRectangle, radius, RoundStyle.All, true);
-            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            e.Graphics.FillPath(new SolidBrush(bkColor), path);
-            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
+            using (System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(this.ClientRectangle, radius, RoundStyle.All, true))
+            using (SolidBrush brush = new SolidBrush(bkColor))
+            {
+                e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                e.Graphics.FillPath(brush, path);
+                e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
+            }
 
             Size size = TextRenderer.MeasureText(this.Text, this.Font);
             //文字位置rect

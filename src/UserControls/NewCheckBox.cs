@@ -69,10 +69,12 @@ namespace BelteTia.UserControls
             g.SmoothingMode = SmoothingMode.AntiAlias;
             // Sizes scale with text height: at 20 px the ring has diameter 12 at offset 2 and the
             // dot diameter 6 at offset 5, both centred at 8.
-            g.DrawEllipse(new Pen(new SolidBrush(outerColor), 1), 0.1f * size.Height, 0.1f * size.Height, btnLength, btnLength);
+            using (Pen pen = new Pen(outerColor, 1))
+                g.DrawEllipse(pen, 0.1f * size.Height, 0.1f * size.Height, btnLength, btnLength);
             if (Checked)
             {
-                g.FillEllipse(new SolidBrush(innerColor), 0.25f * size.Height, 0.25f * size.Height, btnLength * 0.5f, btnLength * 0.5f);
+                using (SolidBrush brush = new SolidBrush(innerColor))
+                    g.FillEllipse(brush, 0.25f * size.Height, 0.25f * size.Height, btnLength * 0.5f, btnLength * 0.5f);
             }
 
             g.SmoothingMode = SmoothingMode.None;

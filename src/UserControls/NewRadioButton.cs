@@ -55,10 +55,12 @@ namespace BelteTia.UserControls
             // 12 and the dot at (5, 5) with diameter 6, both centred on (8, 8).
             float raidus = 0.6f * size.Height;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;//圆滑效果
-            g.DrawEllipse(new Pen(new SolidBrush(outerColor), 1F), 0.1f * size.Height, 0.1f * size.Height, raidus, raidus);       //绘制外边框，三个参数：画笔，起始位置x,y坐标，外边框半径
+            using (Pen pen = new Pen(outerColor, 1F))
+                g.DrawEllipse(pen, 0.1f * size.Height, 0.1f * size.Height, raidus, raidus);       //绘制外边框，三个参数：画笔，起始位置x,y坐标，外边框半径
             if (Checked)     //如果选中RadioButton
             {
-                g.FillEllipse(new SolidBrush(innerColor), 0.25f * size.Height, 0.25f * size.Height, raidus * 0.5f, raidus * 0.5f);
+                using (SolidBrush brush = new SolidBrush(innerColor))
+                    g.FillEllipse(brush, 0.25f * size.Height, 0.25f * size.Height, raidus * 0.5f, raidus * 0.5f);
             }
 
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;//圆滑效果

@@ -183,7 +183,8 @@ namespace BelteTia.UserControls
                 Graphics g = e.Graphics;
                 // Clearing to BackColor first makes the areas outside the rounded corners show
                 // BackColor.
-                g.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
+                using (SolidBrush back = new SolidBrush(this.BackColor))
+                    g.FillRectangle(back, this.ClientRectangle);
                 //按钮底色、路径Rectangle(Left, Top, Right - 1, Bottom - 1)
                 Color brushColor = baseColor;//按钮
                 System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(this.ClientRectangle, Radius, RoundStyle.All, true);
@@ -211,6 +212,7 @@ namespace BelteTia.UserControls
                         case ControlState.Pressed:
                             brushColor = hoverColor;
                             //路径
+                            path.Dispose();
                             path = GraphicsPathHelper.CreatePath(new Rectangle(this.ClientRectangle.X + deviation, this.ClientRectangle.Y + deviation,
                                 this.ClientRectangle.Width - 2 * deviation, this.ClientRectangle.Height - 2 * deviation), Radius - 2 * deviation, RoundStyle.All, true);
                             //文字
@@ -240,6 +242,10 @@ namespace BelteTia.UserControls
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
                 TextRenderer.DrawText(g, this.Text, textfont,
                           textBounds, this.ForeColor, ControlHelper.GetTextFormatFlags(this.TextAlign));
+                brush.Dispose();
+                path.Dispose();
+                if (textfont != this.Font)
+                    textfont.Dispose();
 
             }
             catch (Exception ex)

@@ -59,7 +59,8 @@ namespace BelteTia.UserControls
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             if (Checked)
             {
-                e.Graphics.FillPath(new SolidBrush(this.ForeColor), path);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    e.Graphics.FillPath(brush, path);
                 TextRenderer.DrawText(g, this.Text, this.Font, rectText, Back, ControlHelper.GetTextFormatFlags(this.TextAlign));
             }
             else
@@ -68,6 +69,7 @@ namespace BelteTia.UserControls
                          ControlHelper.GetTextFormatFlags(this.TextAlign));
             }
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
+            path.Dispose();
         }
     }
 }
