@@ -25,6 +25,7 @@ namespace BelteTia.SysConfig
         public static string Color_MAILU = "#0000FF";
         public static string Color_FLM = "#008080";
         public static string Color_Usage = "#0000FF";
+        public static string Color_BreathRate = "#0000FF";
 
         public static string SettingFile => Path.Combine(Application.StartupPath, "SystemSettings.ini");
 

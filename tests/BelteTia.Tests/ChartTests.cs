@@ -105,6 +105,17 @@ namespace BelteTia.Tests
         }
 
         [Fact]
+        public void APickedColourIsKeptInTheRowsOwnSetting()
+        {
+            SysConfig.SystemSettings.Color_Usage = "#123456";
+            new BreathRateDrawing().SetColor(Color.FromArgb(0x20, 0x40, 0x60));
+            Assert.Equal("#123456", SysConfig.SystemSettings.Color_Usage);
+            // The next start's row reads it: the 50 % legend box, 18 px under the 90 % one.
+            using (var bmp = Paint(new BreathRateDrawing()))
+                Assert.True(Column(bmp, 70, Color.FromArgb(0x20, 0x40, 0x60), 101, 117));
+        }
+
+        [Fact]
         public void ZoomOutMovingAndNewDataKeepTicksWithTheBars()
         {
             var row = new CsaProbe { Top = 0 };

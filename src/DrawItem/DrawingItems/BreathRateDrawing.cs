@@ -15,10 +15,22 @@ namespace BelteTia.DrawItem.DrawingItems
             MaxValue = 40;
             // Label step 8 on a 0..40 axis gives ticks at 0, 8, 16, 24, 32 and 40.
             DrawTypeMaxVlaue.dictionary[GetType()] = new Tuple<float, float>(MaxValue, 8);
-            histogramBrush = new SolidBrush(Color.Blue);
-            // The default colour is written to the Color_Usage setting, not to a setting for this
-            // chart.
-            SysConfig.SystemSettings.Color_Usage = ColorTranslator.ToHtml(histogramBrush.Color);
+            // A malformed stored colour throws in FromHtml; the fallback blue is saved in its place.
+            try
+            {
+                histogramBrush = new SolidBrush(ColorTranslator.FromHtml(SysConfig.SystemSettings.Color_BreathRate));
+            }
+            catch (Exception)
+            {
+                histogramBrush = new SolidBrush(Color.Blue);
+                SysConfig.SystemSettings.Color_BreathRate = ColorTranslator.ToHtml(histogramBrush.Color);
+            }
+        }
+
+        public override void SetColor(Color tColor)
+        {
+            base.SetColor(tColor);
+            SysConfig.SystemSettings.Color_BreathRate = ColorTranslator.ToHtml(histogramBrush.Color);
         }
 
         public override void Drawing(Graphics g, int t, int w)
