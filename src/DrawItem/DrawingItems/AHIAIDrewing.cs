@@ -28,13 +28,14 @@ namespace BelteTia.DrawItem.DrawingItems
             try
             {
                 // FromHtml throws on a malformed stored colour; the fallback colours are then
-                // written back so the next start reads valid settings.
+                // written back so the next start reads valid settings. An AHI colour already read
+                // is kept.
                 histogramBrush = new SolidBrush(ColorTranslator.FromHtml(SystemSettings.Color_AHIAI));
                 csaHistogramBrush = new SolidBrush(ColorTranslator.FromHtml(SystemSettings.Color_CSA));
             }
             catch (Exception)
             {
-                histogramBrush = new SolidBrush(Color.Blue);
+                histogramBrush = histogramBrush ?? new SolidBrush(Color.Blue);
                 SystemSettings.Color_AHIAI = ColorTranslator.ToHtml(histogramBrush.Color);
                 csaHistogramBrush = new SolidBrush(Color.Yellow);
                 SystemSettings.Color_CSA = ColorTranslator.ToHtml(csaHistogramBrush.Color);
