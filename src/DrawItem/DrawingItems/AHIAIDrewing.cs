@@ -87,8 +87,8 @@ namespace BelteTia.DrawItem.DrawingItems
             int y = Top + (titleRectHeight - 36) / 2;
             if (!SummaryGraphicsData.IsUsedForDD)
             {
-                y = Top + (titleRectHeight - 48) / 2;
-                // The extra CSA legend entry only exists in non-DD mode, so the legend starts 6 px
+                y = Top + (titleRectHeight - 54) / 2;
+                // The extra CSA legend entry only exists in non-DD mode, so the legend starts 9 px
                 // higher to stay centred with three 18 px boxes instead of two.
                 graphic.FillRectangle(csaHistogramBrush, xleft, y, OneDateWidth, 18);
                 graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
