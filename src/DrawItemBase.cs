@@ -196,7 +196,7 @@ namespace BelteTia.DrawItem.DrawingItems
             try
             {
                 graphic.DrawString(Title, titleFont, Brushes.Black, titleGap, top + titleGap - 10);
-                graphic.DrawString(WorkUnit, unitFont, new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)), titleGap, top + 25);
+                graphic.DrawString(WorkUnit, unitFont, rightLetterBrush, titleGap, top + 25);
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace BelteTia.DrawItem.DrawingItems
                     SizeF f = graphic.MeasureString(kv.Key, markFont);
                     int x = (int)(titleRectWidth - markWidth - f.Width - 1);
                     int y = (int)(kv.Value - f.Height * 0.4);
-                    graphic.DrawString(kv.Key, markFont, new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)), x, y);
+                    graphic.DrawString(kv.Key, markFont, rightLetterBrush, x, y);
                 }
             }
             graphic.DrawLine(unitPen, titleRectWidth, top + margin, titleRectWidth, top + titleRectHeight - margin);
@@ -334,7 +334,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         yAxis = GetYPosition(0);
                         graphic.DrawRectangle(penBlack, x + 1, tempTop, OneDateWidth - 3, tempBottom - tempTop - 1);
                         graphic.FillRectangle(histogramBrush, x + 1, tempBottom, OneDateWidth - 2, yAxis - tempBottom - 1);
-                        graphic.DrawRectangle(new Pen(Brushes.Black, 1), x + 1, tempBottom, OneDateWidth - 3, yAxis - tempBottom - 1);
+                        graphic.DrawRectangle(penBlack, x + 1, tempBottom, OneDateWidth - 3, yAxis - tempBottom - 1);
                     }
                     // Days with no data still get an empty entry so GetCurContext finds them. A
                     // repeated date in one pass would throw, but dayString is cleared at the

@@ -150,7 +150,7 @@ namespace BelteTia.DrawItem
             if (files == null)
                 return;
             var g = e.Graphics;
-            var grey = new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99));
+            using var grey = new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99));
             int w = Summary[0].OneDateWidth, step = (20 + w - 1) / w;
             for (var day = first; day <= last; day = day.AddDays(1))
             {

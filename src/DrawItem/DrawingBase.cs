@@ -211,7 +211,10 @@ namespace BelteTia.DrawItem
             Width = w;
             graphic = g;
             graphic.DrawString(Title, titleFont, Brushes.Black, new RectangleF(titleToLeftWidth, top + titleRectHeight / 2 - 10, dottedWidth - titleToLeftWidth, 40));
-            graphic.DrawString(WorkUnit, unitFont, new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)), titleToLeftWidth + 2, top + titleRectHeight / 2 + 30);
+            using (var brush = new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)))
+            {
+                graphic.DrawString(WorkUnit, unitFont, brush, titleToLeftWidth + 2, top + titleRectHeight / 2 + 30);
+            }
             graphic.DrawLine(dashPenV, dottedWidth, top + 2, dottedWidth, top + titleRectHeight - 2);
         }
 

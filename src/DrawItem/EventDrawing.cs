@@ -131,7 +131,10 @@ namespace BelteTia.DrawItem
             width = w;
             graphic = g;
             graphic.DrawString(Title, titleFont, Brushes.Black, titleToLeftWidth, top + titleRectHeight / 3 - 30);
-            graphic.DrawString(WorkUnit, unitFont, new SolidBrush(Color.FromArgb(153, 153, 153)), titleToLeftWidth + 2, top + titleRectHeight / 3 + titleToLeftWidth - 30);
+            using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
+            {
+                graphic.DrawString(WorkUnit, unitFont, brush, titleToLeftWidth + 2, top + titleRectHeight / 3 + titleToLeftWidth - 30);
+            }
             graphic.DrawLine(dashPenV, dottedWidth, top + 2, dottedWidth, top + titleRectHeight - 2);
 
             // Legend rows start below the title and unit. Each later row sits 0.8 *
@@ -191,7 +194,10 @@ namespace BelteTia.DrawItem
                     // The label is shifted up by 40% of its height, so the text sits roughly
                     // centred on the tick.
                     int y = (int)(item.Value - f.Height * 0.4);
-                    graphic.DrawString(item.Key, markFont, new SolidBrush(Color.FromArgb(153, 153, 153)), x, y);
+                    using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
+                    {
+                        graphic.DrawString(item.Key, markFont, brush, x, y);
+                    }
                 }
             }
             // The axis line is inset by margin at both ends of the chart band.
@@ -209,13 +215,13 @@ namespace BelteTia.DrawItem
                 return;
             }
             // AI
-            Pen pAi = new Pen(brushAi, 1.5f);
+            using Pen pAi = new Pen(brushAi, 1.5f);
             // HI
-            Pen pHi = new Pen(brushHi, 1.5f);
+            using Pen pHi = new Pen(brushHi, 1.5f);
             // CSA
-            Pen pCsa = new Pen(brushCsa, 1.5f);
+            using Pen pCsa = new Pen(brushCsa, 1.5f);
 
-            Pen pChi = new Pen(brushChi, 1.5f);
+            using Pen pChi = new Pen(brushChi, 1.5f);
 
             float markHeight = 3.5f;
             float markBottomValue = MarkBottom;

@@ -259,7 +259,10 @@ namespace BelteTia.DrawItem
                     // The label is raised by 40% of its height so that it sits roughly centred on
                     // the tick.
                     int intY = (int)((float)item.Value - (strre.Height * (0.4)));
-                    graphic.DrawString(item.Key, markFont, new SolidBrush(Color.FromArgb(153, 153, 153)), intX, intY);
+                    using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
+                    {
+                        graphic.DrawString(item.Key, markFont, brush, intX, intY);
+                    }
                 }
             }
             //画坐标轴
@@ -284,7 +287,10 @@ namespace BelteTia.DrawItem
                         {
                             ary[j] = new PointF(item[j].X, GetYPosition(item[j].Y));
                         }
-                        graphic.DrawLines(new Pen(WaveBrush), ary);
+                        using (var pen = new Pen(WaveBrush))
+                        {
+                            graphic.DrawLines(pen, ary);
+                        }
                     }
                 }
             }

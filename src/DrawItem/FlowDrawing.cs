@@ -251,7 +251,7 @@ namespace BelteTia.DrawItem
                 this.Width = w;
                 this.graphic = g;
                 graphic.DrawString(Title, this.titleFont, Brushes.Black, this.titleToLeftWidth, this.top + this.titleRectHeight / 2 - 30);
-                graphic.DrawString(WorkUnit, this.unitFont, new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)), this.titleToLeftWidth + 2, this.top + this.titleRectHeight / 2 + this.titleToLeftWidth - 30);
+                graphic.DrawString(WorkUnit, this.unitFont, rightLetterBrush, this.titleToLeftWidth + 2, this.top + this.titleRectHeight / 2 + this.titleToLeftWidth - 30);
                 graphic.DrawLine(this.dashPenV, this.dottedWidth, this.top + 2, this.dottedWidth, this.top + this.titleRectHeight - 2);
                 int x = titleToLeftWidth + 4;
                 int y = Top+50+30;
@@ -279,7 +279,7 @@ namespace BelteTia.DrawItem
                     SizeF sf = this.graphic.MeasureString(d.Key, this.markFont);
                     int x = (int)(titleRectWidth - markWidth - sf.Width - 2);
                     int y = (int)(d.Value - sf.Height * 0.4);
-                    this.graphic.DrawString(d.Key, this.markFont, new SolidBrush(Color.FromArgb(0x99, 0x99, 0x99)), x, y);
+                    this.graphic.DrawString(d.Key, this.markFont, rightLetterBrush, x, y);
                 }
             }
             graphic.DrawLine(unitPen, titleRectWidth, top + margin, titleRectWidth, top+titleRectHeight - margin);
@@ -301,7 +301,10 @@ namespace BelteTia.DrawItem
                         }
                         // DrawLines needs at least two points, which is why single-point arrays
                         // are skipped above.
-                        graphic.DrawLines(new Pen(WaveBrush, 1), newpointArray);
+                        using (var pen = new Pen(WaveBrush, 1))
+                        {
+                            graphic.DrawLines(pen, newpointArray);
+                        }
                     }
                 }
             }

@@ -212,7 +212,10 @@ namespace BelteTia.DrawItem
                     SizeF size = graphic.MeasureString(item.Key, markFont);
                     int textStart = (int)(titleRectWidth - markWidth - size.Width - 2);
                     int textTop = (int)(item.Value - size.Height * 0.4);
-                    graphic.DrawString(item.Key, markFont, new SolidBrush(Color.FromArgb(153, 153, 153)), textStart, textTop);
+                    using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
+                    {
+                        graphic.DrawString(item.Key, markFont, brush, textStart, textTop);
+                    }
                 }
             }
             graphic.DrawLine(unitPen, titleRectWidth, top + margin, titleRectWidth, top + titleRectHeight - margin);
@@ -233,7 +236,10 @@ namespace BelteTia.DrawItem
                             // so scale changes need no recalculation.
                             temp[i] = new PointF(item[i].X, GetYPosition(item[i].Y));
                         }
-                        graphic.DrawLines(new Pen(WaveBrush, 1), temp);
+                        using (var pen = new Pen(WaveBrush, 1))
+                        {
+                            graphic.DrawLines(pen, temp);
+                        }
                     }
                 }
             }

@@ -96,7 +96,7 @@ namespace BelteTia.DrawItem.DrawingItems
                 y += 18;
             }
 
-            graphic.FillRectangle(new SolidBrush(Color.White), xleft, y, OneDateWidth, 18);
+            graphic.FillRectangle(Brushes.White, xleft, y, OneDateWidth, 18);
             graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
             graphic.DrawString(MainForm.resourceManager.GetString("summaryGraph_ahi_oai",MainForm.cultureInfo), markFont, rightLetterBrush, xleft + OneDateWidth + 2, y);
 
@@ -150,7 +150,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         // The white OAHI band is drawn only when OAHI exceeds OHI.
                         if (tButton > 0)
                         {
-                            graphic.FillRectangle(new SolidBrush(Color.White), x + 1, ybegin, OneDateWidth - 2, yend - ybegin - 1);
+                            graphic.FillRectangle(Brushes.White, x + 1, ybegin, OneDateWidth - 2, yend - ybegin - 1);
                             graphic.DrawRectangle(penBlack, x + 1, ybegin, OneDateWidth - 3, yend - ybegin - 1);
                         }
                         float csaEndValue = begin;

@@ -46,7 +46,7 @@ namespace BelteTia.DrawItem.DrawingItems
             // Two 18 px legend boxes, 36 px in all, centred vertically in the 200 px row.
             int y = Top + (titleRectHeight - 36) / 2;
 
-            graphic.FillRectangle(new SolidBrush(Color.White), xleft, y, OneDateWidth, 18);
+            graphic.FillRectangle(Brushes.White, xleft, y, OneDateWidth, 18);
             graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
             graphic.DrawString("90% BPM", markFont, rightLetterBrush, xleft + OneDateWidth + 2, y);
 

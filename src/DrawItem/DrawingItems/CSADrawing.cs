@@ -49,7 +49,7 @@ namespace BelteTia.DrawItem.DrawingItems
             int xleft = (titleRectWidth - RectMarginLeft - OneDateWidth) / 2 - 1;//Put Letter on the right side.
             int y = Top + (titleRectHeight - 36) / 2;
 
-            graphic.FillRectangle(new SolidBrush(Color.White), xleft, y, OneDateWidth, 18);
+            graphic.FillRectangle(Brushes.White, xleft, y, OneDateWidth, 18);
             graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
             graphic.DrawString(MainForm.resourceManager.GetString("summaryGraph_csa_cai",MainForm.cultureInfo), markFont, rightLetterBrush, xleft + OneDateWidth + 2, y);
 

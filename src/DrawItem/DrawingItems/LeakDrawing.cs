@@ -47,7 +47,7 @@ namespace BelteTia.DrawItem.DrawingItems
 
             // The legend has two 18-pixel rows in the same 36-pixel space the other charts use:
             // white for the 90% leak entry, then the bar colour for the 50% entry.
-            this.graphic.FillRectangle(new SolidBrush(Color.White), x, y, this.OneDateWidth, 18);
+            this.graphic.FillRectangle(Brushes.White, x, y, this.OneDateWidth, 18);
             this.graphic.DrawRectangle(penBlack, x, y, OneDateWidth, 18);
             this.graphic.DrawString(MainForm.resourceManager.GetString("summaryGraph_leak_90leak", MainForm.cultureInfo), markFont, rightLetterBrush, x + OneDateWidth + 2, y);
 
