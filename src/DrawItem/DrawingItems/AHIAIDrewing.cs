@@ -28,13 +28,14 @@ namespace BelteTia.DrawItem.DrawingItems
             try
             {
                 // FromHtml throws on a malformed stored colour; the fallback colours are then
-                // written back so the next start reads valid settings.
+                // written back so the next start reads valid settings. An AHI colour already read
+                // is kept.
                 histogramBrush = new SolidBrush(ColorTranslator.FromHtml(SystemSettings.Color_AHIAI));
                 csaHistogramBrush = new SolidBrush(ColorTranslator.FromHtml(SystemSettings.Color_CSA));
             }
             catch (Exception)
             {
-                histogramBrush = new SolidBrush(Color.Blue);
+                histogramBrush = histogramBrush ?? new SolidBrush(Color.Blue);
                 SystemSettings.Color_AHIAI = ColorTranslator.ToHtml(histogramBrush.Color);
                 csaHistogramBrush = new SolidBrush(Color.Yellow);
                 SystemSettings.Color_CSA = ColorTranslator.ToHtml(csaHistogramBrush.Color);
@@ -86,8 +87,8 @@ namespace BelteTia.DrawItem.DrawingItems
             int y = Top + (titleRectHeight - 36) / 2;
             if (!SummaryGraphicsData.IsUsedForDD)
             {
-                y = Top + (titleRectHeight - 48) / 2;
-                // The extra CSA legend entry only exists in non-DD mode, so the legend starts 6 px
+                y = Top + (titleRectHeight - 54) / 2;
+                // The extra CSA legend entry only exists in non-DD mode, so the legend starts 9 px
                 // higher to stay centred with three 18 px boxes instead of two.
                 graphic.FillRectangle(csaHistogramBrush, xleft, y, OneDateWidth, 18);
                 graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
@@ -95,7 +96,7 @@ namespace BelteTia.DrawItem.DrawingItems
                 y += 18;
             }
 
-            graphic.FillRectangle(new SolidBrush(Color.White), xleft, y, OneDateWidth, 18);
+            graphic.FillRectangle(Brushes.White, xleft, y, OneDateWidth, 18);
             graphic.DrawRectangle(penBlack, xleft, y, OneDateWidth, 18);
             graphic.DrawString(MainForm.resourceManager.GetString("summaryGraph_ahi_oai",MainForm.cultureInfo), markFont, rightLetterBrush, xleft + OneDateWidth + 2, y);
 
@@ -149,7 +150,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         // The white OAHI band is drawn only when OAHI exceeds OHI.
                         if (tButton > 0)
                         {
-                            graphic.FillRectangle(new SolidBrush(Color.White), x + 1, ybegin, OneDateWidth - 2, yend - ybegin - 1);
+                            graphic.FillRectangle(Brushes.White, x + 1, ybegin, OneDateWidth - 2, yend - ybegin - 1);
                             graphic.DrawRectangle(penBlack, x + 1, ybegin, OneDateWidth - 3, yend - ybegin - 1);
                         }
                         float csaEndValue = begin;
