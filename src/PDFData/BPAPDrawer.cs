@@ -10,6 +10,9 @@ namespace BelteTia.PDFData
     /// </summary>
     public class BPAPDrawer : BaseTherapyModeDrawer
     {
+        /// <summary>The second iVOPS row: 0.22 once DrawSpecificSettings has drawn the iVOPS rows, else 0.</summary>
+        private double iVOPSRow;
+
         /// <summary>
         /// The first row depends on the device: 8C with iVOPS switched on shows the iVOPS pressures
         /// instead of the prescribed IPAP/EPAP.
@@ -23,13 +26,15 @@ namespace BelteTia.PDFData
             {
                 // iVOPS Value
                 DrawiVOPSSettings(contents, summaryData, labelText, posX, posY, valueColor);
+                // The iVOPS branch draws two rows.
+                iVOPSRow = 0.22;
+                posY -= iVOPSRow;
             }
             else
             {
                 DrawLabelValue(contents, posX, posY, labelText.PrescribedIPAPText, summaryData.MaxPressure, valueColor);
                 DrawLabelValue(contents, posX2, posY, labelText.PrescribedEPAPText, summaryData.MinPressure, valueColor);
             }
-            // This steps down only one row, even when the iVOPS branch has drawn two rows.
             posY -= 0.22;
 
             // 起始压力、压力上升时间
@@ -73,13 +78,12 @@ namespace BelteTia.PDFData
 
         protected override double GetSettingsHeight()
         {
-            // Fixed settings height. It is not adjusted for the extra iVOPS row.
-            return 0.88;
+            // Settings height, with the second iVOPS row when it is drawn.
+            return 0.88 + iVOPSRow;
         }
 
         /// <summary>
-        /// Uses the base GetStatisticsHeight (one row, 0.22), which also applies when the EPAP row
-        /// below is drawn.
+        /// One row, and the EPAP row below when the iVOPS rows are drawn (GetStatisticsHeight).
         /// </summary>
         protected override void DrawTherapyStatistics(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)
         {
@@ -98,6 +102,12 @@ namespace BelteTia.PDFData
                 DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
                 DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
             }
+        }
+
+        protected override double GetStatisticsHeight()
+        {
+            // The mean/target IPAP row, and the EPAP row with the iVOPS rows.
+            return 0.22 + iVOPSRow;
         }
     }
 }

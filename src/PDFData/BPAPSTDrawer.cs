@@ -10,6 +10,9 @@ namespace BelteTia.PDFData
     /// </summary>
     public class BPAPSTDrawer : BaseTherapyModeDrawer
     {
+        /// <summary>The second iVOPS row: 0.22 once DrawSpecificSettings has drawn the iVOPS rows, else 0.</summary>
+        private double iVOPSRow;
+
         /// <summary>
         /// Five settings rows plus the mode row: 6 × 0.22 = 1.32.
         /// </summary>
@@ -21,13 +24,15 @@ namespace BelteTia.PDFData
             if (summaryData.ASVand8CParameter.is8C && summaryData.ASVand8CParameter.iVOPSSwitch == "1")
             {
                 DrawiVOPSSettings(contents, summaryData, labelText, posX, posY, valueColor);
+                // The iVOPS branch draws two rows.
+                iVOPSRow = 0.22;
+                posY -= iVOPSRow;
             }
             else
             {
                 DrawLabelValue(contents, posX, posY, labelText.STIPAPText, summaryData.MaxPressure, valueColor);
                 DrawLabelValue(contents, posX2, posY, labelText.STEPAPText, summaryData.MinPressure, valueColor);
             }
-            // One row step whichever branch ran. The iVOPS branch itself draws two rows.
             posY -= 0.22;
 
             // 起始压力、压力上升时间
@@ -90,8 +95,8 @@ namespace BelteTia.PDFData
         protected override double GetSettingsHeight()
         {
             // 6 rows × 0.22: mode, IPAP/EPAP, start/ramp, slopes, inhale times or ratio,
-            // rate/trigger.
-            return 1.32;
+            // rate/trigger; and the second iVOPS row when it is drawn.
+            return 1.32 + iVOPSRow;
         }
 
         protected override void DrawTherapyStatistics(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)

@@ -10,6 +10,9 @@ namespace BelteTia.PDFData
     /// </summary>
     public class BPAPTDrawer : BaseTherapyModeDrawer
     {
+        /// <summary>The second iVOPS row: 0.22 once DrawSpecificSettings has drawn the iVOPS rows, else 0.</summary>
+        private double iVOPSRow;
+
         /// <summary>
         /// Five settings rows plus the mode row: 6 × 0.22 = 1.32.
         /// </summary>
@@ -22,13 +25,15 @@ namespace BelteTia.PDFData
             {
                 // iVOPS Value
                 DrawiVOPSSettings(contents, summaryData, labelText, posX, posY, valueColor);
+                // The iVOPS branch draws two rows.
+                iVOPSRow = 0.22;
+                posY -= iVOPSRow;
             }
             else
             {
                 DrawLabelValue(contents, posX, posY, labelText.STIPAPText, summaryData.MaxPressure, valueColor);
                 DrawLabelValue(contents, posX2, posY, labelText.STEPAPText, summaryData.MinPressure, valueColor);
             }
-            // A single row step follows either branch, although the iVOPS branch draws two rows.
             posY -= 0.22;
 
             // 起始压力、压力上升时间
@@ -83,8 +88,8 @@ namespace BelteTia.PDFData
         protected override double GetSettingsHeight()
         {
             // 6 rows × 0.22: mode, IPAP/EPAP, start/ramp, slopes, inhale time or ratio, breath
-            // rate.
-            return 1.32;
+            // rate; and the second iVOPS row when it is drawn.
+            return 1.32 + iVOPSRow;
         }
 
         protected override void DrawTherapyStatistics(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
@@ -92,6 +93,60 @@ namespace BelteTia.Tests
             finally
             {
                 MainForm.cultureInfo = culture;
+                SummaryGraphicsData.IsUsedForDD = dd;
+                PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
+                PdfGenerator.DayCountNeed = days;
+            }
+        }
+
+        /// <summary>The words of the first page of pdf with their boxes, in points from the top left (pdftotext -bbox).</summary>
+        private static (string Text, double X0, double Y0, double X1, double Y1)[] Words(string pdf)
+        {
+            var info = new ProcessStartInfo("pdftotext", "-f 1 -l 1 -bbox \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                Func<Match, int, double> at = (m, i) => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture);
+                return Regex.Matches(p.StandardOutput.ReadToEnd(), "xMin=\"(.*?)\" yMin=\"(.*?)\" xMax=\"(.*?)\" yMax=\"(.*?)\">(.*?)</word>").Cast<Match>()
+                    .Select(m => (m.Groups[5].Value, at(m, 1), at(m, 2), at(m, 3), at(m, 4))).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
+        /// two words are drawn over each other.
+        /// </summary>
+        [Fact]
+        public void StatisticsPageKeepsItsRowsApartInEveryMode()
+        {
+            MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 3) };
+            MainForm.Patient = new NewPatientInfo { LastName = "Doe", FirstName = "Jane", PatientID = "P-42" };
+            MainForm.Treatment = new TreatMentInfo();
+            bool dd = SummaryGraphicsData.IsUsedForDD;
+            int days = PdfGenerator.DayCountNeed;
+            string pdf = TestCard.NewFolder("report.pdf");
+            try
+            {
+                foreach (string mode in new[] { "APAP", "BPAP-T", "BPAP-ST", "BPAP-S" })
+                {
+                    string card = TestCard.NewFolder("modes");
+                    TestCard.Write(card, "--days 3 --start 20240301 --model 58 --mode " + mode + " --seed 5");
+                    var files = new EdfFiles();
+                    Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+                    MainForm.analysis = ImportStore.Analyse(files);
+                    MainForm.analysis.Analyse(MainForm.SelectedDate);
+                    foreach (string ivops in mode == "APAP" ? new[] { "0" } : new[] { "0", "1" })
+                    {
+                        // The stand-in writes the switch off; the summary takes it on as from a card with it on.
+                        MainForm.analysis.Summary.ASVand8CParameter.iVOPSSwitch = ivops;
+                        Report(false, 3, false, true, false, false);
+                        var words = Words(pdf);
+                        Assert.Empty(words.SelectMany((a, i) => words.Skip(i + 1).Where(b => a.X0 < b.X1 - 1 && b.X0 < a.X1 - 1 && a.Y0 < b.Y1 - 1 && b.Y0 < a.Y1 - 1)
+                            .Select(b => mode + " iVOPS " + ivops + ": " + a.Text + " over " + b.Text)));
+                    }
+                }
+            }
+            finally
+            {
                 SummaryGraphicsData.IsUsedForDD = dd;
                 PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
                 PdfGenerator.DayCountNeed = days;
