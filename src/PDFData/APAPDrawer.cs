@@ -50,9 +50,8 @@ namespace BelteTia.PDFData
 
         protected override double GetSettingsHeight()
         {
-            // Mode row plus four settings rows would be 1.10. This fixed value is what places the
-            // statistics title.
-            return 0.88;
+            // 5 rows × 0.22: mode, min/max pressure, start/ramp, DEP, and humidifier/mask.
+            return 1.10;
         }
 
         protected override void DrawTherapyStatistics(PdfFileWriter.PdfContents contents, SummaryData summaryData, PatientLableText labelText, double posX, double posY, Color valueColor)

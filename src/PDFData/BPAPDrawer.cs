@@ -78,8 +78,9 @@ namespace BelteTia.PDFData
 
         protected override double GetSettingsHeight()
         {
-            // Settings height, with the second iVOPS row when it is drawn.
-            return 0.88 + iVOPSRow;
+            // 5 rows × 0.22: mode, IPAP/EPAP, start/ramp, SAP/rise, and humidifier/mask; and the
+            // second iVOPS row when it is drawn.
+            return 1.10 + iVOPSRow;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -113,7 +114,8 @@ namespace BelteTia.Tests
 
         /// <summary>
         /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
-        /// two words are drawn over each other.
+        /// two words are drawn over each other, and the statistics title sits as far under the last settings
+        /// row in every mode.
         /// </summary>
         [Fact]
         public void StatisticsPageKeepsItsRowsApartInEveryMode()
@@ -126,6 +128,7 @@ namespace BelteTia.Tests
             string pdf = TestCard.NewFolder("report.pdf");
             try
             {
+                var gaps = new List<double>();
                 foreach (string mode in new[] { "APAP", "BPAP-T", "BPAP-ST", "BPAP-S" })
                 {
                     string card = TestCard.NewFolder("modes");
@@ -142,8 +145,11 @@ namespace BelteTia.Tests
                         var words = Words(pdf);
                         Assert.Empty(words.SelectMany((a, i) => words.Skip(i + 1).Where(b => a.X0 < b.X1 - 1 && b.X0 < a.X1 - 1 && a.Y0 < b.Y1 - 1 && b.Y0 < a.Y1 - 1)
                             .Select(b => mode + " iVOPS " + ivops + ": " + a.Text + " over " + b.Text)));
+                        double compliance = words.First(w => w.Text == "Compliance").Y0;
+                        gaps.Add(Math.Round(words.Last(w => w.Text == "Statistics").Y0 - words.Where(w => w.Y0 < compliance).Max(w => w.Y0), 1));
                     }
                 }
+                Assert.Equal(Enumerable.Repeat(gaps[1], gaps.Count), gaps);
             }
             finally
             {
