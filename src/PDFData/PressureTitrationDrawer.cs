@@ -71,10 +71,10 @@ namespace BelteTia.PDFData
             try
             {
                 // A period whose event pair exists but whose Begin and End are both null does not
-                // count as data. If no period has events, nothing is drawn, not even the curves
-                // built from settings.
-                bool hasAPCP = HasAPCPDataInUseTimeList();
-                bool hasASCP = HasASCPDataInUseTimeList();
+                // count as data. A period without events is drawn from its settings: CPAP and
+                // AUTO_CPAP in the CPAP pass, the other modes in the bilevel pass.
+                bool hasAPCP = HasAPCPDataInUseTimeList() || detailGraphics.UsetimeDateList.Any(u => u != null && u.ApcpEvent == null && (u.Model == CureMode.CPAP || u.Model == CureMode.AUTO_CPAP));
+                bool hasASCP = HasASCPDataInUseTimeList() || detailGraphics.UsetimeDateList.Any(u => u != null && u.AscpEvent == null && u.Model != CureMode.CPAP && u.Model != CureMode.AUTO_CPAP);
 
                 if (!hasAPCP && !hasASCP)
                     return;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -115,7 +116,7 @@ namespace BelteTia.Tests
         /// <summary>
         /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
         /// two words are drawn over each other, and the statistics title sits as far under the last settings
-        /// row in every mode.
+        /// row in every mode. A BPAP-S night, which has no pressure steps, draws its set pressures.
         /// </summary>
         [Fact]
         public void StatisticsPageKeepsItsRowsApartInEveryMode()
@@ -150,6 +151,16 @@ namespace BelteTia.Tests
                     }
                 }
                 Assert.Equal(Enumerable.Repeat(gaps[1], gaps.Count), gaps);
+
+                Report(false, 1, false, false, false, true);
+                var info = new ProcessStartInfo("pdftoppm", "-f 1 -l 1 -r 50 -png \"" + pdf + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (var p = Process.Start(info))
+                using (var image = new Bitmap(p.StandardOutput.BaseStream))
+                {
+                    // The pressure chart takes the top of the page; its IPAP line is blue.
+                    Assert.Contains(Enumerable.Range(0, image.Height * 2 / 5).SelectMany(y => Enumerable.Range(0, image.Width).Select(x => image.GetPixel(x, y))),
+                        c => c.B - c.R > 60 && c.B - c.G > 60);
+                }
             }
             finally
             {
