@@ -624,9 +624,10 @@ namespace BelteTia.PDFData
 
             // 参考时间
             string perDayHoursStr = summaryData.PerDayHours;
-            // TimeSpan.Parse throws FormatException when PerDayHours is not a time span, so a bad
-            // value stops the page from being built.
-            TimeSpan perDayTimeSpan = TimeSpan.Parse(perDayHoursStr);
+            // The text is shown as it is. TryParse, unlike Parse, does not throw on text that is no
+            // time span, such as "24:00" for a period used around the clock.
+            TimeSpan perDayTimeSpan;
+            TimeSpan.TryParse(perDayHoursStr, out perDayTimeSpan);
             string referenceTime = perDayHoursStr + rm.GetString("summaryInfo_dd_night_text", ci);
             DrawLabelValuePair(marginLeft1, currentY, rm.GetString("summaryInfo_dd_compliance_label", ci), referenceTime, textColor);
             currentY -= 0.22;

@@ -85,6 +85,11 @@ namespace BelteTia.Tests
                 Assert.Equal(28, pages.Length);
                 Assert.Contains("Detailed Graphs", pages[0]);
 
+                // A period used around the clock: the basic information shows its 24:00 a day.
+                MainForm.analysis.Summary.PerDayHours = "24:00";
+                pages = Report(false, 3, true, false, false, false);
+                Assert.Contains("24:00", pages[0]);
+
                 // A zh-CN report: its labels in the installed family "黑体", the figures beside them.
                 MainForm.cultureInfo = new CultureInfo("zh-CN");
                 pages = Report(false, 3, true, true, false, false);
