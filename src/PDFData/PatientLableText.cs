@@ -219,13 +219,13 @@ namespace BelteTia.PDFData
                 return GetChinease();
             }
             // The check is Contains, not StartsWith, so "en-" anywhere in the name selects
-            // English. The neutral name "en" has no hyphen and so falls through to null. The
+            // English. The neutral name "en" is accepted, as "ja", "pt", "es" and "fr" are below. The
             // equality test with "en-US" is already covered by the Contains test.
-            if (info.ToString() == "en-US" || info.ToString().Contains("en-"))
+            if (info.ToString() == "en" || info.ToString() == "en-US" || info.ToString().Contains("en-"))
             {
                 return GetEnglish();
             }
-            // Unlike English, the neutral "ja" is accepted, as are "pt", "es" and "fr" below. The
+            // The neutral "ja" is accepted, as are "pt", "es" and "fr" below. The
             // tests run in this order and the first match wins, so moving a block changes which
             // language a name that matches two tests would get.
             if (info.ToString() == "ja" || info.ToString().Contains("ja-"))
@@ -424,8 +424,7 @@ namespace BelteTia.PDFData
 
         /// <summary>
         /// Builds the English label set. The label values for PatientNameText and NameText are
-        /// identical, and UsedDaysMoreThean4Text and PercentOfMoreThan4Text also share the same
-        /// text. A report that shows both lines of either pair prints the same label twice.
+        /// identical, so a report that shows both lines prints the same label twice.
         /// </summary>
         static PatientLableText GetEnglish()
         {
@@ -463,7 +462,7 @@ namespace BelteTia.PDFData
                 UsedDaysMoreThean4Text = "Used Days (≥4hrs): ",
                 UsedDaysLessThean4Text = "Used Days (<4hrs): ",
                 DayNotUsedText = "Days not used: ",
-                PercentOfMoreThan4Text = "Used Days (≥4hrs): ",
+                PercentOfMoreThan4Text = "% of Used Days (≥4hrs): ",
                 TotalTimeText = "Total hours used (hrs: min): ",
                 AnverageText = "Average daily usage (total hrs/total days): ",
                 SettingForThePeriodText = "Settings for the Period",
@@ -703,7 +702,7 @@ namespace BelteTia.PDFData
                 STMaxInhaleTimeText = "最大Ti：",
                 STMinInhaleTimeText = "最小Ti：",
                 SummaryReportText = "サマリーグラフ",
-                UseTimeTitleText = "治療モード",
+                UseTimeTitleText = "使用時間",
                 SAPLevelText = "Y：SAPレベル",
                 SandayText = "日曜日",
                 PressureTitleText = "圧力",
