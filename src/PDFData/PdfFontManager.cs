@@ -61,9 +61,11 @@ namespace BelteTia.PDFData
         /// </summary>
         private bool CheckFont(string familyName)
         {
-            var installedFontCollection = new InstalledFontCollection();
-            var fontFamilies = installedFontCollection.Families;
-            return fontFamilies.Any(f => { return f.Name.Equals(familyName) && f.IsStyleAvailable(FontStyle.Regular); });
+            using (var installedFontCollection = new InstalledFontCollection())
+            {
+                var fontFamilies = installedFontCollection.Families;
+                return fontFamilies.Any(f => { return f.Name.Equals(familyName) && f.IsStyleAvailable(FontStyle.Regular); });
+            }
         }
     }
 }
