@@ -94,7 +94,9 @@ namespace BelteTia.PDFData
             catch (Exception ex)
             {
                 // Any error drawing the curves is shown as the red message; curves already drawn
-                // stay on the page.
+                // stay on the page. DrawData has translated to the origin, which DrawErrorMessage
+                // applies itself, so that translation is undone first.
+                Contents.Translate(-chartInfo.Origin.X, -chartInfo.Origin.Y);
                 DrawErrorMessage("压力数据绘制错误");
             }
         }
