@@ -136,6 +136,8 @@ namespace BelteTia.PDFData
             if (string.IsNullOrEmpty(workModel))
                 return 1.5; // 默认高度
                 
+            // The BPAP drawers draw a second iVOPS row on an 8-series device with iVOPS on.
+            double iVOPSRow = summaryData.ASVand8CParameter.is8C && summaryData.ASVand8CParameter.iVOPSSwitch == "1" ? 0.22 : 0;
             // These heights must follow the factory's mode strings exactly. Matching is
             // case-sensitive, and any unknown mode gets 1.88.
             switch (workModel)
@@ -145,13 +147,13 @@ namespace BelteTia.PDFData
                 case "APAP":
                     return 1.6;
                 case "BPAP-S":
-                    return 1.88;
+                    return 1.88 + iVOPSRow;
                 case "AutoBPAP-S":
                     return 2.1;
                 case "BPAP-T":
-                    return 1.88;
+                    return 1.88 + iVOPSRow;
                 case "BPAP-ST":
-                    return 1.88;
+                    return 1.88 + iVOPSRow;
                 case "ASV":
                     return 1.88;
                 case "AutoASV":

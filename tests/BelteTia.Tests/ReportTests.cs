@@ -120,8 +120,8 @@ namespace BelteTia.Tests
 
         /// <summary>
         /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
-        /// two words are drawn over each other, and the statistics title sits as far under the last settings
-        /// row in every mode. A BPAP-S night, which has no pressure steps, draws its set pressures.
+        /// two words are drawn over each other, the statistics title sits as far under the last settings row
+        /// in every mode, and the compliance title as far with iVOPS on as off. A BPAP-S night, which has no pressure steps, draws its set pressures.
         /// </summary>
         [Fact]
         public void StatisticsPageKeepsItsRowsApartInEveryMode()
@@ -135,6 +135,7 @@ namespace BelteTia.Tests
             try
             {
                 var gaps = new List<double>();
+                double complianceGap = 0;
                 foreach (string mode in new[] { "APAP", "BPAP-T", "BPAP-ST", "BPAP-S" })
                 {
                     string card = TestCard.NewFolder("modes");
@@ -151,8 +152,12 @@ namespace BelteTia.Tests
                         var words = Words(pdf);
                         Assert.Empty(words.SelectMany((a, i) => words.Skip(i + 1).Where(b => a.X0 < b.X1 - 1 && b.X0 < a.X1 - 1 && a.Y0 < b.Y1 - 1 && b.Y0 < a.Y1 - 1)
                             .Select(b => mode + " iVOPS " + ivops + ": " + a.Text + " over " + b.Text)));
-                        double compliance = words.First(w => w.Text == "Compliance").Y0;
-                        gaps.Add(Math.Round(words.Last(w => w.Text == "Statistics").Y0 - words.Where(w => w.Y0 < compliance).Max(w => w.Y0), 1));
+                        double compliance = words.First(w => w.Text == "Compliance").Y0, lastSetting = words.Where(w => w.Y0 < compliance).Max(w => w.Y0);
+                        gaps.Add(Math.Round(words.Last(w => w.Text == "Statistics").Y0 - lastSetting, 1));
+                        // With the iVOPS rows the compliance title sits as far under the settings as without them.
+                        if (ivops == "1")
+                            Assert.Equal(complianceGap, Math.Round(compliance - lastSetting, 1));
+                        complianceGap = Math.Round(compliance - lastSetting, 1);
                     }
                 }
                 Assert.Equal(Enumerable.Repeat(gaps[1], gaps.Count), gaps);
