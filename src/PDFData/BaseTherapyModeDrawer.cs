@@ -175,8 +175,8 @@ namespace BelteTia.PDFData
             // 绘制平均漏气和ST统计
             DrawLabelValue(contents, posX, posY, resourceManager.GetString("summaryInfo_dd_aveleak_label", cultureInfo), summaryData.AvgLeak + " L/min", valueColor);
 
-            // 绘制ST统计
-            if (!SummaryGraphicsData.IsModelCA) // 非CA机型才显示ST统计
+            // 绘制ST统计; a period without ventilation data (no use) has no percentiles to show.
+            if (!SummaryGraphicsData.IsModelCA && summaryData.STParameter.ChaoqiP5090 != null) // 非CA机型才显示ST统计
             {
                 // The returned posY is the last ST row, so SpO2 rows continue below it rather than
                 // overlapping it.

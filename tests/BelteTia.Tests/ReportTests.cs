@@ -121,7 +121,8 @@ namespace BelteTia.Tests
         /// <summary>
         /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
         /// two words are drawn over each other, the statistics title sits as far under the last settings row
-        /// in every mode, and the compliance title as far with iVOPS on as off. A BPAP-S night, which has no pressure steps, draws its set pressures.
+        /// in every mode, and the compliance title as far with iVOPS on as off. A BPAP-S night, which has no
+        /// pressure steps, draws its set pressures; a period without use has a statistics page.
         /// </summary>
         [Fact]
         public void StatisticsPageKeepsItsRowsApartInEveryMode()
@@ -171,6 +172,11 @@ namespace BelteTia.Tests
                     Assert.Contains(Enumerable.Range(0, image.Height * 2 / 5).SelectMany(y => Enumerable.Range(0, image.Width).Select(x => image.GetPixel(x, y))),
                         c => c.B - c.R > 60 && c.B - c.G > 60);
                 }
+
+                // A period without use has no ventilation percentiles; its page is drawn without them.
+                MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 10), End = new DateTime(2024, 3, 12) };
+                MainForm.analysis.Analyse(MainForm.SelectedDate);
+                Assert.Contains("Total days used: 0", Report(false, 3, false, true, false, false)[0]);
             }
             finally
             {
