@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
@@ -82,6 +85,11 @@ namespace BelteTia.Tests
                 Assert.Equal(28, pages.Length);
                 Assert.Contains("Detailed Graphs", pages[0]);
 
+                // A period used around the clock: the basic information shows its 24:00 a day.
+                MainForm.analysis.Summary.PerDayHours = "24:00";
+                pages = Report(false, 3, true, false, false, false);
+                Assert.Contains("24:00", pages[0]);
+
                 // A zh-CN report: its labels in the installed family "黑体", the figures beside them.
                 MainForm.cultureInfo = new CultureInfo("zh-CN");
                 pages = Report(false, 3, true, true, false, false);
@@ -92,6 +100,86 @@ namespace BelteTia.Tests
             finally
             {
                 MainForm.cultureInfo = culture;
+                SummaryGraphicsData.IsUsedForDD = dd;
+                PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
+                PdfGenerator.DayCountNeed = days;
+            }
+        }
+
+        /// <summary>The words of the first page of pdf with their boxes, in points from the top left (pdftotext -bbox).</summary>
+        private static (string Text, double X0, double Y0, double X1, double Y1)[] Words(string pdf)
+        {
+            var info = new ProcessStartInfo("pdftotext", "-f 1 -l 1 -bbox \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = Process.Start(info))
+            {
+                Func<Match, int, double> at = (m, i) => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture);
+                return Regex.Matches(p.StandardOutput.ReadToEnd(), "xMin=\"(.*?)\" yMin=\"(.*?)\" xMax=\"(.*?)\" yMax=\"(.*?)\">(.*?)</word>").Cast<Match>()
+                    .Select(m => (m.Groups[5].Value, at(m, 1), at(m, 2), at(m, 3), at(m, 4))).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The statistics page of APAP and the bilevel modes of an 8-series device, with iVOPS off and on: no
+        /// two words are drawn over each other, the statistics title sits as far under the last settings row
+        /// in every mode, and the compliance title as far with iVOPS on as off. A BPAP-S night, which has no
+        /// pressure steps, draws its set pressures; a period without use has a statistics page.
+        /// </summary>
+        [Fact]
+        public void StatisticsPageKeepsItsRowsApartInEveryMode()
+        {
+            MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 3) };
+            MainForm.Patient = new NewPatientInfo { LastName = "Doe", FirstName = "Jane", PatientID = "P-42" };
+            MainForm.Treatment = new TreatMentInfo();
+            bool dd = SummaryGraphicsData.IsUsedForDD;
+            int days = PdfGenerator.DayCountNeed;
+            string pdf = TestCard.NewFolder("report.pdf");
+            try
+            {
+                var gaps = new List<double>();
+                double complianceGap = 0;
+                foreach (string mode in new[] { "APAP", "BPAP-T", "BPAP-ST", "BPAP-S" })
+                {
+                    string card = TestCard.NewFolder("modes");
+                    TestCard.Write(card, "--days 3 --start 20240301 --model 58 --mode " + mode + " --seed 5");
+                    var files = new EdfFiles();
+                    Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+                    MainForm.analysis = ImportStore.Analyse(files);
+                    MainForm.analysis.Analyse(MainForm.SelectedDate);
+                    foreach (string ivops in mode == "APAP" ? new[] { "0" } : new[] { "0", "1" })
+                    {
+                        // The stand-in writes the switch off; the summary takes it on as from a card with it on.
+                        MainForm.analysis.Summary.ASVand8CParameter.iVOPSSwitch = ivops;
+                        Report(false, 3, false, true, false, false);
+                        var words = Words(pdf);
+                        Assert.Empty(words.SelectMany((a, i) => words.Skip(i + 1).Where(b => a.X0 < b.X1 - 1 && b.X0 < a.X1 - 1 && a.Y0 < b.Y1 - 1 && b.Y0 < a.Y1 - 1)
+                            .Select(b => mode + " iVOPS " + ivops + ": " + a.Text + " over " + b.Text)));
+                        double compliance = words.First(w => w.Text == "Compliance").Y0, lastSetting = words.Where(w => w.Y0 < compliance).Max(w => w.Y0);
+                        gaps.Add(Math.Round(words.Last(w => w.Text == "Statistics").Y0 - lastSetting, 1));
+                        // With the iVOPS rows the compliance title sits as far under the settings as without them.
+                        if (ivops == "1")
+                            Assert.Equal(complianceGap, Math.Round(compliance - lastSetting, 1));
+                        complianceGap = Math.Round(compliance - lastSetting, 1);
+                    }
+                }
+                Assert.Equal(Enumerable.Repeat(gaps[1], gaps.Count), gaps);
+
+                Report(false, 1, false, false, false, true);
+                var info = new ProcessStartInfo("pdftoppm", "-f 1 -l 1 -r 50 -png \"" + pdf + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (var p = Process.Start(info))
+                using (var image = new Bitmap(p.StandardOutput.BaseStream))
+                {
+                    // The pressure chart takes the top of the page; its IPAP line is blue.
+                    Assert.Contains(Enumerable.Range(0, image.Height * 2 / 5).SelectMany(y => Enumerable.Range(0, image.Width).Select(x => image.GetPixel(x, y))),
+                        c => c.B - c.R > 60 && c.B - c.G > 60);
+                }
+
+                // A period without use has no ventilation percentiles; its page is drawn without them.
+                MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 10), End = new DateTime(2024, 3, 12) };
+                MainForm.analysis.Analyse(MainForm.SelectedDate);
+                Assert.Contains("Total days used: 0", Report(false, 3, false, true, false, false)[0]);
+            }
+            finally
+            {
                 SummaryGraphicsData.IsUsedForDD = dd;
                 PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
                 PdfGenerator.DayCountNeed = days;
