@@ -65,9 +65,9 @@ namespace BelteTia.PDFData
             if (yMarkList == null)
             {
                 yMarkList = new List<int>();
-                // The (int) cast truncates a fractional YmarkGap. A gap below 1 truncates to 0,
-                // and then this loop never advances.
-                for (int y = 0; y <= info.YMaxValue; y += (int)info.YmarkGap)
+                // The (int) cast truncates a fractional YmarkGap; a gap below 1 steps by 1, as a
+                // step of 0 would never end the loop.
+                for (int y = 0; y <= info.YMaxValue; y += Math.Max(1, (int)info.YmarkGap))
                 {
                     yMarkList.Add(y);
                 }
@@ -75,8 +75,8 @@ namespace BelteTia.PDFData
 
             // This is the number of minor gridlines between two labelled marks. It is
             // YmarkGap*YmarkCount truncated to an integer, so a fractional product loses the
-            // remainder.
-            int YmarkGridStep = (int)(info.YmarkGap * info.YmarkCount);
+            // remainder; it is at least 1, so that the gap below is no division by zero.
+            int YmarkGridStep = Math.Max(1, (int)(info.YmarkGap * info.YmarkCount));
 
             // Tick spacing: YAxisHeight is split into (marks-1)*YmarkGridStep minor steps.
             // Example: marks 0,10,20 with YmarkGap 5 and YmarkCount 2 give a grid step of 10, so

@@ -151,7 +151,9 @@ namespace BelteTia.PDFData
             
             // 计算标记区间点（基于yMarkList生成逻辑）
             List<int> markPoints = new List<int>();
-            for (int i = 0; i <= yMaxValue; i += (int)intervals)
+            // A YMaxValue below 4 (or 0) gives intervals below 1; the step is then 1, as a step
+            // of 0 would never end the loop.
+            for (int i = 0; i <= yMaxValue; i += Math.Max(1, (int)intervals))
             {
                 markPoints.Add(i);
             }
@@ -349,7 +351,7 @@ namespace BelteTia.PDFData
             if (yMarkList == null)
             {
                 yMarkList = new List<int>();
-                for (int i = 0; i <= yMaxValue; i += (int)intervals)
+                for (int i = 0; i <= yMaxValue; i += Math.Max(1, (int)intervals))
                 {
                     yMarkList.Add(i);
                 }

@@ -2,12 +2,15 @@ using System;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
 using BelteTia.FrmModel;
 using BelteTia.PDFData;
+using PdfFileWriter;
 using Xunit;
 
 namespace BelteTia.Tests
@@ -26,15 +29,42 @@ namespace BelteTia.Tests
             PdfGenerator.IsDetailGraphicInfoPrinted = flags[3];
             string pdf = TestCard.NewFolder("report.pdf");
             int count = PdfGenerator.Build(pdf);
+            string[] pages = Pages(pdf);
+            Assert.Equal(count, pages.Length);
+            for (int i = 0; i < count; i++)
+                Assert.Contains((i + 1) + "/" + count, pages[i].Replace(" ", ""));
+            return pages;
+        }
+
+        /// <summary>The text of each page of the PDF file pdf.</summary>
+        private static string[] Pages(string pdf)
+        {
             var info = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(info))
+                return p.StandardOutput.ReadToEnd().TrimEnd('\f').Split('\f');
+        }
+
+        /// <summary>
+        /// Draws into a new document (on a first page, with the report's fonts) on a thread given
+        /// the seconds and writes it to the file name; its path, or null when the drawing had not
+        /// ended. A drawing that loops for ever fills a list, so it is stopped soon.
+        /// </summary>
+        private static string Drawn(string name, int seconds, Action<PdfDocument, PdfContents, PdfFont, PdfFont> draw)
+        {
+            string pdf = TestCard.NewFolder(name);
+            var document = new PdfDocument(PaperType.A4, false, UnitOfMeasure.Inch, pdf);
+            var fonts = new PdfFontManager(document, MainForm.cultureInfo);
+            PdfFont normal = fonts.GetNormalFont(), bold = fonts.GetBoldFont();
+            var contents = new PdfContents(new PdfPage(document));
+            var thread = new Thread(() => draw(document, contents, normal, bold));
+            thread.Start();
+            if (!thread.Join(seconds * 1000))
             {
-                string[] pages = p.StandardOutput.ReadToEnd().TrimEnd('\f').Split('\f');
-                Assert.Equal(count, pages.Length);
-                for (int i = 0; i < count; i++)
-                    Assert.Contains((i + 1) + "/" + count, pages[i].Replace(" ", ""));
-                return pages;
+                thread.Abort();
+                return null;
             }
+            document.CreateFile();
+            return pdf;
         }
 
         [Fact]
@@ -96,6 +126,40 @@ namespace BelteTia.Tests
                 PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
                 PdfGenerator.DayCountNeed = days;
             }
+        }
+
+        [Fact]
+        public void ReportChartsDrawTheirAxesLegendsAndFirstDay()
+        {
+            string card = TestCard.NewFolder("charts");
+            TestCard.Write(card, "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
+            var files = new EdfFiles();
+            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+            MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 2), End = new DateTime(2024, 3, 9) };
+            MainForm.analysis = ImportStore.Analyse(files);
+            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            DataAnalysisHelper analysis = MainForm.analysis;
+            var period = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 10) };
+            var night = new DetailGraphicsData();
+            night.GetDetailsByDay(new DateTime(2024, 3, 5), files);
+
+            // A Y mark gap below 1 and an event timeline whose Y maximum is below 4 are drawn (their
+            // mark loops stepped by 0 for ever).
+            string pdf = Drawn("axes.pdf", 3, (document, contents, normal, bold) =>
+            {
+                var config = new ChartConfig { Title = "Half marks", YMaxValue = 2, YMarkGap = 0.5 };
+                config.Series.Add(new ChartSeriesConfig { Name = "50% leak", Color = Color.Blue, Type = ChartType.StackedBar, DataSource = sg => sg.LeakForDrawing.ToDictionary(kv => kv.Key, kv => kv.Value) });
+                var gapChart = new EnhancedChartDrawer(config, analysis.Graphics, period);
+                gapChart.SetDrawingContext(document, contents, normal, bold);
+                gapChart.Draw(1, 10.6);
+                var timeline = new TimelineEventChartDrawer(night, new DateTime(2024, 3, 5), "Events", "", new ChartInfo { YMaxValue = 3 }, night.FlowPeriod);
+                timeline.SetDrawingContext(document, contents, normal, bold);
+                timeline.Draw(1, 7.2);
+            });
+            Assert.NotNull(pdf);
+            string[] pages = Pages(pdf);
+            Assert.Contains("Half marks", pages[0]);
+            Assert.Contains("CSA", pages[0]);
         }
 
         [Fact]
