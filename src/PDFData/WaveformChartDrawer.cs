@@ -45,6 +45,7 @@ namespace BelteTia.PDFData
             this.periodSelector = periodSelector;
             this.dataType = dataType;
             this.showLegend = showLegend;
+            this.legendText = title;
         }
 
         public WaveformChartDrawer(DetailGraphicsData detailGraphics, DateTime date, string title, string unit,

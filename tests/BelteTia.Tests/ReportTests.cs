@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
@@ -160,6 +161,17 @@ namespace BelteTia.Tests
             string[] pages = Pages(pdf);
             Assert.Contains("Half marks", pages[0]);
             Assert.Contains("CSA", pages[0]);
+
+            // A legend asked for without its text shows the title.
+            pdf = Drawn("charts.pdf", 60, (document, contents, normal, bold) =>
+            {
+                var leak = new WaveformChartDrawer(night, new DateTime(2024, 3, 5), "Mask leak", "", Color.Orange, new ChartInfo { YMaxValue = 60, YMarkGap = 10 },
+                    dg => dg.LeakDictionaryPub, dg => dg.LeakPeriod, WaveformDataType.Leak, true);
+                leak.SetDrawingContext(document, contents, normal, bold);
+                leak.Draw(1, 10.6);
+            });
+            pages = Pages(pdf);
+            Assert.Equal(2, Regex.Matches(pages[0], "Mask leak").Count);
         }
 
         [Fact]
