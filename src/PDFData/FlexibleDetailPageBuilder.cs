@@ -40,8 +40,8 @@ namespace BelteTia.PDFData
             // from currentY.
             double currentY;
             
-            // Both branches leave the first chart at a fixed top: 10.34 under a title, or 10.49
-            // without one, which adds back the 0.15 the title would have taken.
+            // Both branches leave the first chart at a fixed top: 10.14 under a title, or 10.49
+            // without one.
             if (drawTitle)
             {
                 // 绘制标题
@@ -54,9 +54,10 @@ namespace BelteTia.PDFData
                 Contents.DrawText(boldFont, 16, 4.135, currentY,
                     PdfFileWriter.TextJustify.Center, currentLabelText.DetailReportText);
                 Contents.RestoreGraphicsState();
-                // 10.34 sits only 0.1 under the title baseline; changing it shifts all three
-                // charts together.
-                currentY = 10.34; // 标题下的起始位置
+                // 10.14 sits 0.1 under the title baseline (Y grows upward), so the first chart's
+                // title and frame come below the page title; changing it shifts all three charts
+                // together.
+                currentY = 10.14; // 标题下的起始位置
             }
             else
             {
@@ -67,7 +68,7 @@ namespace BelteTia.PDFData
             // 绘制图表
             int chartCount = Math.Min(chartTypes.Count, 3);
             // At most three charts are drawn, and any extra entries are ignored. Each chart takes
-            // 3.25 of height, so from 10.34 the tops fall at 10.34, 7.09 and 3.84.
+            // 3.25 of height, so from 10.14 the tops fall at 10.14, 6.89 and 3.64.
             for (int i = 0; i < chartCount; i++)
             {
                 // Every chart starts at x = 1. The 5.3 x-axis length set in each chart config must

@@ -98,6 +98,8 @@ namespace BelteTia.Tests
                 Assert.Contains("Central Apnea Index", pages[3]);
                 Assert.Contains("Detailed Graphs", pages[6]);
                 Assert.Contains("Pressure", pages[6]);
+                // The first chart's title comes under the page title.
+                Assert.True(pages[6].IndexOf("Detailed Graphs") < pages[6].IndexOf("Pressure"));
                 // The nights of 03/07 to 03/09, each drawn noon to noon and dated by its morning.
                 Assert.Contains("03/08/2024", pages[6]);
                 Assert.Contains("03/10/2024", pages[14]);
