@@ -150,9 +150,6 @@ namespace BelteTia.PDFData
                 switch (chartType)
                 {
                     case SummaryChartType.UseTime:
-                        // UseTime and Pressure report as available, but DrawChart has no case for
-                        // them. They reach its default branch, draw nothing and still count as
-                        // drawn, and the Y position moves down by one slot.
                         return summaryGraphics != null;
 
                     case SummaryChartType.Pressure:
@@ -224,6 +221,25 @@ namespace BelteTia.PDFData
             {
                 switch (chartType)
                 {
+                    // Page 1's charts, with SummaryPage1Builder's drawers; the pressure chart has no
+                    // max/min lines, which that page adds from the last day's settings.
+                    case SummaryChartType.UseTime:
+                        var useTimeDrawer = new UseTimeChartDrawer(summaryGraphics, dataAnalysis, datePeriod, currentLabelText,
+                            UseTimeChartDrawer.TryParseMachineModel(dataAnalysis?.Summary?.DMode));
+                        useTimeDrawer.SetDrawingContext(Document, Contents, normalFont, boldFont);
+                        useTimeDrawer.Draw(posX, posY);
+                        break;
+
+                    case SummaryChartType.Pressure:
+                        var pressureDrawer = new PressureChartDrawer(summaryGraphics, dataAnalysis, datePeriod, currentLabelText);
+                        pressureDrawer.SetDrawingContext(Document, Contents, normalFont, boldFont);
+                        pressureDrawer.Draw(posX, posY);
+                        break;
+
+                    case SummaryChartType.ObstructiveAHI:
+                        DrawObstructiveAHIChart(posX, posY);
+                        break;
+
                     case SummaryChartType.CentralAHI:
                         DrawCentralAHIChart(posX, posY);
                         break;
@@ -275,6 +291,66 @@ namespace BelteTia.PDFData
         }
 
         #region 图表绘制方法
+
+        /// <summary>
+        /// 绘制阻塞性AHI图表: OHI and OAHI, in the standard style also AHI (OAHI + CSA), with the
+        /// 5 events/h line, as SummaryPage1Builder draws it.
+        /// </summary>
+        private void DrawObstructiveAHIChart(double posX, double posY)
+        {
+            var rm = MainForm.resourceManager;
+            var culture = MainForm.cultureInfo;
+            string limitText = "5 " + rm.GetString("summaryGraph_ahi_unit", culture);
+
+            var ahiConfig = new ChartConfig
+            {
+                Title = rm.GetString(SummaryGraphicsData.IsUsedForDD ? "summaryGraph_ahi_title" : "summaryGraph_fensafen_ahi_title", culture),
+                Unit = rm.GetString("summaryGraph_ahi_unit", culture),
+                YMaxValue = 40,
+                YMarkGap = 5,
+                Height = 3.1,
+                Series = new List<ChartSeriesConfig>
+                {
+                new ChartSeriesConfig
+                {
+                    Name = rm.GetString("summaryGraph_ahi_ohi", culture) ?? "OHI",
+                    Color = Color.FromArgb(255, 255, 165, 0),
+                    Type = ChartType.StackedBar,
+                    DataSource = (sg) => sg.AhiForDrawing.ToDictionary(k => k.Key,
+                        v => new NEsPair<double>()
+                        { Begin = v.Value.Begin, End = v.Value.Begin })
+                },
+                new ChartSeriesConfig
+                {
+                    Name = rm.GetString("summaryGraph_ahi_oai", culture) ?? "OAHI",
+                    Color = Color.FromArgb(255, 255, 0, 0),
+                    Type = ChartType.StackedBar,
+                    DataSource = (sg) => sg.AhiForDrawing.ToDictionary(k => k.Key,
+                        v => new NEsPair<double>()
+                        { Begin = v.Value.End, End = v.Value.End })
+                }
+                }
+            };
+            if (!SummaryGraphicsData.IsUsedForDD)
+            {
+                ahiConfig.Series.Add(new ChartSeriesConfig
+                {
+                    Name = rm.GetString("summaryGraph_ahi_ahi", culture) ?? "AHI",
+                    Color = Color.Green,
+                    Type = ChartType.StackedBar,
+                    DataSource = (sg) => sg.AhiForDrawing.Where(kvp => sg.CsaForDrawing.ContainsKey(kvp.Key)).ToDictionary(k => k.Key,
+                        v => new NEsPair<double>()
+                        {
+                            Begin = v.Value.End + sg.CsaForDrawing[v.Key].End - sg.CsaForDrawing[v.Key].Begin,
+                            End = v.Value.End + sg.CsaForDrawing[v.Key].End - sg.CsaForDrawing[v.Key].Begin
+                        })
+                });
+            }
+
+            var drawer = new EnhancedChartDrawer(ahiConfig, summaryGraphics, datePeriod, 5, limitText, Color.Gold, limitText);
+            drawer.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            drawer.Draw(posX, posY);
+        }
 
         /// <summary>
         /// 绘制中枢呼吸暂停图表

@@ -142,6 +142,7 @@ namespace BelteTia.Tests
             MainForm.analysis = ImportStore.Analyse(files);
             MainForm.analysis.Analyse(MainForm.SelectedDate);
             DataAnalysisHelper analysis = MainForm.analysis;
+            PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo);
             var period = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 10) };
             var night = new DetailGraphicsData();
             night.GetDetailsByDay(new DateTime(2024, 3, 5), files);
@@ -164,16 +165,23 @@ namespace BelteTia.Tests
             Assert.Contains("Half marks", pages[0]);
             Assert.Contains("CSA", pages[0]);
 
-            // A legend asked for without its text shows the title.
+            // A legend asked for without its text shows the title; page 1's charts on a configurable
+            // summary page.
             pdf = Drawn("charts.pdf", 60, (document, contents, normal, bold) =>
             {
                 var leak = new WaveformChartDrawer(night, new DateTime(2024, 3, 5), "Mask leak", "", Color.Orange, new ChartInfo { YMaxValue = 60, YMarkGap = 10 },
                     dg => dg.LeakDictionaryPub, dg => dg.LeakPeriod, WaveformDataType.Leak, true);
                 leak.SetDrawingContext(document, contents, normal, bold);
                 leak.Draw(1, 10.6);
+                var page = new FlexibleSummaryPageBuilder(DynamicSummaryChartManager.GetDynamicPageGroups()[0], analysis.Graphics, analysis, period, labels)
+                    { NormalFont = normal, BoldFont = bold, PageIndex = 1, PageCount = 1 };
+                page.BuildPage(document);
             });
             pages = Pages(pdf);
             Assert.Equal(2, Regex.Matches(pages[0], "Mask leak").Count);
+            Assert.Contains("Usage", pages[1]);
+            Assert.Contains("Pressure", pages[1]);
+            Assert.Contains("OHI", pages[1]);
         }
 
         [Fact]
