@@ -967,7 +967,7 @@ namespace BelteTia.PDFData
             DateTime? prevDate = null;
 
             // 按日期排序并只取在选择的时间范围内的数据
-            foreach (var item in data.Where(d => d.Key > datePeriod.Begin && d.Key < datePeriod.End
+            foreach (var item in data.Where(d => d.Key >= datePeriod.Begin && d.Key < datePeriod.End
                 && MainForm.analysis != null
                 && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(d.Key))
                 .OrderBy(d => d.Key))
@@ -1018,7 +1018,7 @@ namespace BelteTia.PDFData
             Contents.SetColorNonStroking(color);
 
             // 只取在选择的时间范围内的数据
-            foreach (var item in data.Where(d => d.Key > datePeriod.Begin && d.Key < datePeriod.End
+            foreach (var item in data.Where(d => d.Key >= datePeriod.Begin && d.Key < datePeriod.End
                 && MainForm.analysis != null
                 && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(d.Key)))
             {
@@ -1052,7 +1052,7 @@ namespace BelteTia.PDFData
             Contents.SetColorNonStroking(color);
 
             // 只取在选择的时间范围内的数据
-            foreach (var item in data.Where(d => d.Key > datePeriod.Begin && d.Key < datePeriod.End
+            foreach (var item in data.Where(d => d.Key >= datePeriod.Begin && d.Key < datePeriod.End
                 && MainForm.analysis != null && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(d.Key)))
             {
                 // 计算X轴位置

@@ -331,7 +331,7 @@ namespace BelteTia.PDFData
                 foreach (var kvp in pair.Data)
                 {
                     // 只保留日期范围内且用于汇总图的日期
-                    if (kvp.Key > dateRange.Begin && kvp.Key < dateRange.End && MainForm.analysis != null && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(kvp.Key))
+                    if (kvp.Key >= dateRange.Begin && kvp.Key < dateRange.End && MainForm.analysis != null && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(kvp.Key))
                     {
                         allDates.Add(kvp.Key);
                     }
@@ -346,7 +346,7 @@ namespace BelteTia.PDFData
             var xAxisRange = dateRange.End - dateRange.Begin;
             var pointsToDraw = xAxisRange.TotalDays;
             // Each day gets an equal slice of the axis. For example, a 7-day range on a 3.5-unit
-            // axis gives 0.5 per day. A zero-length range leaves no date strictly inside it, so no
+            // axis gives 0.5 per day. A zero-length range leaves no date inside it, so no
             // bar uses this width.
             var widthPerDataPoint = info.XAxisLength / pointsToDraw;
 

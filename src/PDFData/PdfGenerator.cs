@@ -64,8 +64,8 @@ namespace BelteTia.PDFData
             PdfFont normalFont = fonts.GetNormalFont(), boldFont = fonts.GetBoldFont();
             SummaryPageBuilder.ResetFirstPageIndex();
 
-            // The chart drawers keep only days strictly inside their period, so it gets a day more
-            // on each side.
+            // The chart drawers leave out the day their period ends on, so it gets a day more at
+            // the end; the day more at the start keeps the first bar off the Y axis.
             var chartPeriod = new NEsPair<DateTime> { Begin = period.Begin.Date.AddDays(-1), End = period.End.Date.AddDays(1) };
             var pages = new List<IPageBuilder>();
             if (IsBasicInfoPrinted)

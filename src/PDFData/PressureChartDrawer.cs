@@ -584,10 +584,10 @@ namespace BelteTia.PDFData
             {
                 foreach (var kvp in seriesPair.Data)
                 {
-                    // Both range bounds are exclusive, so a date exactly equal to dateRange.Begin
-                    // or dateRange.End is never drawn. A date must also appear in
+                    // The range keeps dateRange.Begin, the axis's first slot, and leaves out
+                    // dateRange.End, which has no slot. A date must also appear in
                     // UsedDatesForSummaryGraphic.
-                    if (kvp.Key > dateRange.Begin && kvp.Key < dateRange.End &&
+                    if (kvp.Key >= dateRange.Begin && kvp.Key < dateRange.End &&
                         dataAnalysis.UsedDatesForSummaryGraphic.Contains(kvp.Key))
                     {
                         allDates.Add(kvp.Key);

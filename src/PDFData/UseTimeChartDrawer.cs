@@ -504,10 +504,11 @@ namespace BelteTia.PDFData
                     // The indexer throws if a drawn day has no mode entry, so both dictionaries
                     // are expected to share their keys.
                     List<CureMode> list = summaryGraphics.ModelToUsetimeForDrawing[keyV.Key];
-                    // Days on or before the period's start, or on or after its end, are skipped.
+                    // Days before the period's start, or on or after its end, are skipped: the
+                    // axis has a slot for its start day but none for its end day.
                     // The mode list must have exactly one entry per session, because the two lists
                     // are matched by index below.
-                    if (keyV.Key <= datePeriod.Begin || list == null || list.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
+                    if (keyV.Key < datePeriod.Begin || list == null || list.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
                     {
                         continue;
                     }

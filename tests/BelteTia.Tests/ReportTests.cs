@@ -182,6 +182,13 @@ namespace BelteTia.Tests
             Assert.Contains("Usage", pages[1]);
             Assert.Contains("Pressure", pages[1]);
             Assert.Contains("OHI", pages[1]);
+
+            // The summary charts draw the first day of their period, which has the first slot of
+            // their axis: as many bars as with a day more before it.
+            Func<DateTime, int> bars = begin => Regex.Matches(File.ReadAllText(Drawn("page1.pdf", 60, (document, contents, normal, bold) =>
+                new SummaryPage1Builder(analysis.Graphics, analysis, new NEsPair<DateTime> { Begin = begin, End = period.End }, labels)
+                    { NormalFont = normal, BoldFont = bold, PageIndex = 1, PageCount = 1 }.BuildPage(document))), @" re\s+B\s").Count;
+            Assert.Equal(bars(new DateTime(2024, 3, 1)), bars(new DateTime(2024, 3, 2)));
         }
 
         [Fact]
