@@ -59,7 +59,7 @@ namespace BelteTia.PDFData
             if (periodDict != null && periodDict.Count > 0)
             {
                 var allKeys = periodDict.Keys
-                    .Where(key => key.Begin >= standardBegin && key.Begin <= standardEnd)
+                    .Where(key => key.Begin >= standardBegin && key.Begin < standardEnd)
                     .ToList();
 
                 if (allKeys.Any())

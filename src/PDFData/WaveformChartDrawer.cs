@@ -115,7 +115,7 @@ namespace BelteTia.PDFData
                 // 在12点到次日12点范围内寻找数据
                 var dataInRange = keys
                     .Where(key => periodDictFromMethod.ContainsKey(key) &&
-                                 key.Begin >= standardBegin && key.Begin <= standardEnd)
+                                 key.Begin >= standardBegin && key.Begin < standardEnd)
                     .ToList();
 
                 if (dataInRange.Any())
