@@ -219,7 +219,7 @@ namespace BelteTia.PDFData
                 DrawLegendItem(x, legendY, s.Name, s.Color, s.Type);
 
                 double textWidth = normalFont.TextWidth(8.0, s.Name);
-                x += 0.4 + textWidth + 0.2;
+                x += 0.2 + textWidth + 0.2;
             }
 
             // 绘制限制线图例（如果有）
@@ -286,11 +286,12 @@ namespace BelteTia.PDFData
             }
 
             // 绘制文字
+            // The text starts after the sample: the line runs to x+0.3, the point to x+0.21.
             Contents.SetColorNonStroking(Color.Black);
             Contents.DrawText(
                 normalFont,
                 8,
-                x + 0.15,
+                x + (type == ChartType.Line ? 0.35 : type == ChartType.Point ? 0.25 : 0.15),
                 y,
                 text);
         }
