@@ -770,10 +770,12 @@ namespace BelteTia.PDFData
                             {
                                 // 转换I:E比率为吸气时间占比百分比
                                 var inhaleRatio = (100.0 / (100.0 + kvp.Value.Begin)) * 100.0;
-                                // This series carries the exhale share, although its name comes
-                                // from the inhale resource key. Drawn stacked against the constant
-                                // 100 of the second series, it makes the bar split at the exhale
-                                // percentage. For example, 1:2 gives 66.7.
+                                // The day's value is 100*Ti/Te (the statistics print it as
+                                // 1 : 100/value), so inhaleRatio above is in fact the exhale share
+                                // and exhaleRatio the inhale share, which this inhale series
+                                // carries. Drawn stacked against the constant 100 of the second
+                                // series, the bar splits at the inhale percentage: 1:2, a value
+                                // of 50, gives 33.3.
                                 var exhaleRatio = 100.0 - inhaleRatio;
 
                                 dict.Add(kvp.Key, new NEsPair<double>()
