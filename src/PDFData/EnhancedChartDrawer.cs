@@ -219,7 +219,7 @@ namespace BelteTia.PDFData
                 DrawLegendItem(x, legendY, s.Name, s.Color, s.Type);
 
                 double textWidth = normalFont.TextWidth(8.0, s.Name);
-                x += 0.4 + textWidth + 0.2;
+                x += 0.2 + textWidth + 0.2;
             }
 
             // 绘制限制线图例（如果有）
@@ -286,11 +286,12 @@ namespace BelteTia.PDFData
             }
 
             // 绘制文字
+            // The text starts after the sample: the line runs to x+0.3, the point to x+0.21.
             Contents.SetColorNonStroking(Color.Black);
             Contents.DrawText(
                 normalFont,
                 8,
-                x + 0.15,
+                x + (type == ChartType.Line ? 0.35 : type == ChartType.Point ? 0.25 : 0.15),
                 y,
                 text);
         }
@@ -331,7 +332,7 @@ namespace BelteTia.PDFData
                 foreach (var kvp in pair.Data)
                 {
                     // 只保留日期范围内且用于汇总图的日期
-                    if (kvp.Key > dateRange.Begin && kvp.Key < dateRange.End && MainForm.analysis != null && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(kvp.Key))
+                    if (kvp.Key >= dateRange.Begin && kvp.Key < dateRange.End && MainForm.analysis != null && MainForm.analysis.UsedDatesForSummaryGraphic.Contains(kvp.Key))
                     {
                         allDates.Add(kvp.Key);
                     }
@@ -346,7 +347,7 @@ namespace BelteTia.PDFData
             var xAxisRange = dateRange.End - dateRange.Begin;
             var pointsToDraw = xAxisRange.TotalDays;
             // Each day gets an equal slice of the axis. For example, a 7-day range on a 3.5-unit
-            // axis gives 0.5 per day. A zero-length range leaves no date strictly inside it, so no
+            // axis gives 0.5 per day. A zero-length range leaves no date inside it, so no
             // bar uses this width.
             var widthPerDataPoint = info.XAxisLength / pointsToDraw;
 

@@ -6,11 +6,13 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using BelteTia.EDFFile;
 using BelteTia.EDFFile.EdfFileStruct;
 using BelteTia.FrmModel;
 using BelteTia.PDFData;
+using PdfFileWriter;
 using Xunit;
 
 namespace BelteTia.Tests
@@ -29,15 +31,42 @@ namespace BelteTia.Tests
             PdfGenerator.IsDetailGraphicInfoPrinted = flags[3];
             string pdf = TestCard.NewFolder("report.pdf");
             int count = PdfGenerator.Build(pdf);
+            string[] pages = Pages(pdf);
+            Assert.Equal(count, pages.Length);
+            for (int i = 0; i < count; i++)
+                Assert.Contains((i + 1) + "/" + count, pages[i].Replace(" ", ""));
+            return pages;
+        }
+
+        /// <summary>The text of each page of the PDF file pdf.</summary>
+        private static string[] Pages(string pdf)
+        {
             var info = new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             using (var p = Process.Start(info))
+                return p.StandardOutput.ReadToEnd().TrimEnd('\f').Split('\f');
+        }
+
+        /// <summary>
+        /// Draws into a new document (on a first page, with the report's fonts) on a thread given
+        /// the seconds and writes it to the file name; its path, or null when the drawing had not
+        /// ended. A drawing that loops for ever fills a list, so it is stopped soon.
+        /// </summary>
+        private static string Drawn(string name, int seconds, Action<PdfDocument, PdfContents, PdfFont, PdfFont> draw)
+        {
+            string pdf = TestCard.NewFolder(name);
+            var document = new PdfDocument(PaperType.A4, false, UnitOfMeasure.Inch, pdf);
+            var fonts = new PdfFontManager(document, MainForm.cultureInfo);
+            PdfFont normal = fonts.GetNormalFont(), bold = fonts.GetBoldFont();
+            var contents = new PdfContents(new PdfPage(document));
+            var thread = new Thread(() => draw(document, contents, normal, bold));
+            thread.Start();
+            if (!thread.Join(seconds * 1000))
             {
-                string[] pages = p.StandardOutput.ReadToEnd().TrimEnd('\f').Split('\f');
-                Assert.Equal(count, pages.Length);
-                for (int i = 0; i < count; i++)
-                    Assert.Contains((i + 1) + "/" + count, pages[i].Replace(" ", ""));
-                return pages;
+                thread.Abort();
+                return null;
             }
+            document.CreateFile();
+            return pdf;
         }
 
         [Fact]
@@ -70,6 +99,8 @@ namespace BelteTia.Tests
                 Assert.Contains("Central Apnea Index", pages[3]);
                 Assert.Contains("Detailed Graphs", pages[6]);
                 Assert.Contains("Pressure", pages[6]);
+                // The first chart's title comes under the page title.
+                Assert.True(pages[6].IndexOf("Detailed Graphs") < pages[6].IndexOf("Pressure"));
                 // The nights of 03/07 to 03/09, each drawn noon to noon and dated by its morning.
                 Assert.Contains("03/08/2024", pages[6]);
                 Assert.Contains("03/10/2024", pages[14]);
@@ -184,6 +215,66 @@ namespace BelteTia.Tests
                 PdfGenerator.IsBasicInfoPrinted = PdfGenerator.IsSummaryInfoPrinted = PdfGenerator.IsSummaryGraphicInfoPrinted = PdfGenerator.IsDetailGraphicInfoPrinted = true;
                 PdfGenerator.DayCountNeed = days;
             }
+        }
+
+        [Fact]
+        public void ReportChartsDrawTheirAxesLegendsAndFirstDay()
+        {
+            string card = TestCard.NewFolder("charts");
+            TestCard.Write(card, "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
+            var files = new EdfFiles();
+            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+            MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 2), End = new DateTime(2024, 3, 9) };
+            MainForm.analysis = ImportStore.Analyse(files);
+            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            DataAnalysisHelper analysis = MainForm.analysis;
+            PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo);
+            var period = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 10) };
+            var night = new DetailGraphicsData();
+            night.GetDetailsByDay(new DateTime(2024, 3, 5), files);
+
+            // A Y mark gap below 1 and an event timeline whose Y maximum is below 4 are drawn (their
+            // mark loops stepped by 0 for ever).
+            string pdf = Drawn("axes.pdf", 3, (document, contents, normal, bold) =>
+            {
+                var config = new ChartConfig { Title = "Half marks", YMaxValue = 2, YMarkGap = 0.5 };
+                config.Series.Add(new ChartSeriesConfig { Name = "50% leak", Color = Color.Blue, Type = ChartType.StackedBar, DataSource = sg => sg.LeakForDrawing.ToDictionary(kv => kv.Key, kv => kv.Value) });
+                var gapChart = new EnhancedChartDrawer(config, analysis.Graphics, period);
+                gapChart.SetDrawingContext(document, contents, normal, bold);
+                gapChart.Draw(1, 10.6);
+                var timeline = new TimelineEventChartDrawer(night, new DateTime(2024, 3, 5), "Events", "", new ChartInfo { YMaxValue = 3 }, night.FlowPeriod);
+                timeline.SetDrawingContext(document, contents, normal, bold);
+                timeline.Draw(1, 7.2);
+            });
+            Assert.NotNull(pdf);
+            string[] pages = Pages(pdf);
+            Assert.Contains("Half marks", pages[0]);
+            Assert.Contains("CSA", pages[0]);
+
+            // A legend asked for without its text shows the title; page 1's charts on a configurable
+            // summary page.
+            pdf = Drawn("charts.pdf", 60, (document, contents, normal, bold) =>
+            {
+                var leak = new WaveformChartDrawer(night, new DateTime(2024, 3, 5), "Mask leak", "", Color.Orange, new ChartInfo { YMaxValue = 60, YMarkGap = 10 },
+                    dg => dg.LeakDictionaryPub, dg => dg.LeakPeriod, WaveformDataType.Leak, true);
+                leak.SetDrawingContext(document, contents, normal, bold);
+                leak.Draw(1, 10.6);
+                var page = new FlexibleSummaryPageBuilder(DynamicSummaryChartManager.GetDynamicPageGroups()[0], analysis.Graphics, analysis, period, labels)
+                    { NormalFont = normal, BoldFont = bold, PageIndex = 1, PageCount = 1 };
+                page.BuildPage(document);
+            });
+            pages = Pages(pdf);
+            Assert.Equal(2, Regex.Matches(pages[0], "Mask leak").Count);
+            Assert.Contains("Usage", pages[1]);
+            Assert.Contains("Pressure", pages[1]);
+            Assert.Contains("OHI", pages[1]);
+
+            // The summary charts draw the first day of their period, which has the first slot of
+            // their axis: as many bars as with a day more before it.
+            Func<DateTime, int> bars = begin => Regex.Matches(File.ReadAllText(Drawn("page1.pdf", 60, (document, contents, normal, bold) =>
+                new SummaryPage1Builder(analysis.Graphics, analysis, new NEsPair<DateTime> { Begin = begin, End = period.End }, labels)
+                    { NormalFont = normal, BoldFont = bold, PageIndex = 1, PageCount = 1 }.BuildPage(document))), @" re\s+B\s").Count;
+            Assert.Equal(bars(new DateTime(2024, 3, 1)), bars(new DateTime(2024, 3, 2)));
         }
 
         [Fact]
