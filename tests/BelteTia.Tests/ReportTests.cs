@@ -69,16 +69,23 @@ namespace BelteTia.Tests
             return pdf;
         }
 
+        /// <summary>Writes a card with the DeviceCard arguments, reads it and analyses MainForm.SelectedDate into MainForm.analysis; the files read.</summary>
+        private static EdfFiles Analysed(string name, string arguments)
+        {
+            string card = TestCard.NewFolder(name);
+            TestCard.Write(card, arguments);
+            var files = new EdfFiles();
+            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
+            MainForm.analysis = ImportStore.Analyse(files);
+            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            return files;
+        }
+
         [Fact]
         public void ReportHasThePagesTheFlagsAskForAndTheirText()
         {
-            string card = TestCard.NewFolder("report");
-            TestCard.Write(card, "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
-            var files = new EdfFiles();
-            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
             MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 2), End = new DateTime(2024, 3, 9) };
-            MainForm.analysis = ImportStore.Analyse(files);
-            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            Analysed("report", "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
             MainForm.Patient = new NewPatientInfo { LastName = "Doe", FirstName = "Jane", PatientID = "P-42" };
             MainForm.Treatment = new TreatMentInfo { HospitalName = "North Clinic", Diagnosis = "OSA" };
             bool dd = SummaryGraphicsData.IsUsedForDD;
@@ -170,12 +177,7 @@ namespace BelteTia.Tests
                 double complianceGap = 0;
                 foreach (string mode in new[] { "APAP", "BPAP-T", "BPAP-ST", "BPAP-S" })
                 {
-                    string card = TestCard.NewFolder("modes");
-                    TestCard.Write(card, "--days 3 --start 20240301 --model 58 --mode " + mode + " --seed 5");
-                    var files = new EdfFiles();
-                    Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
-                    MainForm.analysis = ImportStore.Analyse(files);
-                    MainForm.analysis.Analyse(MainForm.SelectedDate);
+                    Analysed("modes", "--days 3 --start 20240301 --model 58 --mode " + mode + " --seed 5");
                     foreach (string ivops in mode == "APAP" ? new[] { "0" } : new[] { "0", "1" })
                     {
                         // The stand-in writes the switch off; the summary takes it on as from a card with it on.
@@ -220,13 +222,8 @@ namespace BelteTia.Tests
         [Fact]
         public void ReportChartsDrawTheirAxesLegendsAndFirstDay()
         {
-            string card = TestCard.NewFolder("charts");
-            TestCard.Write(card, "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
-            var files = new EdfFiles();
-            Assert.Equal(CardReadResult.Ok, EdfFileHelper.ReadCard(card, files));
             MainForm.SelectedDate = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 2), End = new DateTime(2024, 3, 9) };
-            MainForm.analysis = ImportStore.Analyse(files);
-            MainForm.analysis.Analyse(MainForm.SelectedDate);
+            EdfFiles files = Analysed("charts", "--days 10 --start 20240301 --model 58 --mode APAP --rate 6 --seed 5");
             DataAnalysisHelper analysis = MainForm.analysis;
             PatientLableText labels = PatientLableText.GetPdfTextByCultureInfo(MainForm.cultureInfo);
             var period = new NEsPair<DateTime> { Begin = new DateTime(2024, 3, 1), End = new DateTime(2024, 3, 10) };
