@@ -12,7 +12,7 @@ namespace BelteTia
         public static CureMode[] GetSupportedModes(MachineModel model)
         {
             if (Enum.IsDefined(typeof(MachineModel5), (int)model))
-                return MachineModel5ModeMapping.GetSupportedModes((MachineModel5)((int)model));
+                return MachineModel5ModeMapping.GetSupportedModes((MachineModel5)model);
             
             int modelInt = (int)model;
             // Series 7 uses an offset of 6: MachineModel 7 becomes MachineModel7 1, and 36 becomes
@@ -28,7 +28,7 @@ namespace BelteTia
             
             // Series 8 values are cast without an offset.
             if (Enum.IsDefined(typeof(MachineModel8), (int)model))
-                return MachineModel8ModeMapping.GetSupportedModes((MachineModel8)((int)model));
+                return MachineModel8ModeMapping.GetSupportedModes((MachineModel8)model);
             
             return new CureMode[] { };
         }
@@ -40,7 +40,7 @@ namespace BelteTia
         public static PressureLimits GetPressureLimits(MachineModel model, CureMode mode)
         {
             if (Enum.IsDefined(typeof(MachineModel5), (int)model))
-                return MachineModel5PressureMapping.GetPressureLimits((MachineModel5)((int)model), mode);
+                return MachineModel5PressureMapping.GetPressureLimits((MachineModel5)model, mode);
             
             int modelInt = (int)model;
             if (modelInt >= 7 && modelInt <= 36)
@@ -52,7 +52,7 @@ namespace BelteTia
             }
             
             if (Enum.IsDefined(typeof(MachineModel8), (int)model))
-                return MachineModel8PressureMapping.GetPressureLimits((MachineModel8)((int)model), mode);
+                return MachineModel8PressureMapping.GetPressureLimits((MachineModel8)model, mode);
             
             return new PressureLimits(200, 200);
         }
@@ -113,7 +113,7 @@ namespace BelteTia
         public static NetworkFeatures GetNetworkFeatures(MachineModel model)
         {
             if (Enum.IsDefined(typeof(MachineModel5), (int)model))
-                return MachineModel5NetworkMapping.GetNetworkFeatures((MachineModel5)((int)model));
+                return MachineModel5NetworkMapping.GetNetworkFeatures((MachineModel5)model);
             
             int modelInt = (int)model;
             if (modelInt >= 7 && modelInt <= 36)
@@ -125,7 +125,7 @@ namespace BelteTia
             }
             
             if (Enum.IsDefined(typeof(MachineModel8), (int)model))
-                return MachineModel8NetworkMapping.GetNetworkFeatures((MachineModel8)((int)model));
+                return MachineModel8NetworkMapping.GetNetworkFeatures((MachineModel8)model);
             
             return NetworkFeatures.None;
         }
