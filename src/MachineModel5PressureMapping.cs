@@ -11,13 +11,13 @@ namespace BelteTia
         {
             // The ranges are tested in order and the first match wins. Each tier pairs a low range
             // (72–84) with a high range (91–123).
-            if (model == MachineModel5.CP520 || ((int)model >= 91 && (int)model <= 93))
+            if (model == MachineModel5.CP520 || (model >= MachineModel5.CPW20 && model <= MachineModel5.CPK20))
                 return new PressureLimits(200, 200);
             
-            if (((int)model >= 72 && (int)model <= 74) || ((int)model >= 94 && (int)model <= 99))
+            if ((model >= MachineModel5.CA520M && model <= MachineModel5.CA520) || (model >= MachineModel5.CAW20M && model <= MachineModel5.CAK20))
                 return new PressureLimits(200, 200);
             
-            if (((int)model >= 75 && (int)model <= 77) || ((int)model >= 100 && (int)model <= 105))
+            if ((model >= MachineModel5.BA525M && model <= MachineModel5.BA525) || (model >= MachineModel5.BAW25M && model <= MachineModel5.BAK25))
             {
                 if (mode == CureMode.CPAP)
                     return new PressureLimits(200, 200);
@@ -26,7 +26,7 @@ namespace BelteTia
             
             // The S, ST and T modes allow 30.0 cmH2O inhale with 25.0 exhale. Any mode not listed
             // here skips the block and ends at the 200/200 fallback.
-            if (((int)model >= 78 && (int)model <= 80) || ((int)model >= 106 && (int)model <= 111))
+            if ((model >= MachineModel5.ST530M && model <= MachineModel5.ST530) || (model >= MachineModel5.STW30M && model <= MachineModel5.STK30))
             {
                 if (mode == CureMode.CPAP)
                     return new PressureLimits(200, 200);
@@ -39,10 +39,10 @@ namespace BelteTia
             }
             
             // Models 81–82 and 112–117 always get 200/200, whatever mode is passed.
-            if (((int)model >= 81 && (int)model <= 82) || ((int)model >= 112 && (int)model <= 117))
+            if ((model >= MachineModel5.ST520 && model <= MachineModel5.ST520M) || (model >= MachineModel5.STW20 && model <= MachineModel5.STK20M))
                 return new PressureLimits(200, 200);
             
-            if (((int)model >= 83 && (int)model <= 84) || ((int)model >= 118 && (int)model <= 123))
+            if ((model >= MachineModel5.ST525 && model <= MachineModel5.ST525M) || (model >= MachineModel5.STW25 && model <= MachineModel5.STK25M))
             {
                 if (mode == CureMode.CPAP)
                     return new PressureLimits(200, 200);
