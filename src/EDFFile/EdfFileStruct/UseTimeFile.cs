@@ -66,9 +66,9 @@ namespace BelteTia.EDFFile.EdfFileStruct
             MemoryStream memoryStream = new MemoryStream();
             formatter.Serialize(memoryStream, this);
             memoryStream.Position = 0L;
-            object obj = formatter.Deserialize(memoryStream);
+            object copy = formatter.Deserialize(memoryStream);
             memoryStream.Close();
-            return obj;
+            return copy;
         }
         /// <summary>
         /// Joins rhv onto the end of lhv. lhv is changed in place and returned, and rhv is left as
