@@ -75,9 +75,9 @@ namespace BelteTia
     internal interface IDrawing
     {
         /// <summary>
-        /// Draws into g, with t and w passed by the caller.
+        /// Draws into g at the given top, the given width wide.
         /// </summary>
-        void Drawing(Graphics g, int t, int w);
+        void Drawing(Graphics g, int top, int width);
         void DrawYAxis();
         void DrawWave();
         void DrawDottedLines();
