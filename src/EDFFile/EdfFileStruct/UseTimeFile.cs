@@ -129,24 +129,24 @@ namespace BelteTia.EDFFile.EdfFileStruct
         /// When lhv's pair is null it takes rhv's pair object itself, so both records then share
         /// it. When lhv's pair has a null Begin, it is left as is.
         /// </summary>
-        private static void ValueAdded<T>(ref NEsPair<IndexCountStruct<T>> source1, NEsPair<IndexCountStruct<T>> source2)
+        private static void ValueAdded<T>(ref NEsPair<IndexCountStruct<T>> lhvPair, NEsPair<IndexCountStruct<T>> rhvPair)
         {
             //两个数据都为null直接返回。
-            if (source1 == null && source2 == null)
+            if (lhvPair == null && rhvPair == null)
             {
                 return;
             }
 
             //,第1个不为null,第1个的开头不为null,第2个不为null，如果前一个为null的话，后面一个还是为null
-            if (source1 != null && source1.Begin != null && source2 != null)
+            if (lhvPair != null && lhvPair.Begin != null && rhvPair != null)
             {
-                source1.End = source2.Begin;
+                lhvPair.End = rhvPair.Begin;
             }
             else
             {
-                if (source1 == null)
+                if (lhvPair == null)
                 {
-                    source1 = source2;
+                    lhvPair = rhvPair;
                 }
             }
 
