@@ -45,66 +45,66 @@ namespace BelteTia.EDFFile
             byte sum;
             if (data.Length >= 192 && (data[0] == 0xAA || data[0] == 0xBB || data[0] == 0xCC))
             {
-                byte marker = r.B();
+                byte marker = r.ReadByte();
                 family = marker == 0xAA ? ConfigFamily.Model7 : marker == 0xBB ? ConfigFamily.Model8 : ConfigFamily.Model5;
                 ConfigD7 d = family == ConfigFamily.Model7 ? c.D7 : family == ConfigFamily.Model8 ? (ConfigD7)c.D8 : c.D5;
-                d.Language = r.B(); d.Light = r.B(); d.BackLight = r.B(); d.Screensaver = r.B();
-                c.Pipe = r.B(); c.Mask = r.B();
-                d.IntelligentStart = r.B(); d.IntelligentStop = r.B(); d.FlightMode = r.B(); d.TemperatureUnit = r.B();
-                c.AiAlarm = r.B(); d.MvAlarm = r.B(); c.LeakAlarm = r.B(); d.TvAlarm = r.U();
+                d.Language = r.ReadByte(); d.Light = r.ReadByte(); d.BackLight = r.ReadByte(); d.Screensaver = r.ReadByte();
+                c.Pipe = r.ReadByte(); c.Mask = r.ReadByte();
+                d.IntelligentStart = r.ReadByte(); d.IntelligentStop = r.ReadByte(); d.FlightMode = r.ReadByte(); d.TemperatureUnit = r.ReadByte();
+                c.AiAlarm = r.ReadByte(); d.MvAlarm = r.ReadByte(); c.LeakAlarm = r.ReadByte(); d.TvAlarm = r.ReadUInt16();
                 if (family == ConfigFamily.Model7)
                 {
-                    c.ByteList1 = r.L(16);
+                    c.ByteList1 = r.ReadBytes(16);
                 }
                 else if (family == ConfigFamily.Model8)
                 {
-                    c.D8.SmartHumiAdjust = r.B(); c.D8.PressureMemory = r.B();
-                    c.D8.AutoASVMaxPS = r.U(); c.D8.AutoASVMinPS = r.U(); c.D8.ASVMaxPS = r.U(); c.D8.ASVMinPS = r.U();
-                    c.D8.MachineModule = r.B(); c.D8.AliyundataCon = r.B(); c.D8.TimePlaceCon = r.B();
-                    c.ByteList1 = r.L(3);
+                    c.D8.SmartHumiAdjust = r.ReadByte(); c.D8.PressureMemory = r.ReadByte();
+                    c.D8.AutoASVMaxPS = r.ReadUInt16(); c.D8.AutoASVMinPS = r.ReadUInt16(); c.D8.ASVMaxPS = r.ReadUInt16(); c.D8.ASVMinPS = r.ReadUInt16();
+                    c.D8.MachineModule = r.ReadByte(); c.D8.AliyundataCon = r.ReadByte(); c.D8.TimePlaceCon = r.ReadByte();
+                    c.ByteList1 = r.ReadBytes(3);
                 }
                 else
                 {
-                    c.ByteList1 = r.L(11);
-                    c.D5.yunTransfer = r.B(); c.D5.TimeZone = r.B();
-                    c.ByteList2 = r.L(3);
+                    c.ByteList1 = r.ReadBytes(11);
+                    c.D5.yunTransfer = r.ReadByte(); c.D5.TimeZone = r.ReadByte();
+                    c.ByteList2 = r.ReadBytes(3);
                 }
-                d.Period = r.U(); d.UseDays = r.U(); d.Use4Days = r.U();
-                if (family == ConfigFamily.Model5) c.ByteList3 = r.L(2); else c.ByteList2 = r.L(2);
-                d.InsDiDingPressure = r.F(); d.EpapDiDingPressre = r.F(); d.LeakFloat = r.F(); d.AhiFloat = r.F(); d.AiFloat = r.F();
-                d.HiFloat = r.F(); d.CsaFloat = r.F(); d.CsrFloat = r.F(); d.PbFloat = r.F(); d.SnoreFloat = r.F();
-                if (family == ConfigFamily.Model5) c.ByteList4 = r.L(16); else c.ByteList3 = r.L(16);
-                c.CureModel = (CureMode)r.B(); c.CureDelay = r.B(); c.HumidifyLevel = r.B(); c.HeatTubeTem = r.B();
-                c.DepType = r.B(); c.DepLevel = r.B(); c.BreatheFit = r.B();
-                d.TriSen = r.B(); d.SwiTime = r.B(); d.BoostSlope = r.B(); d.BuckSlope = r.B(); d.BreathRatio = r.B(); d.BreathRate = r.B();
-                c.exhaleSen = r.B();
-                if (family == ConfigFamily.Model7) c.ByteList4 = r.L(2);
-                else if (family == ConfigFamily.Model8) { c.D8.STInhaleTimeMax = r.B(); c.D8.STInhaleTimeMin = r.B(); }
-                else { c.D5.STInhaleTimeMax = r.B(); c.D5.STInhaleTimeMin = r.B(); }
-                c.CpapPressure = r.F(); c.AcpapMaxPressure = r.F(); c.AcpapMinPressure = r.F(); c.BpapInPressure = r.F(); c.BpapExPressure = r.F();
-                c.AutosMaxPressure = r.F(); c.AutosMinPressure = r.F(); c.AutosPressureSupport = r.F(); c.StartPressure = r.F();
-                d.TInPressure = r.F(); d.TExPressue = r.F(); d.STInPressure = r.F(); d.STExPressue = r.F();
+                d.Period = r.ReadUInt16(); d.UseDays = r.ReadUInt16(); d.Use4Days = r.ReadUInt16();
+                if (family == ConfigFamily.Model5) c.ByteList3 = r.ReadBytes(2); else c.ByteList2 = r.ReadBytes(2);
+                d.InsDiDingPressure = r.ReadFloat(); d.EpapDiDingPressre = r.ReadFloat(); d.LeakFloat = r.ReadFloat(); d.AhiFloat = r.ReadFloat(); d.AiFloat = r.ReadFloat();
+                d.HiFloat = r.ReadFloat(); d.CsaFloat = r.ReadFloat(); d.CsrFloat = r.ReadFloat(); d.PbFloat = r.ReadFloat(); d.SnoreFloat = r.ReadFloat();
+                if (family == ConfigFamily.Model5) c.ByteList4 = r.ReadBytes(16); else c.ByteList3 = r.ReadBytes(16);
+                c.CureModel = (CureMode)r.ReadByte(); c.CureDelay = r.ReadByte(); c.HumidifyLevel = r.ReadByte(); c.HeatTubeTem = r.ReadByte();
+                c.DepType = r.ReadByte(); c.DepLevel = r.ReadByte(); c.BreatheFit = r.ReadByte();
+                d.TriSen = r.ReadByte(); d.SwiTime = r.ReadByte(); d.BoostSlope = r.ReadByte(); d.BuckSlope = r.ReadByte(); d.BreathRatio = r.ReadByte(); d.BreathRate = r.ReadByte();
+                c.exhaleSen = r.ReadByte();
+                if (family == ConfigFamily.Model7) c.ByteList4 = r.ReadBytes(2);
+                else if (family == ConfigFamily.Model8) { c.D8.STInhaleTimeMax = r.ReadByte(); c.D8.STInhaleTimeMin = r.ReadByte(); }
+                else { c.D5.STInhaleTimeMax = r.ReadByte(); c.D5.STInhaleTimeMin = r.ReadByte(); }
+                c.CpapPressure = r.ReadFloat(); c.AcpapMaxPressure = r.ReadFloat(); c.AcpapMinPressure = r.ReadFloat(); c.BpapInPressure = r.ReadFloat(); c.BpapExPressure = r.ReadFloat();
+                c.AutosMaxPressure = r.ReadFloat(); c.AutosMinPressure = r.ReadFloat(); c.AutosPressureSupport = r.ReadFloat(); c.StartPressure = r.ReadFloat();
+                d.TInPressure = r.ReadFloat(); d.TExPressue = r.ReadFloat(); d.STInPressure = r.ReadFloat(); d.STExPressue = r.ReadFloat();
                 if (family == ConfigFamily.Model7)
                 {
-                    c.ByteList5 = r.L(20);
+                    c.ByteList5 = r.ReadBytes(20);
                 }
                 else if (family == ConfigFamily.Model8)
                 {
-                    c.AutosMinPressureSupport = r.F();
-                    c.D8.AVAPSMaxInPressure = r.U(); c.D8.AVAPSMinInPressure = r.U(); c.D8.TargetFlow = r.U(); c.D8.AVAPSExPressure = r.U();
-                    c.D8.AVAPSSwitch = r.B(); c.D8.TargetMV = r.B();
-                    c.D8.AutoASVMaxExPressure = r.U(); c.D8.AutoASVMinExPressure = r.U(); c.D8.TInhaleTime = r.B();
-                    c.ByteList4 = r.L(1);
+                    c.AutosMinPressureSupport = r.ReadFloat();
+                    c.D8.AVAPSMaxInPressure = r.ReadUInt16(); c.D8.AVAPSMinInPressure = r.ReadUInt16(); c.D8.TargetFlow = r.ReadUInt16(); c.D8.AVAPSExPressure = r.ReadUInt16();
+                    c.D8.AVAPSSwitch = r.ReadByte(); c.D8.TargetMV = r.ReadByte();
+                    c.D8.AutoASVMaxExPressure = r.ReadUInt16(); c.D8.AutoASVMinExPressure = r.ReadUInt16(); c.D8.TInhaleTime = r.ReadByte();
+                    c.ByteList4 = r.ReadBytes(1);
                 }
                 else
                 {
-                    c.AutosMinPressureSupport = r.F();
-                    c.ByteList5 = r.L(14);
-                    c.D5.TInhaleTime = r.B();
-                    c.ByteList6 = r.L(1);
+                    c.AutosMinPressureSupport = r.ReadFloat();
+                    c.ByteList5 = r.ReadBytes(14);
+                    c.D5.TInhaleTime = r.ReadByte();
+                    c.ByteList6 = r.ReadBytes(1);
                 }
-                c.Vesion_Interger = r.B(); c.Version_Decimal = r.B(); c.Model = r.B(); r.B();
-                List<byte> tail = r.L(3);
+                c.Vesion_Interger = r.ReadByte(); c.Version_Decimal = r.ReadByte(); c.Model = r.ReadByte(); r.ReadByte();
+                List<byte> tail = r.ReadBytes(3);
                 if (family == ConfigFamily.Model7) c.ByteList6 = tail;
                 else if (family == ConfigFamily.Model8) c.ByteList5 = tail;
                 else c.ByteList7 = tail;
@@ -112,14 +112,14 @@ namespace BelteTia.EDFFile
             }
             else if (data.Length >= 104)
             {
-                c.CureModel = (CureMode)r.B(); c.CureDelay = r.B(); c.DepType = r.B(); c.DepLevel = r.B();
-                c.Mask = r.B(); c.Pipe = r.B(); c.inhaleSensitive = r.B(); c.BreatheFit = r.B();
-                c.CpapPressure = r.D(); c.AcpapMaxPressure = r.D(); c.AcpapMinPressure = r.D(); c.BpapInPressure = r.D(); c.BpapExPressure = r.D();
-                c.AutosMaxPressure = r.D(); c.AutosMinPressure = r.D(); c.AutosPressureSupport = r.D(); c.StartPressure = r.D();
-                c.sleepQuality = r.B(); c.smartTemCtrl = (char)r.B(); c.smartOnOff = (char)r.B(); c.promptOnOff = r.B();
-                c.alarmType = r.B(); c.hour = r.B(); c.minute = r.B(); c.durationTime = r.B(); c.alarmCounts = r.B();
-                c.intervalTime = r.B(); c.alarmVoice = r.B();
-                c.Vesion_Interger = r.B(); c.Version_Decimal = r.B(); c.Model = r.B(); c.HumidifyLevel = r.B(); c.HeatTubeTem = r.B(); r.B();
+                c.CureModel = (CureMode)r.ReadByte(); c.CureDelay = r.ReadByte(); c.DepType = r.ReadByte(); c.DepLevel = r.ReadByte();
+                c.Mask = r.ReadByte(); c.Pipe = r.ReadByte(); c.inhaleSensitive = r.ReadByte(); c.BreatheFit = r.ReadByte();
+                c.CpapPressure = r.ReadDouble(); c.AcpapMaxPressure = r.ReadDouble(); c.AcpapMinPressure = r.ReadDouble(); c.BpapInPressure = r.ReadDouble(); c.BpapExPressure = r.ReadDouble();
+                c.AutosMaxPressure = r.ReadDouble(); c.AutosMinPressure = r.ReadDouble(); c.AutosPressureSupport = r.ReadDouble(); c.StartPressure = r.ReadDouble();
+                c.sleepQuality = r.ReadByte(); c.smartTemCtrl = (char)r.ReadByte(); c.smartOnOff = (char)r.ReadByte(); c.promptOnOff = r.ReadByte();
+                c.alarmType = r.ReadByte(); c.hour = r.ReadByte(); c.minute = r.ReadByte(); c.durationTime = r.ReadByte(); c.alarmCounts = r.ReadByte();
+                c.intervalTime = r.ReadByte(); c.alarmVoice = r.ReadByte();
+                c.Vesion_Interger = r.ReadByte(); c.Version_Decimal = r.ReadByte(); c.Model = r.ReadByte(); c.HumidifyLevel = r.ReadByte(); c.HeatTubeTem = r.ReadByte(); r.ReadByte();
                 sum = r.Xor;
                 family = data.Length >= 144 ? ConfigFamily.Model6AddST : ConfigFamily.Model6;
             }
@@ -127,17 +127,17 @@ namespace BelteTia.EDFFile
             {
                 return false;
             }
-            if (r.B() != sum)
+            if (r.ReadByte() != sum)
             {
                 return false;
             }
             if (family == ConfigFamily.Model6AddST)
             {
-                r.L(6);
+                r.ReadBytes(6);
                 ConfigD6ST s = c.D6ST;
-                s.TriSen = r.B(); s.SwiTime = r.B(); s.BoostSlope = r.B(); s.BuckSlope = r.B(); s.BreathRatio = r.B(); s.BreathRate = r.B();
-                r.L(2);
-                s.TInPressure = r.D(); s.TExPressue = r.D(); s.STInPressure = r.D(); s.STExPressue = r.D();
+                s.TriSen = r.ReadByte(); s.SwiTime = r.ReadByte(); s.BoostSlope = r.ReadByte(); s.BuckSlope = r.ReadByte(); s.BreathRatio = r.ReadByte(); s.BreathRate = r.ReadByte();
+                r.ReadBytes(2);
+                s.TInPressure = r.ReadDouble(); s.TExPressue = r.ReadDouble(); s.STInPressure = r.ReadDouble(); s.STExPressue = r.ReadDouble();
             }
             ConfigDataBase.Family = family;
             files.ConfigBin = c;
@@ -466,14 +466,14 @@ namespace BelteTia.EDFFile
             public byte Xor;
 
             public XorReader(byte[] data) { this.data = data; }
-            public byte B() { byte b = data[pos++]; Xor ^= b; return b; }
-            public ushort U() { return (ushort)(B() | (B() << 8)); }
-            public double F() { float v = BitConverter.ToSingle(data, pos); L(4); return v; }
-            public double D() { double v = BitConverter.ToDouble(data, pos); L(8); return v; }
-            public List<byte> L(int n)
+            public byte ReadByte() { byte b = data[pos++]; Xor ^= b; return b; }
+            public ushort ReadUInt16() { return (ushort)(ReadByte() | (ReadByte() << 8)); }
+            public double ReadFloat() { float v = BitConverter.ToSingle(data, pos); ReadBytes(4); return v; }
+            public double ReadDouble() { double v = BitConverter.ToDouble(data, pos); ReadBytes(8); return v; }
+            public List<byte> ReadBytes(int n)
             {
                 List<byte> list = new List<byte>(n);
-                for (int i = 0; i < n; i++) list.Add(B());
+                for (int i = 0; i < n; i++) list.Add(ReadByte());
                 return list;
             }
         }
