@@ -192,17 +192,17 @@ namespace BelteTia.DrawItem.DrawingItems
         /// </summary>
         public override void UpdateItemLanguage()
         {
-            string rr, ll;
+            string firstLine, title;
             if(SummaryGraphicsData.IsUsedForDD)
             {
-                SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_ahi_title", MainForm.cultureInfo), out rr, out ll);
+                SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_ahi_title", MainForm.cultureInfo), out firstLine, out title);
             }
             else
             {
-                SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_fensafen_ahi_title", MainForm.cultureInfo), out rr, out ll);
+                SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_fensafen_ahi_title", MainForm.cultureInfo), out firstLine, out title);
             }
             
-            Title = ll;
+            Title = title;
             WorkUnit = MainForm.resourceManager.GetString("summaryGraph_ahi_unit", MainForm.cultureInfo);
         }
     }

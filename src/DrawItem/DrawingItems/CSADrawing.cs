@@ -62,9 +62,9 @@ namespace BelteTia.DrawItem.DrawingItems
         }
         public override void UpdateItemLanguage()
         {
-            string rr, ll;
-            SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_csa_title", MainForm.cultureInfo), out rr, out ll);
-            Title = ll;
+            string firstLine, title;
+            SplitFirstLine(MainForm.resourceManager.GetString("summaryGraph_csa_title", MainForm.cultureInfo), out firstLine, out title);
+            Title = title;
             WorkUnit = MainForm.resourceManager.GetString("summaryGraph_csa_unit", MainForm.cultureInfo);
         }
     }
