@@ -137,7 +137,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         float end = (float)dataForDrawing[tempTime].Begin; //AHIEnd -> Begin
                         float begin = (float)dataForDrawing[tempTime].End;//AHIBegin->end
                                                                          //Make AHI Begin<End;
-                        float tButton = begin - end;
+                        float oahiBand = begin - end;
                         float yend = GetYPosition(end);
                         float ybegin = GetYPosition(begin);
 
@@ -148,7 +148,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         }
 
                         // The white OAHI band is drawn only when OAHI exceeds OHI.
-                        if (tButton > 0)
+                        if (oahiBand > 0)
                         {
                             graphic.FillRectangle(Brushes.White, x + 1, ybegin, OneDateWidth - 2, yend - ybegin - 1);
                             graphic.DrawRectangle(penBlack, x + 1, ybegin, OneDateWidth - 3, yend - ybegin - 1);
