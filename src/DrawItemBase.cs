@@ -238,7 +238,7 @@ namespace BelteTia.DrawItem.DrawingItems
             float v = (float)(MarkBottom - testV * ScaleFactor * UnitHeight + scaleOffset);
             if (v < top + margin)
             {
-                v = (float)MarkTop;
+                v = MarkTop;
             }
             if (v > MarkBottom)
             {

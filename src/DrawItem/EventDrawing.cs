@@ -139,7 +139,7 @@ namespace BelteTia.DrawItem
 
             // Legend rows start below the title and unit. Each later row sits 0.8 *
             // titleToLeftWidth lower. For example, with titleToLeftWidth 30 the step is 24 px.
-            int tipTop = top + titleRectHeight / 3 + (int)(3 * titleToLeftWidth) - 36;
+            int tipTop = top + titleRectHeight / 3 + 3 * titleToLeftWidth - 36;
             // Anti-aliasing is switched on only for the round swatch and switched back off, so
             // lines and text keep the default mode.
             graphic.SmoothingMode = SmoothingMode.AntiAlias;

@@ -258,7 +258,7 @@ namespace BelteTia.DrawItem
                     int intX = (int)(titleRectWidth - markWidth - strre.Width - 2);
                     // The label is raised by 40% of its height so that it sits roughly centred on
                     // the tick.
-                    int intY = (int)((float)item.Value - (strre.Height * (0.4)));
+                    int intY = (int)(item.Value - (strre.Height * (0.4)));
                     using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
                     {
                         graphic.DrawString(item.Key, markFont, brush, intX, intY);
@@ -310,7 +310,7 @@ namespace BelteTia.DrawItem
                     // the first.
                     if (indexDraw % 2 == 0)//两条线画一次
                     {
-                        graphic.DrawLine(dashPenH, titleRectWidth - 2, (float)item.Value, width, (float)item.Value);
+                        graphic.DrawLine(dashPenH, titleRectWidth - 2, item.Value, width, item.Value);
                     }
                 }
                 indexDraw++;

@@ -171,8 +171,8 @@ namespace BelteTia.DrawItem
 
                     // If either neighbour key is absent from the dictionary, the lookup throws and
                     // the result becomes null.
-                    double leftValue = (double)dataListDict[index][time.AddMilliseconds(-diff)];
-                    double rightValue = (double)dataListDict[index][time.AddMilliseconds(period - diff)];
+                    double leftValue = dataListDict[index][time.AddMilliseconds(-diff)];
+                    double rightValue = dataListDict[index][time.AddMilliseconds(period - diff)];
                     double value = GetYValue(GetXPosition(left), leftValue, GetXPosition(right), rightValue, GetXPosition(time));
                     result = value.ToString("f1");
                 }

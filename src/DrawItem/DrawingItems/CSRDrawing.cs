@@ -48,8 +48,8 @@ namespace BelteTia.DrawItem.DrawingItems
             base.Drawing(g, t, w);
             // Centres the legend swatch in the title area; the extra minus one moves it one pixel
             // left to line up.
-            int x = (int)((titleRectWidth - RectMarginLeft - OneDateWidth) / 2) - 1;    //左移1位对齐
-            int y = (int)(Top + (titleRectHeight - 36) / 2);
+            int x = (titleRectWidth - RectMarginLeft - OneDateWidth) / 2 - 1;    //左移1位对齐
+            int y = Top + (titleRectHeight - 36) / 2;
 
             // The legend swatch is 36 high and centred vertically in the title area, using the
             // same colour as the bars.
@@ -92,8 +92,8 @@ namespace BelteTia.DrawItem.DrawingItems
                         YBottom = GetYPosition(0);
                         // Bar is inset one pixel on each side and ends one pixel above the zero
                         // line, so neighbouring bars and the axis stay visible.
-                        this.graphic.FillRectangle(histogramBrush, x + 1, YPosition, OneDateWidth - 2, (float)YBottom - YPosition - 1);
-                        this.graphic.DrawRectangle(penBlack, x + 1, YPosition, OneDateWidth - 3, (float)YBottom - YPosition - 1);
+                        this.graphic.FillRectangle(histogramBrush, x + 1, YPosition, OneDateWidth - 2, YBottom - YPosition - 1);
+                        this.graphic.DrawRectangle(penBlack, x + 1, YPosition, OneDateWidth - 3, YBottom - YPosition - 1);
                     }
                     dayString.Add(tDate, str);
                 }

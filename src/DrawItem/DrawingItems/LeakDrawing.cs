@@ -42,8 +42,8 @@ namespace BelteTia.DrawItem.DrawingItems
             if (g == null) return;
 
             base.Drawing(g, t, w);
-            int x = (int)((titleRectWidth - RectMarginLeft - OneDateWidth) / 2) - 1;    //左移1位对齐
-            int y = (int)(Top + (titleRectHeight - 36) / 2);
+            int x = (titleRectWidth - RectMarginLeft - OneDateWidth) / 2 - 1;    //左移1位对齐
+            int y = Top + (titleRectHeight - 36) / 2;
 
             // The legend has two 18-pixel rows in the same 36-pixel space the other charts use:
             // white for the 90% leak entry, then the bar colour for the 50% entry.

@@ -43,8 +43,8 @@ namespace BelteTia.DrawItem.DrawingItems
             if (g == null) return;
 
             base.Drawing(g, t, w);
-            int x = (int)((titleRectWidth - RectMarginLeft - OneDateWidth) / 2) - 1;    //左移1位对齐
-            int y = (int)(Top + (titleRectHeight - 36) / 2);
+            int x = (titleRectWidth - RectMarginLeft - OneDateWidth) / 2 - 1;    //左移1位对齐
+            int y = Top + (titleRectHeight - 36) / 2;
 
             this.graphic.FillRectangle(histogramBrush, x, y, this.OneDateWidth, 36);
             this.graphic.DrawRectangle(penBlack, x, y, OneDateWidth, 36);
@@ -81,8 +81,8 @@ namespace BelteTia.DrawItem.DrawingItems
                         YBottom = GetYPosition(0);
                         // One-pixel insets keep a gap between bars and leave the zero line
                         // uncovered.
-                        this.graphic.FillRectangle(histogramBrush, x + 1, YPosition, OneDateWidth - 2, (float)YBottom - YPosition - 1);
-                        this.graphic.DrawRectangle(penBlack, x + 1, YPosition, OneDateWidth - 3, (float)YBottom - YPosition - 1);
+                        this.graphic.FillRectangle(histogramBrush, x + 1, YPosition, OneDateWidth - 2, YBottom - YPosition - 1);
+                        this.graphic.DrawRectangle(penBlack, x + 1, YPosition, OneDateWidth - 3, YBottom - YPosition - 1);
                     }
                     dayString.Add(tDate, str);
                 }
