@@ -321,8 +321,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         string strBegin = "0.0";
                         if (!double.IsNaN(dataForDrawing[tempTime].End))
                         {
-                            var dVal = dataForDrawing[tempTime].End;
-                            strEnd = dVal.ToString("#0.0");
+                            strEnd = dataForDrawing[tempTime].End.ToString("#0.0");
                         }
                         if (!double.IsNaN(dataForDrawing[tempTime].Begin))
                         {
