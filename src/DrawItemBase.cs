@@ -348,10 +348,10 @@ namespace BelteTia.DrawItem.DrawingItems
         /// Picks a starting zoom so the largest value fills about 70% of the plot height, clamped
         /// to 1..21 times; only when the data max is below MaxValue and above 0.1.
         /// </summary>
-        public virtual void SetData(SortedList<DateTime, List<NEsPair<DateTime>>> u, SortedList<DateTime, NEsPair<double>> d)
+        public virtual void SetData(SortedList<DateTime, List<NEsPair<DateTime>>> useTime, SortedList<DateTime, NEsPair<double>> data)
         {
-            useTimeList = u;
-            dataForDrawing = d;
+            useTimeList = useTime;
+            dataForDrawing = data;
             var dMax = GetDataMax();
             if (dMax > 0.1 && dMax < MaxValue)
             {
