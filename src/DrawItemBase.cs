@@ -232,10 +232,10 @@ namespace BelteTia.DrawItem.DrawingItems
         /// </summary>
         protected float GetYPosition(float yValue)
         {
-            double testV = yValue / MaxValue;
+            double fraction = yValue / MaxValue;
             // Example unzoomed, MaxValue 40: value 20 gives MarkBottom - 0.5*186, the middle of
             // the plot.
-            float v = (float)(MarkBottom - testV * ScaleFactor * UnitHeight + scaleOffset);
+            float v = (float)(MarkBottom - fraction * ScaleFactor * UnitHeight + scaleOffset);
             if (v < top + margin)
             {
                 v = MarkTop;
