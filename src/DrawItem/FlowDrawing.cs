@@ -83,7 +83,7 @@ namespace BelteTia.DrawItem
         public override void SetData(object obj, DateTime selectedDate, int type = 0)
         {
             // Only type 3 carries CSR event records; other types are ignored here.
-            if (type == 3)
+            if (type == (int)SleepEventType.Csr)
             {
                 this.CsrDataS = (List<EDFData>)obj;
                 SelectedDate = selectedDate;
