@@ -64,14 +64,14 @@ namespace BelteTia.DrawItem
             {
                 this.useTimeList.Add(item.Key);
                 Dictionary<DateTime, Int16> dataList = new Dictionary<DateTime, Int16>();
-                var dfirst = PeriodDic[item.Key];
+                var period = PeriodDic[item.Key];
                 var addTime = item.Key.Begin;
                 foreach (var d in item.Value)
                 {
                     // Add throws on a duplicate timestamp, so two samples must never map to the
                     // same instant within one block.
                     dataList.Add(addTime, d);
-                    addTime = addTime.AddMilliseconds(dfirst);
+                    addTime = addTime.AddMilliseconds(period);
                 }
                 dataListDict.Add(dataList);
             }
@@ -179,25 +179,25 @@ namespace BelteTia.DrawItem
             // The value readout works only for windows of 30 minutes or less.
             if (ts.TotalMinutes > 30) return null;
 
-            var first = this.useTimeList.FirstOrDefault(f => f.Begin <= time && f.End > time);
-            if (first != null)
+            var segment = this.useTimeList.FirstOrDefault(f => f.Begin <= time && f.End > time);
+            if (segment != null)
             {
                 // The same index picks the matching sample dictionary.
-                int index = this.useTimeList.IndexOf(first);
+                int index = this.useTimeList.IndexOf(segment);
                 // Step between kept samples. With a 40 ms period and a gapOffset of 5 this is 200
                 // ms. A moment 450 ms after the block start gives disToBegin = 50, so the value is
                 // interpolated between the samples at 400 ms and 600 ms.
-                double dfirst = PeriodDic[first] * gapOffset;
-                var disToBegin = (time - first.Begin).TotalMilliseconds % dfirst;
+                double step = PeriodDic[segment] * gapOffset;
+                var disToBegin = (time - segment.Begin).TotalMilliseconds % step;
                 try
                 {
                     var yBeginTime = time.AddMilliseconds(-disToBegin);
-                    var yTime = time.AddMilliseconds(dfirst - disToBegin);
+                    var yTime = time.AddMilliseconds(step - disToBegin);
 
                     // The dictionary lookup throws when no sample exists at the next step, for
                     // example past the block end. The catch below then yields null.
                     var yBegin = this.dataListDict[index][time.AddMilliseconds(-disToBegin)];
-                    var yEnd = this.dataListDict[index][time.AddMilliseconds(dfirst - disToBegin)];
+                    var yEnd = this.dataListDict[index][time.AddMilliseconds(step - disToBegin)];
 
                     double vY = GetYValue( GetXPosition(yBeginTime),
                                            yBegin,
