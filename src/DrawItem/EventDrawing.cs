@@ -21,10 +21,9 @@ namespace BelteTia.DrawItem
         private Font tipFont = new Font("Arial", 9, FontStyle.Regular);
 
         /// <summary>
-        /// This is the legend swatch size, used as both width and height, so it is a diameter
-        /// rather than a radius.
+        /// Diameter of the round legend swatches.
         /// </summary>
-        private int ellipseRadius = 10;
+        private int ellipseDiameter = 10;
 
         public EventDrawing()
         {
@@ -143,19 +142,19 @@ namespace BelteTia.DrawItem
             // Anti-aliasing is switched on only for the round swatch and switched back off, so
             // lines and text keep the default mode.
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushAi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushAi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("OSA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
             tipTop += (int)(0.8 * titleToLeftWidth);
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushHi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushHi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("OHA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
             tipTop += (int)(0.8 * titleToLeftWidth);
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushCsa, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushCsa, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("CSA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
@@ -164,7 +163,7 @@ namespace BelteTia.DrawItem
             {
                 tipTop += (int)(0.8 * titleToLeftWidth);
                 graphic.SmoothingMode = SmoothingMode.AntiAlias;
-                graphic.FillEllipse(brushChi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+                graphic.FillEllipse(brushChi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
                 graphic.SmoothingMode = SmoothingMode.None;
                 graphic.DrawString("CHA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
             }
