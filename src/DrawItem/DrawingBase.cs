@@ -180,7 +180,7 @@ namespace BelteTia.DrawItem
         {
         }
 
-        public virtual void SetData(object obj, DateTime selectedDate, int type = 0)
+        public virtual void SetData(object events, DateTime selectedDate, int type = 0)
         {
         }
 

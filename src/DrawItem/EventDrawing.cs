@@ -52,25 +52,25 @@ namespace BelteTia.DrawItem
         /// <summary>
         /// 设置画图数据
         /// </summary>
-        /// <param name="dict"></param>
+        /// <param name="events"></param>
         /// <param name="selectedDate"></param>
         /// <param name="type"></param>
-        public override void SetData(object dict, DateTime selectedDate, int type = 0)
+        public override void SetData(object events, DateTime selectedDate, int type = 0)
         {
             SelectedDate = selectedDate;
             switch (type)
             {
                 case (int)SleepEventType.Ai:
-                    AiDataS = (List<EDFData>)dict;
+                    AiDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Hi:
-                    HiDataS = (List<EDFData>)dict;
+                    HiDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Csa:
-                    CsaDataS = (List<EDFData>)dict;
+                    CsaDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Chi:
-                    ChiDataS = (List<EDFData>)dict;
+                    ChiDataS = (List<EDFData>)events;
                     break;
                 default:
                     break;

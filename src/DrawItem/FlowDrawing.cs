@@ -80,12 +80,12 @@ namespace BelteTia.DrawItem
             CalculateData();
         }
 
-        public override void SetData(object obj, DateTime selectedDate, int type = 0)
+        public override void SetData(object events, DateTime selectedDate, int type = 0)
         {
             // Only type 3 carries CSR event records; other types are ignored here.
             if (type == (int)SleepEventType.Csr)
             {
-                this.CsrDataS = (List<EDFData>)obj;
+                this.CsrDataS = (List<EDFData>)events;
                 SelectedDate = selectedDate;
                 UpdateCsrList();
             }
