@@ -38,31 +38,30 @@ namespace BelteTia.DrawItem
 
             // The data source must enumerate key/value pairs whose Key is an NEsPair<DateTime>
             // present in periodDic. Otherwise the lookup below throws.
-            dynamic dsItem = dataSource;
+            dynamic rawData = dataSource;
             //初始化一个useTimeList
             useTimeList.Clear();
             dataListDict.Clear();
             pointArrayList.Clear();
-            foreach (var item in dsItem)
+            foreach (var item in rawData)
             {
 
                 useTimeList.Add(item.Key);
                 Dictionary<DateTime, double> data_Dict = new Dictionary<DateTime, double>();
                 double period = PeriodDic[item.Key];
                 DateTime currentDate = item.Key.Begin;
-                dynamic data_item = item.Value;
                 int count = 0;
-                foreach (dynamic cs in data_item)
+                foreach (dynamic sample in item.Value)
                 {
                     // The first sample is stored twice, at Begin and at Begin plus one period, so
                     // sample k ends up at Begin + (k+1)·period. With period 10000 ms and samples
                     // a, b, c, the keys are Begin→a, +10 s→a, +20 s→b and +30 s→c.
                     if (count == 0)
                     {
-                        data_Dict.Add(item.Key.Begin, cs);
+                        data_Dict.Add(item.Key.Begin, sample);
                     }
                     currentDate = currentDate.AddMilliseconds(period);
-                    data_Dict.Add(currentDate, cs);
+                    data_Dict.Add(currentDate, sample);
                     count++;
                 }
                 if (data_Dict.Count > 0)
