@@ -73,16 +73,16 @@ namespace BelteTia.DrawItem
                         tStatBeg = lastEndTime;
                 }
                 int i = 0;
-                foreach (var item2 in item.Value)
+                foreach (var sample in item.Value)
                 {
                     if (i == 0)
-                        dataList.Add(tStatBeg, item2);
+                        dataList.Add(tStatBeg, sample);
 
                     // Each sample is keyed at the end of its own period step, so the first sample
                     // fills two keys: one at the segment start and one a step later. This makes
                     // the curve begin exactly at the segment start.
                     tStatBeg = tStatBeg.AddMilliseconds(period);
-                    dataList.Add(tStatBeg, item2);
+                    dataList.Add(tStatBeg, sample);
                     i++;
                 }
                 if (dataList.Count > 0 && item.Key.End != item.Key.End.Date)
@@ -130,29 +130,29 @@ namespace BelteTia.DrawItem
 
                 float maxValueAllList = 0;
                 float valueMaxList = 0;
-                foreach (var dataL2 in dataListDict)
+                foreach (var dataList in dataListDict)
                 {
                     // A key is kept if it lies within one period of the visible window on either
                     // side. Neighbours just outside the window stay in, so the line runs to both
                     // edges.
-                    List<KeyValuePair<DateTime, short>> statusforeachData = dataL2.Where(x => x.Key.AddMilliseconds(period) >= BeginTime && x.Key <= EndTime
+                    List<KeyValuePair<DateTime, short>> inWindow = dataList.Where(x => x.Key.AddMilliseconds(period) >= BeginTime && x.Key <= EndTime
                     || x.Key >= BeginTime && x.Key.AddMilliseconds(-1 * period) <= EndTime).ToList();
-                    List<PointF> pointList = new List<PointF>(statusforeachData.Count);
-                    for (int i = 0; i < statusforeachData.Count(); i++)
+                    List<PointF> pointList = new List<PointF>(inWindow.Count);
+                    for (int i = 0; i < inWindow.Count(); i++)
                     {
                         if (i == 0)
                         {
                             // A first key at or before BeginTime is clamped to BeginTime's x
                             // position. This stops it from being drawn left of the plot area.
-                            if (statusforeachData[i].Key <= BeginTime)
+                            if (inWindow[i].Key <= BeginTime)
                             {
                                 // Stored values are hundredths of the unit, so a value of 85 is
                                 // plotted as 0.85.
-                                pointList.Add(new PointF(GetXPosition(BeginTime), statusforeachData[i].Value / 100f));
+                                pointList.Add(new PointF(GetXPosition(BeginTime), inWindow[i].Value / 100f));
                                 continue;
                             }
                         }
-                        pointList.Add(new PointF(GetXPosition(statusforeachData[i].Key), statusforeachData[i].Value / 100f));
+                        pointList.Add(new PointF(GetXPosition(inWindow[i].Key), inWindow[i].Value / 100f));
                     }
 
                     if (pointList.Count > 0)
@@ -254,11 +254,11 @@ namespace BelteTia.DrawItem
                     //画刻度
                     graphic.DrawLine(unitPen, titleRectWidth - markWidth, item.Value, titleRectWidth, item.Value);
                     //文字
-                    SizeF strre = graphic.MeasureString(item.Key, markFont);
-                    int intX = (int)(titleRectWidth - markWidth - strre.Width - 2);
+                    SizeF size = graphic.MeasureString(item.Key, markFont);
+                    int intX = (int)(titleRectWidth - markWidth - size.Width - 2);
                     // The label is raised by 40% of its height so that it sits roughly centred on
                     // the tick.
-                    int intY = (int)(item.Value - (strre.Height * (0.4)));
+                    int intY = (int)(item.Value - (size.Height * (0.4)));
                     using (var brush = new SolidBrush(Color.FromArgb(153, 153, 153)))
                     {
                         graphic.DrawString(item.Key, markFont, brush, intX, intY);
