@@ -195,20 +195,19 @@ namespace BelteTia.DrawItem
             if (pair != null)
             {
                 int pairIndex = useTimeList.IndexOf(pair);
-                double freqT1 = period;
                 // delta is the offset from the last sample key before time, measured from the
                 // segment start. For example, 4500 ms into a segment gives delta = 500, so t1 is
                 // 4000 ms and t2 is 6000 ms into the segment.
-                double delta = (time - pair.Begin).TotalMilliseconds % freqT1;
+                double delta = (time - pair.Begin).TotalMilliseconds % period;
                 // A key can be absent, for example past the last sample or in a segment shifted to
                 // start at the previous end. The dictionary lookup then throws, and no value is
                 // shown.
                 try
                 {
                     DateTime t1 = time.AddMilliseconds(-1 * delta);
-                    DateTime t2 = time.AddMilliseconds(freqT1 - delta);
+                    DateTime t2 = time.AddMilliseconds(period - delta);
                     short v1 = dataListDict[pairIndex][time.AddMilliseconds(-1 * delta)];
-                    short v2 = dataListDict[pairIndex][time.AddMilliseconds(freqT1 - delta)];
+                    short v2 = dataListDict[pairIndex][time.AddMilliseconds(period - delta)];
                     // The value is interpolated on the x positions of the two keys, then divided
                     // by 100 to undo the hundredths scale.
                     double val = GetYValue(GetXPosition(t1), v1, GetXPosition(t2), v2, GetXPosition(time)) / 100d;
