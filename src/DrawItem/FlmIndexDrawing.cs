@@ -281,14 +281,14 @@ namespace BelteTia.DrawItem
                     // skipped.
                     if (item.Length > 1)
                     {
-                        PointF[] ary = new PointF[item.Length];
+                        PointF[] screenPoints = new PointF[item.Length];
                         for (int j = 0; j < item.Length; j++)
                         {
-                            ary[j] = new PointF(item[j].X, GetYPosition(item[j].Y));
+                            screenPoints[j] = new PointF(item[j].X, GetYPosition(item[j].Y));
                         }
                         using (var pen = new Pen(WaveBrush))
                         {
-                            graphic.DrawLines(pen, ary);
+                            graphic.DrawLines(pen, screenPoints);
                         }
                     }
                 }

@@ -228,16 +228,16 @@ namespace BelteTia.DrawItem
                     // DrawLines needs at least two points, so single-point segments are skipped.
                     if (item.Length > 1)
                     {
-                        PointF[] temp = new PointF[item.Length];
+                        PointF[] screenPoints = new PointF[item.Length];
                         for (int i = 0; i < item.Length; i++)
                         {
                             // Y holds the raw value until drawing and is converted to pixels here,
                             // so scale changes need no recalculation.
-                            temp[i] = new PointF(item[i].X, GetYPosition(item[i].Y));
+                            screenPoints[i] = new PointF(item[i].X, GetYPosition(item[i].Y));
                         }
                         using (var pen = new Pen(WaveBrush, 1))
                         {
-                            graphic.DrawLines(pen, temp);
+                            graphic.DrawLines(pen, screenPoints);
                         }
                     }
                 }
