@@ -232,13 +232,13 @@ namespace BelteTia.DrawItem.DrawingItems
         /// </summary>
         protected float GetYPosition(float yValue)
         {
-            double testV = yValue / MaxValue;
+            double fraction = yValue / MaxValue;
             // Example unzoomed, MaxValue 40: value 20 gives MarkBottom - 0.5*186, the middle of
             // the plot.
-            float v = (float)(MarkBottom - testV * ScaleFactor * UnitHeight + scaleOffset);
+            float v = (float)(MarkBottom - fraction * ScaleFactor * UnitHeight + scaleOffset);
             if (v < top + margin)
             {
-                v = (float)MarkTop;
+                v = MarkTop;
             }
             if (v > MarkBottom)
             {
@@ -321,8 +321,7 @@ namespace BelteTia.DrawItem.DrawingItems
                         string strBegin = "0.0";
                         if (!double.IsNaN(dataForDrawing[tempTime].End))
                         {
-                            var dVal = dataForDrawing[tempTime].End;
-                            strEnd = dVal.ToString("#0.0");
+                            strEnd = dataForDrawing[tempTime].End.ToString("#0.0");
                         }
                         if (!double.IsNaN(dataForDrawing[tempTime].Begin))
                         {
@@ -349,10 +348,10 @@ namespace BelteTia.DrawItem.DrawingItems
         /// Picks a starting zoom so the largest value fills about 70% of the plot height, clamped
         /// to 1..21 times; only when the data max is below MaxValue and above 0.1.
         /// </summary>
-        public virtual void SetData(SortedList<DateTime, List<NEsPair<DateTime>>> u, SortedList<DateTime, NEsPair<double>> d)
+        public virtual void SetData(SortedList<DateTime, List<NEsPair<DateTime>>> useTime, SortedList<DateTime, NEsPair<double>> data)
         {
-            useTimeList = u;
-            dataForDrawing = d;
+            useTimeList = useTime;
+            dataForDrawing = data;
             var dMax = GetDataMax();
             if (dMax > 0.1 && dMax < MaxValue)
             {

@@ -21,10 +21,9 @@ namespace BelteTia.DrawItem
         private Font tipFont = new Font("Arial", 9, FontStyle.Regular);
 
         /// <summary>
-        /// This is the legend swatch size, used as both width and height, so it is a diameter
-        /// rather than a radius.
+        /// Diameter of the round legend swatches.
         /// </summary>
-        private int ellipseRadius = 10;
+        private int ellipseDiameter = 10;
 
         public EventDrawing()
         {
@@ -53,25 +52,25 @@ namespace BelteTia.DrawItem
         /// <summary>
         /// 设置画图数据
         /// </summary>
-        /// <param name="dict"></param>
+        /// <param name="events"></param>
         /// <param name="selectedDate"></param>
         /// <param name="type"></param>
-        public override void SetData(object dict, DateTime selectedDate, int type = 0)
+        public override void SetData(object events, DateTime selectedDate, int type = 0)
         {
             SelectedDate = selectedDate;
             switch (type)
             {
                 case (int)SleepEventType.Ai:
-                    AiDataS = (List<EDFData>)dict;
+                    AiDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Hi:
-                    HiDataS = (List<EDFData>)dict;
+                    HiDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Csa:
-                    CsaDataS = (List<EDFData>)dict;
+                    CsaDataS = (List<EDFData>)events;
                     break;
                 case (int)SleepEventType.Chi:
-                    ChiDataS = (List<EDFData>)dict;
+                    ChiDataS = (List<EDFData>)events;
                     break;
                 default:
                     break;
@@ -139,23 +138,23 @@ namespace BelteTia.DrawItem
 
             // Legend rows start below the title and unit. Each later row sits 0.8 *
             // titleToLeftWidth lower. For example, with titleToLeftWidth 30 the step is 24 px.
-            int tipTop = top + titleRectHeight / 3 + (int)(3 * titleToLeftWidth) - 36;
+            int tipTop = top + titleRectHeight / 3 + 3 * titleToLeftWidth - 36;
             // Anti-aliasing is switched on only for the round swatch and switched back off, so
             // lines and text keep the default mode.
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushAi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushAi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("OSA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
             tipTop += (int)(0.8 * titleToLeftWidth);
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushHi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushHi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("OHA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
             tipTop += (int)(0.8 * titleToLeftWidth);
             graphic.SmoothingMode = SmoothingMode.AntiAlias;
-            graphic.FillEllipse(brushCsa, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+            graphic.FillEllipse(brushCsa, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
             graphic.SmoothingMode = SmoothingMode.None;
             graphic.DrawString("CSA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
 
@@ -164,7 +163,7 @@ namespace BelteTia.DrawItem
             {
                 tipTop += (int)(0.8 * titleToLeftWidth);
                 graphic.SmoothingMode = SmoothingMode.AntiAlias;
-                graphic.FillEllipse(brushChi, titleToLeftWidth + 2, tipTop, ellipseRadius, ellipseRadius);
+                graphic.FillEllipse(brushChi, titleToLeftWidth + 2, tipTop, ellipseDiameter, ellipseDiameter);
                 graphic.SmoothingMode = SmoothingMode.None;
                 graphic.DrawString("CHA(s)", tipFont, Brushes.Black, titleToLeftWidth + 20, tipTop);
             }

@@ -38,31 +38,30 @@ namespace BelteTia.DrawItem
 
             // The data source must enumerate key/value pairs whose Key is an NEsPair<DateTime>
             // present in periodDic. Otherwise the lookup below throws.
-            dynamic dsItem = dataSource;
+            dynamic rawData = dataSource;
             //初始化一个useTimeList
             useTimeList.Clear();
             dataListDict.Clear();
             pointArrayList.Clear();
-            foreach (var item in dsItem)
+            foreach (var item in rawData)
             {
 
                 useTimeList.Add(item.Key);
                 Dictionary<DateTime, double> data_Dict = new Dictionary<DateTime, double>();
                 double period = PeriodDic[item.Key];
                 DateTime currentDate = item.Key.Begin;
-                dynamic data_item = item.Value;
                 int count = 0;
-                foreach (dynamic cs in data_item)
+                foreach (dynamic sample in item.Value)
                 {
                     // The first sample is stored twice, at Begin and at Begin plus one period, so
                     // sample k ends up at Begin + (k+1)·period. With period 10000 ms and samples
                     // a, b, c, the keys are Begin→a, +10 s→a, +20 s→b and +30 s→c.
                     if (count == 0)
                     {
-                        data_Dict.Add(item.Key.Begin, cs);
+                        data_Dict.Add(item.Key.Begin, sample);
                     }
                     currentDate = currentDate.AddMilliseconds(period);
-                    data_Dict.Add(currentDate, cs);
+                    data_Dict.Add(currentDate, sample);
                     count++;
                 }
                 if (data_Dict.Count > 0)
@@ -171,8 +170,8 @@ namespace BelteTia.DrawItem
 
                     // If either neighbour key is absent from the dictionary, the lookup throws and
                     // the result becomes null.
-                    double leftValue = (double)dataListDict[index][time.AddMilliseconds(-diff)];
-                    double rightValue = (double)dataListDict[index][time.AddMilliseconds(period - diff)];
+                    double leftValue = dataListDict[index][time.AddMilliseconds(-diff)];
+                    double rightValue = dataListDict[index][time.AddMilliseconds(period - diff)];
                     double value = GetYValue(GetXPosition(left), leftValue, GetXPosition(right), rightValue, GetXPosition(time));
                     result = value.ToString("f1");
                 }
@@ -229,16 +228,16 @@ namespace BelteTia.DrawItem
                     // DrawLines needs at least two points, so single-point segments are skipped.
                     if (item.Length > 1)
                     {
-                        PointF[] temp = new PointF[item.Length];
+                        PointF[] screenPoints = new PointF[item.Length];
                         for (int i = 0; i < item.Length; i++)
                         {
                             // Y holds the raw value until drawing and is converted to pixels here,
                             // so scale changes need no recalculation.
-                            temp[i] = new PointF(item[i].X, GetYPosition(item[i].Y));
+                            screenPoints[i] = new PointF(item[i].X, GetYPosition(item[i].Y));
                         }
                         using (var pen = new Pen(WaveBrush, 1))
                         {
-                            graphic.DrawLines(pen, temp);
+                            graphic.DrawLines(pen, screenPoints);
                         }
                     }
                 }
