@@ -1,17 +1,9 @@
- #region
-
 using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Resources;
-
-
-#endregion
-
-
-
 
 namespace BelteTia.FrmModel
 {
