@@ -434,34 +434,34 @@ namespace BelteTia.FrmModel
                         {
                             sendData[iCrc++] = buffer3[i];
                         }
-                        writer.Write((byte)configBin.sleepQuality);
-                        sendData[iCrc++] = (byte)configBin.sleepQuality;
+                        writer.Write(configBin.sleepQuality);
+                        sendData[iCrc++] = configBin.sleepQuality;
                         writer.Write((byte)configBin.smartTemCtrl);
                         sendData[iCrc++] = (byte)configBin.smartTemCtrl;
                         writer.Write((byte)configBin.smartOnOff);
                         sendData[iCrc++] = (byte)configBin.smartOnOff;
-                        writer.Write((byte)configBin.promptOnOff);
-                        sendData[iCrc++] = (byte)configBin.promptOnOff;
-                        writer.Write((byte)configBin.alarmType);
-                        sendData[iCrc++] = (byte)configBin.alarmType;
-                        writer.Write((byte)configBin.hour);
-                        sendData[iCrc++] = (byte)configBin.hour;
-                        writer.Write((byte)configBin.minute);
-                        sendData[iCrc++] = (byte)configBin.minute;
-                        writer.Write((byte)configBin.durationTime);
-                        sendData[iCrc++] = (byte)configBin.durationTime;
-                        writer.Write((byte)configBin.alarmCounts);
-                        sendData[iCrc++] = (byte)configBin.alarmCounts;
-                        writer.Write((byte)configBin.intervalTime);
-                        sendData[iCrc++] = (byte)configBin.intervalTime;
-                        writer.Write((byte)configBin.alarmVoice);
-                        sendData[iCrc++] = (byte)configBin.alarmVoice;
+                        writer.Write(configBin.promptOnOff);
+                        sendData[iCrc++] = configBin.promptOnOff;
+                        writer.Write(configBin.alarmType);
+                        sendData[iCrc++] = configBin.alarmType;
+                        writer.Write(configBin.hour);
+                        sendData[iCrc++] = configBin.hour;
+                        writer.Write(configBin.minute);
+                        sendData[iCrc++] = configBin.minute;
+                        writer.Write(configBin.durationTime);
+                        sendData[iCrc++] = configBin.durationTime;
+                        writer.Write(configBin.alarmCounts);
+                        sendData[iCrc++] = configBin.alarmCounts;
+                        writer.Write(configBin.intervalTime);
+                        sendData[iCrc++] = configBin.intervalTime;
+                        writer.Write(configBin.alarmVoice);
+                        sendData[iCrc++] = configBin.alarmVoice;
                         writer.Write(configBin.Vesion_Interger);
                         sendData[iCrc++] = configBin.Vesion_Interger;
                         writer.Write(configBin.Version_Decimal);
                         sendData[iCrc++] = configBin.Version_Decimal;
-                        writer.Write((byte)configBin.Model);
-                        sendData[iCrc++] = (byte)configBin.Model;
+                        writer.Write(configBin.Model);
+                        sendData[iCrc++] = configBin.Model;
                         writer.Write(configBin.HumidifyLevel);
                         sendData[iCrc++] = configBin.HumidifyLevel;
                         writer.Write(configBin.HeatTubeTem);
@@ -783,8 +783,8 @@ namespace BelteTia.FrmModel
                     checkSum = (byte)(checkSum ^ configBin.Vesion_Interger);
                     writer.Write(configBin.Version_Decimal);
                     checkSum = (byte)(checkSum ^ configBin.Version_Decimal);
-                    writer.Write((byte)configBin.Model);
-                    checkSum = (byte)(checkSum ^ ((byte)configBin.Model));
+                    writer.Write(configBin.Model);
+                    checkSum = (byte)(checkSum ^ configBin.Model);
                     // Constant byte 1, written and checksummed like a field. Fixed position in
                     // every layout.
                     writer.Write((byte)1);
@@ -1134,8 +1134,8 @@ namespace BelteTia.FrmModel
                     checkSum = (byte)(checkSum ^ configBin.Vesion_Interger);
                     writer.Write(configBin.Version_Decimal);
                     checkSum = (byte)(checkSum ^ configBin.Version_Decimal);
-                    writer.Write((byte)configBin.Model);
-                    checkSum = (byte)(checkSum ^ ((byte)configBin.Model));
+                    writer.Write(configBin.Model);
+                    checkSum = (byte)(checkSum ^ configBin.Model);
                     writer.Write((byte)1);
                     checkSum = (byte)(checkSum ^ 1);
                     if (configBin.ByteList5.Count == 3)
@@ -1443,8 +1443,8 @@ namespace BelteTia.FrmModel
                     checkSum = (byte)(checkSum ^ configBin.Vesion_Interger);
                     writer.Write(configBin.Version_Decimal);
                     checkSum = (byte)(checkSum ^ configBin.Version_Decimal);
-                    writer.Write((byte)configBin.Model);
-                    checkSum = (byte)(checkSum ^ ((byte)configBin.Model));
+                    writer.Write(configBin.Model);
+                    checkSum = (byte)(checkSum ^ configBin.Model);
                     writer.Write((byte)1);
                     checkSum = (byte)(checkSum ^ 1);
                     if (configBin.ByteList7.Count == 3)
