@@ -337,7 +337,7 @@ namespace BelteTia.FrmModel
                     // count.
                     byte[] sendData = new byte[0x7e];
                     int iCrc = 0;
-                    byte checkSum2 = 0;
+                    byte checkSum = 0;
                     // Only this layout catches write errors: it shows the message and closes the
                     // writer and the stream. Execution then reaches the Close calls at the end of
                     // the method a second time.
@@ -365,74 +365,74 @@ namespace BelteTia.FrmModel
                         // Windows. The same holds for every GetBytes/Write pair in the other
                         // layouts.
                         writer.Write(configBin.CpapPressure);
-                        byte[] buffer3 = BitConverter.GetBytes(configBin.CpapPressure);
+                        byte[] pressureBytes = BitConverter.GetBytes(configBin.CpapPressure);
                         int cpapIndex = 0;
                         while (cpapIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[cpapIndex];
+                            sendData[iCrc++] = pressureBytes[cpapIndex];
                             cpapIndex++;
                         }
                         writer.Write(configBin.AcpapMaxPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.AcpapMaxPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.AcpapMaxPressure);
                         int acpapMaxIndex = 0;
                         while (acpapMaxIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[acpapMaxIndex];
+                            sendData[iCrc++] = pressureBytes[acpapMaxIndex];
                             acpapMaxIndex++;
                         }
                         writer.Write(configBin.AcpapMinPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.AcpapMinPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.AcpapMinPressure);
                         int acpapMinIndex = 0;
                         while (acpapMinIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[acpapMinIndex];
+                            sendData[iCrc++] = pressureBytes[acpapMinIndex];
                             acpapMinIndex++;
                         }
                         writer.Write(configBin.BpapInPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.BpapInPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.BpapInPressure);
                         int bpapInIndex = 0;
                         while (bpapInIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[bpapInIndex];
+                            sendData[iCrc++] = pressureBytes[bpapInIndex];
                             bpapInIndex++;
                         }
                         writer.Write(configBin.BpapExPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.BpapExPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.BpapExPressure);
                         int bpapExIndex = 0;
                         while (bpapExIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[bpapExIndex];
+                            sendData[iCrc++] = pressureBytes[bpapExIndex];
                             bpapExIndex++;
                         }
                         writer.Write(configBin.AutosMaxPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.AutosMaxPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.AutosMaxPressure);
                         int autosMaxIndex = 0;
                         while (autosMaxIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[autosMaxIndex];
+                            sendData[iCrc++] = pressureBytes[autosMaxIndex];
                             autosMaxIndex++;
                         }
                         writer.Write(configBin.AutosMinPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.AutosMinPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.AutosMinPressure);
                         int autosMinIndex = 0;
                         while (autosMinIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[autosMinIndex];
+                            sendData[iCrc++] = pressureBytes[autosMinIndex];
                             autosMinIndex++;
                         }
                         writer.Write(configBin.AutosPressureSupport);
-                        buffer3 = BitConverter.GetBytes(configBin.AutosPressureSupport);
+                        pressureBytes = BitConverter.GetBytes(configBin.AutosPressureSupport);
                         int autosSupportIndex = 0;
                         while (autosSupportIndex < 8)
                         {
-                            sendData[iCrc++] = buffer3[autosSupportIndex];
+                            sendData[iCrc++] = pressureBytes[autosSupportIndex];
                             autosSupportIndex++;
                         }
                         writer.Write(configBin.StartPressure);
-                        buffer3 = BitConverter.GetBytes(configBin.StartPressure);
+                        pressureBytes = BitConverter.GetBytes(configBin.StartPressure);
                         for (int i = 0; i < 8; i++)
                         {
-                            sendData[iCrc++] = buffer3[i];
+                            sendData[iCrc++] = pressureBytes[i];
                         }
                         writer.Write(configBin.sleepQuality);
                         sendData[iCrc++] = configBin.sleepQuality;
@@ -473,11 +473,11 @@ namespace BelteTia.FrmModel
                         // in the same order, or the stored checksum will not match the file.
                         for (int j = 0; j < iCrc; j++)
                         {
-                            checkSum2 = (byte)(checkSum2 ^ sendData[j]);
+                            checkSum = (byte)(checkSum ^ sendData[j]);
                         }
                         // The checksum follows the 97 covered bytes. The six zero bytes and the
                         // optional ST block after it are outside the checksum.
-                        writer.Write(checkSum2);
+                        writer.Write(checkSum);
                         writer.Write((byte)0);
                         writer.Write((byte)0);
                         writer.Write((byte)0);
