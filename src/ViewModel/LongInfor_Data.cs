@@ -484,10 +484,10 @@ namespace BelteTia.ViewModel
                         // ratio. Example: 40 gives 100 / 40 = 2.5, shown as "1 : 2.5". Values
                         // below 0.01 are shown as "0 : 1" instead, which also keeps this division
                         // away from zero.
-                        double value1 = 100 / (Summary.STParameter.Xihubi5090.Begin);
+                        double ratio50 = 100 / (Summary.STParameter.Xihubi5090.Begin);
                         // Truncated, not rounded, to one decimal: 100 / 30 = 3.333 shows "3.3" and
                         // 100 / 15 = 6.666 shows "6.6".
-                        Lab_50IERate.Text = "1 : " + (Math.Truncate(value1 * 10) / 10).ToString("f1"); //截断数字保留一位小数
+                        Lab_50IERate.Text = "1 : " + (Math.Truncate(ratio50 * 10) / 10).ToString("f1"); //截断数字保留一位小数
                     }
                     if (Summary.STParameter.Xihubi5090.End < 0.01)
                     {
@@ -495,8 +495,8 @@ namespace BelteTia.ViewModel
                     }
                     else
                     {
-                        double value2 = 100 / (Summary.STParameter.Xihubi5090.End);
-                        Lab_90IERate.Text = "1 : " + (Math.Truncate(value2 * 10) / 10).ToString("f1"); //截断数字保留一位小数
+                        double ratio90 = 100 / (Summary.STParameter.Xihubi5090.End);
+                        Lab_90IERate.Text = "1 : " + (Math.Truncate(ratio90 * 10) / 10).ToString("f1"); //截断数字保留一位小数
                     }
 
                 }
