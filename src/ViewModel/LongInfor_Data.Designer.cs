@@ -2819,7 +2819,7 @@ namespace BelteTia.ViewModel
             this.Btn_CreateReport.Text = "生成报告";
             this.Btn_CreateReport.UseVisualStyleBackColor = false;
             this.Btn_CreateReport.Visible = false;
-            this.Btn_CreateReport.Click += new System.EventHandler(this.roundButton1_Click);
+            this.Btn_CreateReport.Click += new System.EventHandler(this.Btn_CreateReport_Click);
             // 
             // LongInfor_Data
             // 

@@ -47,7 +47,7 @@ namespace BelteTia.ViewModel
             // The caption of the period row has no action.
         }
 
-        private void roundButton1_Click(object sender, EventArgs e)
+        private void Btn_CreateReport_Click(object sender, EventArgs e)
         {
             // The hidden "generate report" button: the print command of the main window.
             MainForm.PrintReport(FindForm());
