@@ -50,10 +50,10 @@ namespace BelteTia.UserControls
             ControlHelper.GetTextRectangle(
                 this.TextAlign, size, this.Width, this.Height, matrixRound / 2, out rectText);
             //矩形宽度
-            int hght = this.Width - this.Margin.Left - this.Margin.Right;
-            int hgt = this.Height - this.Margin.Top - this.Margin.Bottom;
+            int width = this.Width - this.Margin.Left - this.Margin.Right;
+            int height = this.Height - this.Margin.Top - this.Margin.Bottom;
             // The shape is inset by the control's Margin on every side.
-            Rectangle rect = new Rectangle(this.Margin.Left, this.Margin.Top, hght, hgt);
+            Rectangle rect = new Rectangle(this.Margin.Left, this.Margin.Top, width, height);
             // Only the top two corners are rounded and the bottom edge stays square.
             GraphicsPath path = GraphicsPathHelper.CreatePathTop(rect, matrixRound, RoundStyle.All, true);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
