@@ -140,11 +140,11 @@ public static class ControlHelper
     /// </summary>
     public static Color RGB(int color)
     {
-        int bgr = 255 & color;
-        int bgg = 65280 & color;
-        bgg >>= 8;
-        int bgb = 16711680 & color;
-        bgb >>= 16;
-        return Color.FromArgb(bgr, bgg, bgb);
+        int red = 255 & color;
+        int green = 65280 & color;
+        green >>= 8;
+        int blue = 16711680 & color;
+        blue >>= 16;
+        return Color.FromArgb(red, green, blue);
     }
 }
