@@ -124,7 +124,7 @@ namespace BelteTia
             this.Controls.Add(this.splitContainer1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmTipInfor";
-            this.Load += new System.EventHandler(this.FrmImportTip_Load);
+            this.Load += new System.EventHandler(this.FrmTipInfor_Load);
             this.Resize += new System.EventHandler(this.FrmTipInfor_Resize);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

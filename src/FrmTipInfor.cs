@@ -25,7 +25,7 @@ namespace BelteTia
             LanguageHelper.SetLanguage(MainForm.cultureInfo, this, typeof(FrmTipInfor));
         }
 
-        private void FrmImportTip_Load(object sender, EventArgs e)
+        private void FrmTipInfor_Load(object sender, EventArgs e)
         {
             // Load runs after the constructor, so these texts override any set there.
             label_ImportTip.Text = m_Tips;
