@@ -131,12 +131,12 @@ namespace BelteTia
             return true;
         }
 
-        /// <summary>Shows a, the analysis of the card in folder card, with the card's last days as the period.</summary>
-        private void SetAnalysis(DataAnalysisHelper a, string card)
+        /// <summary>Shows loaded, the analysis of the card in folder card, with the card's last days as the period.</summary>
+        private void SetAnalysis(DataAnalysisHelper loaded, string card)
         {
-            analysis = a;
+            analysis = loaded;
             cardFolder = card;
-            NEsPair<DateTime> data = a.DataPeriod() ?? new NEsPair<DateTime> { Begin = DateTime.Today, End = DateTime.Today };
+            NEsPair<DateTime> data = loaded.DataPeriod() ?? new NEsPair<DateTime> { Begin = DateTime.Today, End = DateTime.Today };
             DateTime begin = data.End.AddDays(1 - DefaultPeriodDays);
             SetPeriod(begin < data.Begin ? data.Begin : begin, data.End);
         }
