@@ -218,8 +218,7 @@ namespace BelteTia.FrmModel
             // that matches no case leaves CureModel and the mode pressures as they were. Every
             // layout still writes all pressure fields, so values from other modes are written
             // unchanged.
-            string text = this.comBox_WorkMode.SelectedItem.ToString();
-            switch (text)
+            switch (this.comBox_WorkMode.SelectedItem.ToString())
             {
                 case "CPAP":
                     configBin.CureModel = CureMode.CPAP;
