@@ -22,26 +22,26 @@ namespace BelteTia.PDFData
         public PdfTilingPattern Build()
         {
             PdfTilingPattern pdfTilingPattern = new PdfTilingPattern(this.document);
-            string str = "PdfFileWriter";
-            double num1 = 18;
-            double num2 = this.font.TextWidth(num1, str);
-            double num3 = this.font.LineSpacing(num1);
-            double num4 = this.font.DescentPlusLeading(num1);
-            double width1 = num2 + 2.0 * num3;
-            double height1 = 4.0 * num3;
-            pdfTilingPattern.SetTileBox(width1, height1);
+            string text = "PdfFileWriter";
+            double fontSize = 18;
+            double textWidth = this.font.TextWidth(fontSize, text);
+            double lineSpacing = this.font.LineSpacing(fontSize);
+            double descentPlusLeading = this.font.DescentPlusLeading(fontSize);
+            double tileWidth = textWidth + 2.0 * lineSpacing;
+            double tileHeight = 4.0 * lineSpacing;
+            pdfTilingPattern.SetTileBox(tileWidth, tileHeight);
             // Colours set for the pattern are wrapped in a save and restore so they do not leak
             // into later drawing.
             pdfTilingPattern.SaveGraphicsState();
             pdfTilingPattern.SetColorNonStroking(Color.FromArgb(230, 244, 255));
-            pdfTilingPattern.DrawRectangle(0.0, 0.0, width1, height1, PaintOp.Fill);
+            pdfTilingPattern.DrawRectangle(0.0, 0.0, tileWidth, tileHeight, PaintOp.Fill);
             pdfTilingPattern.SetColorNonStroking(Color.White);
-            pdfTilingPattern.DrawText(this.font, num1, width1 / 2.0, num4, TextJustify.Center, str);
+            pdfTilingPattern.DrawText(this.font, fontSize, tileWidth / 2.0, descentPlusLeading, TextJustify.Center, text);
             // The second row sits half a tile higher and is drawn centred on both the left and
             // right edges, so neighbouring tiles join these halves into one staggered copy.
-            double posY = num4 + height1 / 2.0;
-            pdfTilingPattern.DrawText(this.font, num1, 0.0, posY, TextJustify.Center, str);
-            pdfTilingPattern.DrawText(this.font, num1, width1, posY, TextJustify.Center, str);
+            double posY = descentPlusLeading + tileHeight / 2.0;
+            pdfTilingPattern.DrawText(this.font, fontSize, 0.0, posY, TextJustify.Center, text);
+            pdfTilingPattern.DrawText(this.font, fontSize, tileWidth, posY, TextJustify.Center, text);
             pdfTilingPattern.RestoreGraphicsState();
             return pdfTilingPattern;
         }
