@@ -123,11 +123,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
                 Color.Blue, chartInfo, dg => { return dg.PressureDictionaryPub; },
                 dg => { return dg.PressurePeriod;}, WaveformDataType.Pressure, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
 
         private void DrawPressureTitration(double posX, double posY)
@@ -139,11 +139,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
                 Color.Red, chartInfo, dg => { return dg.PressureDictionaryPub; },
                 dg => { return dg.PressurePeriod; }, WaveformDataType.Pressure, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
 
         /// <summary>
@@ -159,11 +159,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.LeakTitleText, currentLabelText.LeakUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.LeakTitleText, currentLabelText.LeakUnitText,
                 Color.Orange, chartInfo, dg => { return dg.LeakDictionaryPub; },
                 dg => { return dg.LeakPeriod; }, WaveformDataType.Leak, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
     }
 }
