@@ -48,11 +48,11 @@ namespace BelteTia.PDFData
             this.Contents.SaveGraphicsState();
 
             // 画产品名称
-            PdfFont boldFont = PdfFont.CreatePdfFont(Document, "Arial", System.Drawing.FontStyle.Bold, true);
+            PdfFont logoFont = PdfFont.CreatePdfFont(Document, "Arial", System.Drawing.FontStyle.Bold, true);
             // A configured logo text takes priority; the label text is used only when the setting
             // is null or empty.
             string headerText = !string.IsNullOrEmpty(SystemSettings.m_LogoText) ? SystemSettings.m_LogoText : currentLabelText.LogoText;
-            Contents.DrawText(boldFont, 26.0, 1.0, 11.19, headerText);
+            Contents.DrawText(logoFont, 26.0, 1.0, 11.19, headerText);
 
             // 画出产品版本
             Contents.DrawText(normalFont, 10.0, 1.0, 10.89, currentLabelText.VesionText + " V" + GetVersion());
