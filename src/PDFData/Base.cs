@@ -115,16 +115,16 @@ namespace BelteTia.PDFData
             DrawBoldText(infoStartX, 11.24, currentLabelText.PatientIDText + " " + patient.PatientID, fontHeaderText);
             // Spaces are stripped from the localized format, for example "yyyy / MM / dd" becomes
             // "yyyy/MM/dd"; a missing format falls back to year/month/day.
-            string Dt = MainForm.resourceManager.GetString("datetimeFormat", MainForm.cultureInfo);
-            if (!string.IsNullOrEmpty(Dt))
+            string datetimeFormat = MainForm.resourceManager.GetString("datetimeFormat", MainForm.cultureInfo);
+            if (!string.IsNullOrEmpty(datetimeFormat))
             {
-                Dt = Dt.Replace(" ", "");
+                datetimeFormat = datetimeFormat.Replace(" ", "");
             }
             else
             {
-                Dt = "yyyy/MM/dd";
+                datetimeFormat = "yyyy/MM/dd";
             }
-            DrawBoldText(infoStartX, 11.04, currentLabelText.PrintDateText + " " + DateTime.Now.ToString(Dt), fontHeaderText);
+            DrawBoldText(infoStartX, 11.04, currentLabelText.PrintDateText + " " + DateTime.Now.ToString(datetimeFormat), fontHeaderText);
             DrawBoldText(infoStartX, 10.84, currentLabelText.InstitutionText + " " + treat.HospitalName, fontHeaderText);
 
             // 分隔线和页脚
@@ -242,16 +242,16 @@ namespace BelteTia.PDFData
             // With no birthday, the date and the age are both left blank.
             if (patient.BirthDay != null)
             {
-                string Dt = MainForm.resourceManager.GetString("datetimeFormat", MainForm.cultureInfo);
-                if (!string.IsNullOrEmpty(Dt))
+                string datetimeFormat = MainForm.resourceManager.GetString("datetimeFormat", MainForm.cultureInfo);
+                if (!string.IsNullOrEmpty(datetimeFormat))
                 {
-                    Dt = Dt.Replace(" ", "");
+                    datetimeFormat = datetimeFormat.Replace(" ", "");
                 }
                 else
                 {
-                    Dt = "yyyy/MM/dd";
+                    datetimeFormat = "yyyy/MM/dd";
                 }
-                birthday = (patient.BirthDay.Value).ToString(Dt);
+                birthday = (patient.BirthDay.Value).ToString(datetimeFormat);
             }
             DrawLabelValuePair(marginLeft1, currentY, currentLabelText.DirthdayText, birthday, textColor);
             DrawLabelValuePair(secondColumnX, currentY, currentLabelText.GenderText,
