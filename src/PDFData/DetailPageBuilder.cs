@@ -52,14 +52,14 @@ namespace BelteTia.PDFData
             // A configured logo text takes priority; the label text is used only when the setting
             // is null or empty.
             string headerText = !string.IsNullOrEmpty(SystemSettings.m_LogoText) ? SystemSettings.m_LogoText : currentLabelText.LogoText;
-            Contents.DrawText(logoFont, 26.0, 1.0, 11.19, headerText);
+            Contents.DrawText(logoFont, 26.0, marginLeft, 11.19, headerText);
 
             // 画出产品版本
-            Contents.DrawText(normalFont, 10.0, 1.0, 10.89, currentLabelText.VesionText + " V" + GetVersion());
+            Contents.DrawText(normalFont, fontSizeLabelText, marginLeft, 10.89, currentLabelText.VesionText + " V" + GetVersion());
             // 画页眉线
             Contents.DrawLine(0, 10.69, A4Width, 10.69);
             // 画页码
-            Contents.DrawText(normalFont, 10.0, 4.035, marginBottom, pageIndex + " / " + pageCount);
+            Contents.DrawText(normalFont, fontSizeLabelText, 4.035, marginBottom, pageIndex + " / " + pageCount);
 
             Contents.RestoreGraphicsState();
         }

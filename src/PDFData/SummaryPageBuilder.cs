@@ -65,17 +65,17 @@ namespace BelteTia.PDFData
             string logoText = !string.IsNullOrEmpty(SystemSettings.m_LogoText) 
                 ? SystemSettings.m_LogoText 
                 : currentLabelText.LogoText;
-            Contents.DrawText(font, 26, 1, 11.19, logoText);
+            Contents.DrawText(font, 26, marginLeft, 11.19, logoText);
             
             // 绘制版本信息
-            Contents.DrawText(normalFont, 10, 1, 10.89, 
+            Contents.DrawText(normalFont, fontSizeLabelText, marginLeft, 10.89, 
                              currentLabelText.VesionText + " V" + GetVersion());
             
             // 绘制页头页脚线
             Contents.DrawLine(0, 10.69, A4Width, 10.69);
             
             // 绘制页码
-            Contents.DrawText(normalFont, 10, 4.035, marginBottom, 
+            Contents.DrawText(normalFont, fontSizeLabelText, 4.035, marginBottom, 
                              pageIndex + " / " + pageCount);
             
             Contents.RestoreGraphicsState();
