@@ -204,7 +204,7 @@ namespace BelteTia.PDFData
             double frameX = 0.7;
             double frameY = 0.85;
             // The frame is 8.27 - 1.4 = 6.87 wide and spans Y 0.85 to 10.09, just under the title.
-            double frameWidth = 8.27 - 2 * frameX; // 8.27是A4宽度
+            double frameWidth = A4Width - 2 * frameX; // 8.27是A4宽度
             double frameHeight = 9.24;
 
             Contents.DrawRectangle(frameX, frameY, frameWidth, frameHeight, PaintOp.Stroke);

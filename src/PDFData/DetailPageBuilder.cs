@@ -95,7 +95,7 @@ namespace BelteTia.PDFData
             {
                 imgHeight = 10.24;
                 Contents.SaveGraphicsState();
-                Contents.DrawText(boldFont, 16.0, 4.135, imgHeight, TextJustify.Center, currentLabelText.DetailReportText);
+                Contents.DrawText(boldFont, fontSizeTitle, 4.135, imgHeight, TextJustify.Center, currentLabelText.DetailReportText);
                 Contents.RestoreGraphicsState();
             }
             else

@@ -51,7 +51,7 @@ namespace BelteTia.PDFData
                 Contents.SaveGraphicsState();
                 // 4.135 is the horizontal centre used for centred titles on this page, and the
                 // statistics page uses the same value.
-                Contents.DrawText(boldFont, 16, 4.135, currentY,
+                Contents.DrawText(boldFont, fontSizeTitle, 4.135, currentY,
                     PdfFileWriter.TextJustify.Center, currentLabelText.DetailReportText);
                 Contents.RestoreGraphicsState();
                 // 10.14 sits 0.1 under the title baseline (Y grows upward), so the first chart's

@@ -42,7 +42,7 @@ namespace BelteTia.PDFData
             double currentY = 10.24;
             DrawBoldText(4.135, currentY,
                 currentLabelText.StatisticsReportTitleText,
-                16, PdfFileWriter.TextJustify.Center);
+                fontSizeTitle, PdfFileWriter.TextJustify.Center);
             // 0.4 is the gap from the title baseline to the analysis-period heading.
             currentY -= 0.4;
             
@@ -73,7 +73,7 @@ namespace BelteTia.PDFData
         private double DrawAnalysisPeriod(double startY)
         {
             // 使用新建的下划线标题方法
-            DrawUnderlinedTitle(1, startY, currentLabelText.AnalysisPeriodText, 12);
+            DrawUnderlinedTitle(marginLeft, startY, currentLabelText.AnalysisPeriodText, fontSizeLeftTitle);
             // Content starts 0.3 below each underlined heading; the other sections use the same
             // offset.
             double currentY = startY - 0.3; // 内容区域位置基于当前起始位置
@@ -97,7 +97,7 @@ namespace BelteTia.PDFData
         private void DrawTherapySettings(double startY)
         {
             // 绘制标题
-            DrawUnderlinedTitle(1, startY, currentLabelText.SettingForThePeriodText, 12);
+            DrawUnderlinedTitle(marginLeft, startY, currentLabelText.SettingForThePeriodText, fontSizeLeftTitle);
             double currentY = startY - 0.3;
 
             // The settings block is aligned with the left margin instead of the 4.435 second
@@ -174,7 +174,7 @@ namespace BelteTia.PDFData
             CultureInfo cultureInfo = MainForm.cultureInfo;
             
             // 依从性分析标题 - 应用新的下划线样式
-            DrawUnderlinedTitle(1, startY, currentLabelText.ComplianceText, 12);
+            DrawUnderlinedTitle(marginLeft, startY, currentLabelText.ComplianceText, fontSizeLeftTitle);
             // Rows are 0.22 apart. Six rows take up 1.1 below the first row.
             double currentY = startY - 0.3; // 标题与内容间距
             

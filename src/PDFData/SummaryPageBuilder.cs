@@ -106,7 +106,7 @@ namespace BelteTia.PDFData
             if (IsFirstSummaryPage())
             {
                 currentY = 10.24;
-                DrawBoldText(4.135, currentY, currentLabelText.SummaryReportText, 16, TextJustify.Center);
+                DrawBoldText(4.135, currentY, currentLabelText.SummaryReportText, fontSizeTitle, TextJustify.Center);
             }
             else
             {
