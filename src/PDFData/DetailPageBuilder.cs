@@ -89,25 +89,25 @@ namespace BelteTia.PDFData
         /// </summary>
         protected override void DrawContent()
         {
-            double imgHeight;
+            double posY;
 
             if (drawTitle == true)
             {
-                imgHeight = 10.24;
+                posY = 10.24;
                 Contents.SaveGraphicsState();
-                Contents.DrawText(boldFont, fontSizeTitle, 4.135, imgHeight, TextJustify.Center, currentLabelText.DetailReportText);
+                Contents.DrawText(boldFont, fontSizeTitle, 4.135, posY, TextJustify.Center, currentLabelText.DetailReportText);
                 Contents.RestoreGraphicsState();
             }
             else
-                imgHeight = 10.69;
+                posY = 10.69;
 
-            DrawPressureHigh(1.0, imgHeight);
+            DrawPressureHigh(1.0, posY);
 
             // Each chart is 2.1 high, so moving down 4.2 leaves room for the pressure chart and
             // its labels before the leak chart.
-            imgHeight -= 4.2;
+            posY -= 4.2;
 
-            DrawLeakWave(1.0, imgHeight);
+            DrawLeakWave(1.0, posY);
         }
 
         /// <summary>
