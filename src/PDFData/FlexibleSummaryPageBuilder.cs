@@ -769,19 +769,19 @@ namespace BelteTia.PDFData
                             if (kvp.Value != null && !double.IsNaN(kvp.Value.Begin))
                             {
                                 // 转换I:E比率为吸气时间占比百分比
-                                var inhaleRatio = (100.0 / (100.0 + kvp.Value.Begin)) * 100.0;
+                                var exhaleShare = (100.0 / (100.0 + kvp.Value.Begin)) * 100.0;
                                 // The day's value is 100*Ti/Te (the statistics print it as
-                                // 1 : 100/value), so inhaleRatio above is in fact the exhale share
-                                // and exhaleRatio the inhale share, which this inhale series
+                                // 1 : 100/value), so exhaleShare above is the exhale share and
+                                // inhaleShare the inhale share, which this inhale series
                                 // carries. Drawn stacked against the constant 100 of the second
                                 // series, the bar splits at the inhale percentage: 1:2, a value
                                 // of 50, gives 33.3.
-                                var exhaleRatio = 100.0 - inhaleRatio;
+                                var inhaleShare = 100.0 - exhaleShare;
 
                                 dict.Add(kvp.Key, new NEsPair<double>()
                                 {
-                                    Begin = exhaleRatio,
-                                    End = exhaleRatio
+                                    Begin = inhaleShare,
+                                    End = inhaleShare
                                 });
                             }
                         }
