@@ -217,9 +217,9 @@ namespace BelteTia.PDFData
             currentY -= 0.22;
             
             // 行6: 已使用天数平均每日使用时间
-            string medianDailyUsageText = resourceManager.GetString("label_Mediam_DailyUsage", cultureInfo)
+            string averageUsedDaysUsageText = resourceManager.GetString("label_Mediam_DailyUsage", cultureInfo)
                 .Replace("\r\n", "").Replace("\n", "").Replace("\r", "");
-            DrawLabelValuePair(marginLeft1, currentY, medianDailyUsageText,
+            DrawLabelValuePair(marginLeft1, currentY, averageUsedDaysUsageText,
                 summaryData.PerDayHours_Useddays, textColor);
         }
         
