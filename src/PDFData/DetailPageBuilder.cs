@@ -48,18 +48,18 @@ namespace BelteTia.PDFData
             this.Contents.SaveGraphicsState();
 
             // 画产品名称
-            PdfFont boldFont = PdfFont.CreatePdfFont(Document, "Arial", System.Drawing.FontStyle.Bold, true);
+            PdfFont logoFont = PdfFont.CreatePdfFont(Document, "Arial", System.Drawing.FontStyle.Bold, true);
             // A configured logo text takes priority; the label text is used only when the setting
             // is null or empty.
             string headerText = !string.IsNullOrEmpty(SystemSettings.m_LogoText) ? SystemSettings.m_LogoText : currentLabelText.LogoText;
-            Contents.DrawText(boldFont, 26.0, 1.0, 11.19, headerText);
+            Contents.DrawText(logoFont, 26.0, marginLeft, 11.19, headerText);
 
             // 画出产品版本
-            Contents.DrawText(normalFont, 10.0, 1.0, 10.89, currentLabelText.VesionText + " V" + GetVersion());
+            Contents.DrawText(normalFont, fontSizeLabelText, marginLeft, 10.89, currentLabelText.VesionText + " V" + GetVersion());
             // 画页眉线
             Contents.DrawLine(0, 10.69, A4Width, 10.69);
             // 画页码
-            Contents.DrawText(normalFont, 10.0, 4.035, marginBottom, pageIndex + " / " + pageCount);
+            Contents.DrawText(normalFont, fontSizeLabelText, 4.035, marginBottom, pageIndex + " / " + pageCount);
 
             Contents.RestoreGraphicsState();
         }
@@ -89,25 +89,25 @@ namespace BelteTia.PDFData
         /// </summary>
         protected override void DrawContent()
         {
-            double imgHeight;
+            double posY;
 
             if (drawTitle == true)
             {
-                imgHeight = 10.24;
+                posY = 10.24;
                 Contents.SaveGraphicsState();
-                Contents.DrawText(boldFont, 16.0, 4.135, imgHeight, TextJustify.Center, currentLabelText.DetailReportText);
+                Contents.DrawText(boldFont, fontSizeTitle, 4.135, posY, TextJustify.Center, currentLabelText.DetailReportText);
                 Contents.RestoreGraphicsState();
             }
             else
-                imgHeight = 10.69;
+                posY = 10.69;
 
-            DrawPressureHigh(1.0, imgHeight);
+            DrawPressureHigh(1.0, posY);
 
             // Each chart is 2.1 high, so moving down 4.2 leaves room for the pressure chart and
             // its labels before the leak chart.
-            imgHeight -= 4.2;
+            posY -= 4.2;
 
-            DrawLeakWave(1.0, imgHeight);
+            DrawLeakWave(1.0, posY);
         }
 
         /// <summary>
@@ -123,11 +123,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
                 Color.Blue, chartInfo, dg => { return dg.PressureDictionaryPub; },
                 dg => { return dg.PressurePeriod;}, WaveformDataType.Pressure, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
 
         private void DrawPressureTitration(double posX, double posY)
@@ -139,11 +139,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.PressureTitleText, currentLabelText.PressureUnitText,
                 Color.Red, chartInfo, dg => { return dg.PressureDictionaryPub; },
                 dg => { return dg.PressurePeriod; }, WaveformDataType.Pressure, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
 
         /// <summary>
@@ -159,11 +159,11 @@ namespace BelteTia.PDFData
                 XAxisLength = 5.3,
                 YAxisHeight = 2.1
             };
-            WaveformChartDrawer trendBarChart1 = new WaveformChartDrawer(detailGraphics, date, currentLabelText.LeakTitleText, currentLabelText.LeakUnitText,
+            WaveformChartDrawer detailGraph = new WaveformChartDrawer(detailGraphics, date, currentLabelText.LeakTitleText, currentLabelText.LeakUnitText,
                 Color.Orange, chartInfo, dg => { return dg.LeakDictionaryPub; },
                 dg => { return dg.LeakPeriod; }, WaveformDataType.Leak, false);
-            trendBarChart1.SetDrawingContext(Document, Contents, normalFont, boldFont);
-            trendBarChart1.Draw(posX, posY);
+            detailGraph.SetDrawingContext(Document, Contents, normalFont, boldFont);
+            detailGraph.Draw(posX, posY);
         }
     }
 }
