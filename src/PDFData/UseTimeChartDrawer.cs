@@ -89,18 +89,18 @@ namespace BelteTia.PDFData
         private void DrawTitleAndUnitInside(ChartInfo chartInfo, string title, string unit, double height)
         {
             Contents.SaveGraphicsState();
-            double num = chartInfo.Origin.Y + chartInfo.YAxisHeight + 0.38;
+            double titleY = chartInfo.Origin.Y + chartInfo.YAxisHeight + 0.38;
             // Without a unit, the title moves down by one legend box width to fill the space.
             if (string.IsNullOrEmpty(unit))
             {
-                num -= rectWidth;
+                titleY -= rectWidth;
             }
 
             double x = chartInfo.Origin.X + chartInfo.XAxisLength / 2.0;
-            Contents.DrawText(boldFont, 10.0, x, num, TextJustify.Center, title);
+            Contents.DrawText(boldFont, 10.0, x, titleY, TextJustify.Center, title);
             if (!string.IsNullOrEmpty(unit))
             {
-                Contents.DrawText(normalFont, 8.0, x, num - 0.2, TextJustify.Center, unit);
+                Contents.DrawText(normalFont, 8.0, x, titleY - 0.2, TextJustify.Center, unit);
             }
 
             Contents.RestoreGraphicsState();
@@ -111,8 +111,8 @@ namespace BelteTia.PDFData
             Contents.SaveGraphicsState();
             HashSet<CureMode> modesToShow = GetModesToShow();
             int fontSize = 6;
-            double num = 0.15;
-            double num2 = 0.0;
+            double itemGap = 0.15;
+            double legendWidth = 0.0;
             // The first pass measures the total legend width so the legend can be centred under
             // the axis. The second pass must advance by the same amounts.
             foreach (KeyValuePair<CureMode, Color> modeColor in modeColors)
@@ -120,38 +120,38 @@ namespace BelteTia.PDFData
                 if (modesToShow.Contains(modeColor.Key))
                 {
                     string compactModeName = GetCompactModeName(modeColor.Key);
-                    double num3 = normalFont.TextWidth(fontSize, compactModeName);
-                    num2 += rectWidth + num3 + num;
+                    double textWidth = normalFont.TextWidth(fontSize, compactModeName);
+                    legendWidth += rectWidth + textWidth + itemGap;
                 }
             }
 
             string text = "Sun";
-            double num4 = normalFont.TextWidth(fontSize, text);
-            num2 += 0.2 + num4 + num;
+            double sundayTextWidth = normalFont.TextWidth(fontSize, text);
+            legendWidth += 0.2 + sundayTextWidth + itemGap;
             // An over-wide legend only changes the gap between items; the font size stays at 6.
-            if (num2 > chartInfo.XAxisLength)
+            if (legendWidth > chartInfo.XAxisLength)
             {
                 fontSize = 6;
-                num = rectWidth;
+                itemGap = rectWidth;
             }
 
             // If the legend is wider than the axis, this value goes negative and the legend starts
             // left of the origin.
-            double num5 = chartInfo.Origin.X + (chartInfo.XAxisLength - num2) / 2.0;
-            double num6 = chartInfo.Origin.Y - 0.32;
-            double num7 = num5;
-            foreach (KeyValuePair<CureMode, Color> modeColor2 in modeColors)
+            double legendStartX = chartInfo.Origin.X + (chartInfo.XAxisLength - legendWidth) / 2.0;
+            double legendY = chartInfo.Origin.Y - 0.32;
+            double currentX = legendStartX;
+            foreach (KeyValuePair<CureMode, Color> modeColor in modeColors)
             {
-                if (modesToShow.Contains(modeColor2.Key))
+                if (modesToShow.Contains(modeColor.Key))
                 {
-                    DrawCompactLegendItem(num7, num6, GetCompactModeName(modeColor2.Key), modeColor2.Value, fontSize);
-                    string compactModeName2 = GetCompactModeName(modeColor2.Key);
-                    double num8 = normalFont.TextWidth(fontSize, compactModeName2);
-                    num7 += rectWidth + num8 + num;
+                    DrawCompactLegendItem(currentX, legendY, GetCompactModeName(modeColor.Key), modeColor.Value, fontSize);
+                    string compactModeName = GetCompactModeName(modeColor.Key);
+                    double textWidth = normalFont.TextWidth(fontSize, compactModeName);
+                    currentX += rectWidth + textWidth + itemGap;
                 }
             }
 
-            DrawCompactSundayLegend(num7, num6, text, fontSize);
+            DrawCompactSundayLegend(currentX, legendY, text, fontSize);
             Contents.RestoreGraphicsState();
         }
 
@@ -243,27 +243,27 @@ namespace BelteTia.PDFData
             Contents.DrawLine(0.0, 0.0, info.XAxisLength, 0.0);
             NEsPair<DateTime> value = datePeriod;
             double totalDays = (value.End - datePeriod.Begin).TotalDays;
-            int num = (int)totalDays;
-            if (num > 0)
+            int segmentCount = (int)totalDays;
+            if (segmentCount > 0)
             {
                 string format = GetDateFormat("MM/dd");
-                for (int i = 0; i <= num; i++)
+                for (int i = 0; i <= segmentCount; i++)
                 {
-                    double num2 = (double)i / (double)num * info.XAxisLength;
+                    double x = (double)i / (double)segmentCount * info.XAxisLength;
                     // The tick dates are spread evenly over the real span. The fractional part of
                     // the span is kept here, even though the tick count is truncated.
-                    DateTime dateTime = datePeriod.Begin.AddDays((double)i * totalDays / (double)num);
-                    Contents.DrawLine(num2, 0.0, num2, -0.05, 0.008);
-                    string text = dateTime.ToString(format);
+                    DateTime tickDate = datePeriod.Begin.AddDays((double)i * totalDays / (double)segmentCount);
+                    Contents.DrawLine(x, 0.0, x, -0.05, 0.008);
+                    string text = tickDate.ToString(format);
                     // Labels on odd ticks sit lower so that neighbouring dates don't overlap at
                     // font size 5.
                     if (i % 2 == 0)
                     {
-                        Contents.DrawText(normalFont, 5.0, num2, -0.15, TextJustify.Center, text);
+                        Contents.DrawText(normalFont, 5.0, x, -0.15, TextJustify.Center, text);
                     }
                     else
                     {
-                        Contents.DrawText(normalFont, 5.0, num2, -0.2, TextJustify.Center, text);
+                        Contents.DrawText(normalFont, 5.0, x, -0.2, TextJustify.Center, text);
                     }
                 }
             }
@@ -276,27 +276,27 @@ namespace BelteTia.PDFData
                 // Only Sundays from the start date up to the day before the end date are marked.
                 // The range check below also leaves out a Sunday that falls before Begin's time of
                 // day.
-                for (DateTime dateTime2 = datePeriod.Begin.Date; dateTime2 < datePeriod.End.Date; dateTime2 = dateTime2.AddDays(1.0))
+                for (DateTime day = datePeriod.Begin.Date; day < datePeriod.End.Date; day = day.AddDays(1.0))
                 {
-                    if (dateTime2.DayOfWeek == DayOfWeek.Sunday)
+                    if (day.DayOfWeek == DayOfWeek.Sunday)
                     {
                         // This measures from Begin including its time of day, so a Begin after
                         // midnight puts the marker just short of the Sunday's day slot.
-                        double num3 = (dateTime2 - datePeriod.Begin).TotalDays;
-                        if (num3 >= 0.0 && num3 < totalDays)
+                        double dayOffset = (day - datePeriod.Begin).TotalDays;
+                        if (dayOffset >= 0.0 && dayOffset < totalDays)
                         {
-                            double num4 = num3 * info.Xgap;
+                            double markerX = dayOffset * info.Xgap;
                             Contents.SetColorNonStroking(triangleColor);
                             PointF[] points = new PointF[3]
                             {
-                                new PointF((float)num4, (float)info.YAxisHeight),
-                                new PointF((float)(num4 - rectHeight), (float)info.YAxisHeight + 0.08f),
-                                new PointF((float)(num4 + rectHeight), (float)info.YAxisHeight + 0.08f)
+                                new PointF((float)markerX, (float)info.YAxisHeight),
+                                new PointF((float)(markerX - rectHeight), (float)info.YAxisHeight + 0.08f),
+                                new PointF((float)(markerX + rectHeight), (float)info.YAxisHeight + 0.08f)
                             };
                             Contents.DrawPolygon(points, PaintOp.Fill);
                             Contents.SetColorNonStroking(triangleColor);
                             Contents.SetColorStroking(triangleColor);
-                            Contents.DrawLine(num4, 0.0, num4, info.YAxisHeight + rectHeight);
+                            Contents.DrawLine(markerX, 0.0, markerX, info.YAxisHeight + rectHeight);
                             Contents.SetColorNonStroking(Color.Black);
                         }
                     }
@@ -321,20 +321,20 @@ namespace BelteTia.PDFData
             Contents.DrawLine(0.0, 0.0, 0.0, info.YAxisHeight);
             List<int> timeYMarkList = GetTimeYMarkList();
             // Seven marks give six gaps, so each gap is 4 hours: 1.8 / 6 = 0.3 for each step.
-            double num4 = info.YAxisHeight / (double)(timeYMarkList.Count - 1);
+            double markGap = info.YAxisHeight / (double)(timeYMarkList.Count - 1);
             for (int i = 0; i < timeYMarkList.Count; i++)
             {
-                double num5 = (double)i * num4;
-                Contents.DrawLine(0.0, num5, -0.05, num5, 0.008);
+                double y = (double)i * markGap;
+                Contents.DrawLine(0.0, y, -0.05, y, 0.008);
                 string text = ((timeYMarkList[i] == 0) ? "24" : timeYMarkList[i].ToString());
-                Contents.DrawText(normalFont, 6.0, -0.1, num5, TextJustify.Right, text);
+                Contents.DrawText(normalFont, 6.0, -0.1, y, TextJustify.Right, text);
                 // The bottom mark sits on the x axis, so it gets no grid line.
                 if (i > 0)
                 {
                     Contents.SaveGraphicsState();
                     Contents.SetLineWidth(0.002);
                     Contents.SetColorStroking(Color.LightGray);
-                    Contents.DrawLine(0.0, num5, info.XAxisLength, num5);
+                    Contents.DrawLine(0.0, y, info.XAxisLength, y);
                     Contents.RestoreGraphicsState();
                 }
             }
@@ -353,53 +353,53 @@ namespace BelteTia.PDFData
         /// </summary>
         private HashSet<CureMode> GetModesToShow()
         {
-            HashSet<CureMode> hashSet = new HashSet<CureMode>();
+            HashSet<CureMode> modes = new HashSet<CureMode>();
             if (deviceModel.HasValue)
             {
                 CureMode[] supportedModes = VentilatorHelper.GetSupportedModes(deviceModel.Value);
                 CureMode[] array = supportedModes;
-                foreach (CureMode item in array)
+                foreach (CureMode mode in array)
                 {
-                    hashSet.Add(item);
+                    modes.Add(mode);
                 }
             }
             else
             {
                 if (summaryGraphics.ModelToUsetimeForDrawing != null)
                 {
-                    foreach (KeyValuePair<DateTime, List<CureMode>> item2 in summaryGraphics.ModelToUsetimeForDrawing)
+                    foreach (KeyValuePair<DateTime, List<CureMode>> day in summaryGraphics.ModelToUsetimeForDrawing)
                     {
-                        if (item2.Value != null)
+                        if (day.Value != null)
                         {
-                            foreach (CureMode item3 in item2.Value)
+                            foreach (CureMode mode in day.Value)
                             {
-                                hashSet.Add(item3);
+                                modes.Add(mode);
                             }
                         }
                     }
                 }
 
-                if (hashSet.Count == 0)
+                if (modes.Count == 0)
                 {
-                    hashSet.Add(CureMode.CPAP);
-                    hashSet.Add(CureMode.AUTO_CPAP);
-                    hashSet.Add(CureMode.S);
-                    hashSet.Add(CureMode.AUTO_S);
+                    modes.Add(CureMode.CPAP);
+                    modes.Add(CureMode.AUTO_CPAP);
+                    modes.Add(CureMode.S);
+                    modes.Add(CureMode.AUTO_S);
                     if (SummaryGraphicsData.IsContainsST)
                     {
-                        hashSet.Add(CureMode.ST);
-                        hashSet.Add(CureMode.T);
+                        modes.Add(CureMode.ST);
+                        modes.Add(CureMode.T);
                     }
 
                     if (!SummaryGraphicsData.IsModelCA)
                     {
-                        hashSet.Add(CureMode.ASV);
-                        hashSet.Add(CureMode.AutoASV);
+                        modes.Add(CureMode.ASV);
+                        modes.Add(CureMode.AutoASV);
                     }
                 }
             }
 
-            return hashSet;
+            return modes;
         }
 
         /// <summary>
@@ -426,11 +426,11 @@ namespace BelteTia.PDFData
 
             MachineModel[] array = values;
             MachineModel[] array2 = array;
-            foreach (MachineModel machineModel2 in array2)
+            foreach (MachineModel machineModel in array2)
             {
-                if (modelString.IndexOf(machineModel2.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
+                if (modelString.IndexOf(machineModel.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                 {
-                    return machineModel2;
+                    return machineModel;
                 }
             }
 
@@ -503,12 +503,12 @@ namespace BelteTia.PDFData
 
                     // The indexer throws if a drawn day has no mode entry, so both dictionaries
                     // are expected to share their keys.
-                    List<CureMode> list = summaryGraphics.ModelToUsetimeForDrawing[keyV.Key];
+                    List<CureMode> dayModes = summaryGraphics.ModelToUsetimeForDrawing[keyV.Key];
                     // Days before the period's start, or on or after its end, are skipped: the
                     // axis has a slot for its start day but none for its end day.
                     // The mode list must have exactly one entry per session, because the two lists
                     // are matched by index below.
-                    if (keyV.Key < datePeriod.Begin || list == null || list.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
+                    if (keyV.Key < datePeriod.Begin || dayModes == null || dayModes.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
                     {
                         continue;
                     }
@@ -517,40 +517,40 @@ namespace BelteTia.PDFData
                     {
                         // The day's x offset comes from the Xgap set in DrawXAxis, so DrawXAxis
                         // must run before DrawData. Draw keeps that order.
-                        double num = (keyV.Key - datePeriod.Begin).TotalDays * info.Xgap;
-                        double num2 = (double)keyV.Value[j].Begin.Hour + (double)keyV.Value[j].Begin.Minute / 60.0;
-                        double num3 = (double)keyV.Value[j].End.Hour + (double)keyV.Value[j].End.Minute / 60.0;
+                        double x = (keyV.Key - datePeriod.Begin).TotalDays * info.Xgap;
+                        double startHour = (double)keyV.Value[j].Begin.Hour + (double)keyV.Value[j].Begin.Minute / 60.0;
+                        double endHour = (double)keyV.Value[j].End.Hour + (double)keyV.Value[j].End.Minute / 60.0;
                         // Bars run noon to noon, so clock hours before 12 belong to the next
                         // morning and move to 24..36. Example: a session from 22:30 to 06:15
                         // becomes 22.5 to 30.25, a bar 7.75 hours tall starting 10.5 hours above
                         // the axis.
-                        if (num2 < 12.0)
+                        if (startHour < 12.0)
                         {
-                            num2 += 24.0;
+                            startHour += 24.0;
                         }
 
-                        if (num3 < 12.0)
+                        if (endHour < 12.0)
                         {
-                            num3 += 24.0;
+                            endHour += 24.0;
                         }
-                        else if (num3 == 12.0 && keyV.Value[j].End.Minute == 0 && keyV.Value[j].End.Second == 0)
+                        else if (endHour == 12.0 && keyV.Value[j].End.Minute == 0 && keyV.Value[j].End.Second == 0)
                         {
-                            num3 += 24.0;
+                            endHour += 24.0;
                         }
 
                         // The bar starts above the axis in proportion to hours since noon, on a
                         // 24-hour axis. A session that starts before noon and ends after it comes
                         // out with a negative height.
-                        double num4 = (num2 - 12.0) / 24.0 * info.YAxisHeight;
-                        double num5 = (num3 - num2) / 24.0 * info.YAxisHeight;
+                        double barY = (startHour - 12.0) / 24.0 * info.YAxisHeight;
+                        double barHeight = (endHour - startHour) / 24.0 * info.YAxisHeight;
                         // Sessions whose mode has no colour are left out instead of being drawn in
                         // some default colour.
-                        if (modeColors.ContainsKey(list[j]))
+                        if (modeColors.ContainsKey(dayModes[j]))
                         {
-                            Contents.SetColorNonStroking(modeColors[list[j]]);
+                            Contents.SetColorNonStroking(modeColors[dayModes[j]]);
                             // The bar takes 60% of one day's width and starts at the day's left
                             // edge.
-                            Contents.DrawRectangle(num, num4, info.Xgap * 0.6, num5, PaintOp.FillStroke);
+                            Contents.DrawRectangle(x, barY, info.Xgap * 0.6, barHeight, PaintOp.FillStroke);
                         }
                     }
                 }
