@@ -241,18 +241,17 @@ namespace BelteTia.PDFData
             Contents.Translate(info.Origin);
             Contents.SetLineWidth(0.008);
             Contents.DrawLine(0.0, 0.0, info.XAxisLength, 0.0);
-            NEsPair<DateTime> value = datePeriod;
-            double totalDays = (value.End - datePeriod.Begin).TotalDays;
+            double totalDays = (datePeriod.End - datePeriod.Begin).TotalDays;
             int segmentCount = (int)totalDays;
             if (segmentCount > 0)
             {
                 string format = GetDateFormat("MM/dd");
                 for (int i = 0; i <= segmentCount; i++)
                 {
-                    double x = (double)i / (double)segmentCount * info.XAxisLength;
+                    double x = (double)i / segmentCount * info.XAxisLength;
                     // The tick dates are spread evenly over the real span. The fractional part of
                     // the span is kept here, even though the tick count is truncated.
-                    DateTime tickDate = datePeriod.Begin.AddDays((double)i * totalDays / (double)segmentCount);
+                    DateTime tickDate = datePeriod.Begin.AddDays(i * totalDays / segmentCount);
                     Contents.DrawLine(x, 0.0, x, -0.05, 0.008);
                     string text = tickDate.ToString(format);
                     // Labels on odd ticks sit lower so that neighbouring dates don't overlap at
@@ -321,10 +320,10 @@ namespace BelteTia.PDFData
             Contents.DrawLine(0.0, 0.0, 0.0, info.YAxisHeight);
             List<int> timeYMarkList = GetTimeYMarkList();
             // Seven marks give six gaps, so each gap is 4 hours: 1.8 / 6 = 0.3 for each step.
-            double markGap = info.YAxisHeight / (double)(timeYMarkList.Count - 1);
+            double markGap = info.YAxisHeight / (timeYMarkList.Count - 1);
             for (int i = 0; i < timeYMarkList.Count; i++)
             {
-                double y = (double)i * markGap;
+                double y = i * markGap;
                 Contents.DrawLine(0.0, y, -0.05, y, 0.008);
                 string text = ((timeYMarkList[i] == 0) ? "24" : timeYMarkList[i].ToString());
                 Contents.DrawText(normalFont, 6.0, -0.1, y, TextJustify.Right, text);
@@ -357,8 +356,7 @@ namespace BelteTia.PDFData
             if (deviceModel.HasValue)
             {
                 CureMode[] supportedModes = VentilatorHelper.GetSupportedModes(deviceModel.Value);
-                CureMode[] array = supportedModes;
-                foreach (CureMode mode in array)
+                foreach (CureMode mode in supportedModes)
                 {
                     modes.Add(mode);
                 }
@@ -424,9 +422,7 @@ namespace BelteTia.PDFData
                 }
             }
 
-            MachineModel[] array = values;
-            MachineModel[] array2 = array;
-            foreach (MachineModel machineModel in array2)
+            foreach (MachineModel machineModel in values)
             {
                 if (modelString.IndexOf(machineModel.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
                 {
@@ -518,8 +514,8 @@ namespace BelteTia.PDFData
                         // The day's x offset comes from the Xgap set in DrawXAxis, so DrawXAxis
                         // must run before DrawData. Draw keeps that order.
                         double x = (keyV.Key - datePeriod.Begin).TotalDays * info.Xgap;
-                        double startHour = (double)keyV.Value[j].Begin.Hour + (double)keyV.Value[j].Begin.Minute / 60.0;
-                        double endHour = (double)keyV.Value[j].End.Hour + (double)keyV.Value[j].End.Minute / 60.0;
+                        double startHour = keyV.Value[j].Begin.Hour + keyV.Value[j].Begin.Minute / 60.0;
+                        double endHour = keyV.Value[j].End.Hour + keyV.Value[j].End.Minute / 60.0;
                         // Bars run noon to noon, so clock hours before 12 belong to the next
                         // morning and move to 24..36. Example: a session from 22:30 to 06:15
                         // becomes 22.5 to 30.25, a bar 7.75 hours tall starting 10.5 hours above
