@@ -485,69 +485,65 @@ namespace BelteTia.PDFData
             Contents.Translate(info.Origin);
             Contents.SetLineWidth(0.001);
             Contents.SetColorStroking(Color.Black);
-            using (IEnumerator<KeyValuePair<DateTime, List<NEsPair<DateTime>>>> enumerator = summaryGraphics.UseTimeForDrawing.GetEnumerator())
+            foreach (KeyValuePair<DateTime, List<NEsPair<DateTime>>> keyV in summaryGraphics.UseTimeForDrawing)
             {
-                while (enumerator.MoveNext())
+                // Only days listed as used for the summary graphic are drawn, even if usage
+                // data exists for other days.
+                if (!dataAnalysis.UsedDatesForSummaryGraphic.Exists((DateTime t) => t == keyV.Key))
                 {
-                    KeyValuePair<DateTime, List<NEsPair<DateTime>>> keyV = enumerator.Current;
-                    // Only days listed as used for the summary graphic are drawn, even if usage
-                    // data exists for other days.
-                    if (!dataAnalysis.UsedDatesForSummaryGraphic.Exists((DateTime t) => t == keyV.Key))
+                    continue;
+                }
+
+                // The indexer throws if a drawn day has no mode entry, so both dictionaries
+                // are expected to share their keys.
+                List<CureMode> dayModes = summaryGraphics.ModelToUsetimeForDrawing[keyV.Key];
+                // Days before the period's start, or on or after its end, are skipped: the
+                // axis has a slot for its start day but none for its end day.
+                // The mode list must have exactly one entry per session, because the two lists
+                // are matched by index below.
+                if (keyV.Key < datePeriod.Begin || dayModes == null || dayModes.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
+                {
+                    continue;
+                }
+
+                for (int j = 0; j < keyV.Value.Count; j++)
+                {
+                    // The day's x offset comes from the Xgap set in DrawXAxis, so DrawXAxis
+                    // must run before DrawData. Draw keeps that order.
+                    double x = (keyV.Key - datePeriod.Begin).TotalDays * info.Xgap;
+                    double startHour = keyV.Value[j].Begin.Hour + keyV.Value[j].Begin.Minute / 60.0;
+                    double endHour = keyV.Value[j].End.Hour + keyV.Value[j].End.Minute / 60.0;
+                    // Bars run noon to noon, so clock hours before 12 belong to the next
+                    // morning and move to 24..36. Example: a session from 22:30 to 06:15
+                    // becomes 22.5 to 30.25, a bar 7.75 hours tall starting 10.5 hours above
+                    // the axis.
+                    if (startHour < 12.0)
                     {
-                        continue;
+                        startHour += 24.0;
                     }
 
-                    // The indexer throws if a drawn day has no mode entry, so both dictionaries
-                    // are expected to share their keys.
-                    List<CureMode> dayModes = summaryGraphics.ModelToUsetimeForDrawing[keyV.Key];
-                    // Days before the period's start, or on or after its end, are skipped: the
-                    // axis has a slot for its start day but none for its end day.
-                    // The mode list must have exactly one entry per session, because the two lists
-                    // are matched by index below.
-                    if (keyV.Key < datePeriod.Begin || dayModes == null || dayModes.Count != keyV.Value.Count || keyV.Key >= datePeriod.End)
+                    if (endHour < 12.0)
                     {
-                        continue;
+                        endHour += 24.0;
+                    }
+                    else if (endHour == 12.0 && keyV.Value[j].End.Minute == 0 && keyV.Value[j].End.Second == 0)
+                    {
+                        endHour += 24.0;
                     }
 
-                    for (int j = 0; j < keyV.Value.Count; j++)
+                    // The bar starts above the axis in proportion to hours since noon, on a
+                    // 24-hour axis. A session that starts before noon and ends after it comes
+                    // out with a negative height.
+                    double barY = (startHour - 12.0) / 24.0 * info.YAxisHeight;
+                    double barHeight = (endHour - startHour) / 24.0 * info.YAxisHeight;
+                    // Sessions whose mode has no colour are left out instead of being drawn in
+                    // some default colour.
+                    if (modeColors.ContainsKey(dayModes[j]))
                     {
-                        // The day's x offset comes from the Xgap set in DrawXAxis, so DrawXAxis
-                        // must run before DrawData. Draw keeps that order.
-                        double x = (keyV.Key - datePeriod.Begin).TotalDays * info.Xgap;
-                        double startHour = keyV.Value[j].Begin.Hour + keyV.Value[j].Begin.Minute / 60.0;
-                        double endHour = keyV.Value[j].End.Hour + keyV.Value[j].End.Minute / 60.0;
-                        // Bars run noon to noon, so clock hours before 12 belong to the next
-                        // morning and move to 24..36. Example: a session from 22:30 to 06:15
-                        // becomes 22.5 to 30.25, a bar 7.75 hours tall starting 10.5 hours above
-                        // the axis.
-                        if (startHour < 12.0)
-                        {
-                            startHour += 24.0;
-                        }
-
-                        if (endHour < 12.0)
-                        {
-                            endHour += 24.0;
-                        }
-                        else if (endHour == 12.0 && keyV.Value[j].End.Minute == 0 && keyV.Value[j].End.Second == 0)
-                        {
-                            endHour += 24.0;
-                        }
-
-                        // The bar starts above the axis in proportion to hours since noon, on a
-                        // 24-hour axis. A session that starts before noon and ends after it comes
-                        // out with a negative height.
-                        double barY = (startHour - 12.0) / 24.0 * info.YAxisHeight;
-                        double barHeight = (endHour - startHour) / 24.0 * info.YAxisHeight;
-                        // Sessions whose mode has no colour are left out instead of being drawn in
-                        // some default colour.
-                        if (modeColors.ContainsKey(dayModes[j]))
-                        {
-                            Contents.SetColorNonStroking(modeColors[dayModes[j]]);
-                            // The bar takes 60% of one day's width and starts at the day's left
-                            // edge.
-                            Contents.DrawRectangle(x, barY, info.Xgap * 0.6, barHeight, PaintOp.FillStroke);
-                        }
+                        Contents.SetColorNonStroking(modeColors[dayModes[j]]);
+                        // The bar takes 60% of one day's width and starts at the day's left
+                        // edge.
+                        Contents.DrawRectangle(x, barY, info.Xgap * 0.6, barHeight, PaintOp.FillStroke);
                     }
                 }
             }
