@@ -42,18 +42,18 @@ namespace BelteTia.PDFData
             posY -= 0.22;
 
             // ramp升降的表现级别
-            int Blope;
+            int boostSlope;
             // A slope that does not parse as an integer leaves its cell empty. The row step below
             // still runs, so the PS row keeps its place.
-            if (int.TryParse(summaryData.STParameter.BoostSlope, out Blope))
+            if (int.TryParse(summaryData.STParameter.BoostSlope, out boostSlope))
             {
-                string levelText = UserInfoModify.GetLevel(Blope);
+                string levelText = UserInfoModify.GetLevel(boostSlope);
                 DrawLabelValue(contents, posX, posY, labelText.BoostSlopeText, levelText, valueColor);
             }
-            int DSlope;
-            if (int.TryParse(summaryData.STParameter.BuckSlope, out DSlope))
+            int buckSlope;
+            if (int.TryParse(summaryData.STParameter.BuckSlope, out buckSlope))
             {
-                string levelText = UserInfoModify.GetLevel(DSlope);
+                string levelText = UserInfoModify.GetLevel(buckSlope);
                 DrawLabelValue(contents, posX2, posY, labelText.BuckSlopeText, levelText, valueColor);
             }
             posY -= 0.22;
@@ -145,17 +145,17 @@ namespace BelteTia.PDFData
 
 
             // ramp升降的表现级别
-            int Blope;
+            int boostSlope;
             // The slope levels are read from STParameter, not from the ASV parameter set.
-            if (int.TryParse(summaryData.STParameter.BoostSlope, out Blope))
+            if (int.TryParse(summaryData.STParameter.BoostSlope, out boostSlope))
             {
-                string levelText = UserInfoModify.GetLevel(Blope);
+                string levelText = UserInfoModify.GetLevel(boostSlope);
                 DrawLabelValue(contents, posX, posY, labelText.BoostSlopeText, levelText, valueColor);
             }
-            int DSlope;
-            if (int.TryParse(summaryData.STParameter.BuckSlope, out DSlope))
+            int buckSlope;
+            if (int.TryParse(summaryData.STParameter.BuckSlope, out buckSlope))
             {
-                string levelText = UserInfoModify.GetLevel(DSlope);
+                string levelText = UserInfoModify.GetLevel(buckSlope);
                 DrawLabelValue(contents, posX2, posY, labelText.BuckSlopeText, levelText, valueColor);
             }
             posY -= 0.22;
