@@ -82,17 +82,17 @@ namespace BelteTia.PDFData
             // Same guard as in the settings: without is8C, no statistics rows are drawn.
             if (!summaryData.ASVand8CParameter.is8C) return;
             
-            double stats_posX2 = 4.57;
+            double posX2 = 4.57;
 
             // 平均IPAP 与 90% IPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanIPAPText, summaryData.MeanCurPressure1, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
 
             posY -= 0.22;
 
             // 平均EPAP 与 90% EPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
         }
 
         /// <summary>
@@ -180,17 +180,17 @@ namespace BelteTia.PDFData
         {
             if (!summaryData.ASVand8CParameter.is8C) return;
             
-            double stats_posX2 = 4.57;
+            double posX2 = 4.57;
 
             // 平均IPAP 与 90% IPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanIPAPText, summaryData.MeanCurPressure1, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
 
             posY -= 0.22;
 
             // 平均EPAP 与 90% EPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
         }
 
         protected override double GetStatisticsHeight()
