@@ -156,14 +156,14 @@ namespace BelteTia.PDFData
             }
             posY -= 0.22;
             // 绘制CSR
-            string completeSleepRatio = summaryData.CsrPercent + summaryData.Csr;
+            string csrText = summaryData.CsrPercent + summaryData.Csr;
             // French output inserts " temps d'utilisation" between the percentage and the Csr
             // text. All other cultures join them directly.
             if (MainForm.cultureInfo.ToString() == "fr")
             {
-                completeSleepRatio = summaryData.CsrPercent + " temps d'utilisation" + summaryData.Csr;
+                csrText = summaryData.CsrPercent + " temps d'utilisation" + summaryData.Csr;
             }
-            DrawLabelValue(contents, posX, posY, labelText.CSRIndexText, completeSleepRatio, valueColor);
+            DrawLabelValue(contents, posX, posY, labelText.CSRIndexText, csrText, valueColor);
 
             posY -= 0.22;
             // 绘制漏气
