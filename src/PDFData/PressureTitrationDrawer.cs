@@ -172,19 +172,19 @@ namespace BelteTia.PDFData
                     // The bilevel branch applies no such filter.
                     apcpDataList = apcpDataList.Where(x => x.BeginDate != x.EndDate).ToList();
 
-                    // Despite the name, this is the latest event by BeginDate. Its pressure is
+                    // This is the latest event by BeginDate. Its pressure is
                     // repeated at the period's EndDate so the last step reaches the end of the
                     // period instead of stopping at the final event.
-                    var first = apcpDataList.OrderBy(x => x.BeginDate).LastOrDefault();
-                    if(first != null)
+                    var latest = apcpDataList.OrderBy(x => x.BeginDate).LastOrDefault();
+                    if(latest != null)
                     {
-                        var beginData = new ApcpAscpData
+                        var endData = new ApcpAscpData
                         {
                             BeginDate = usetimeData.EndDate,
-                            XiPressure = first.XiPressure,
-                            HuPressure = first.HuPressure
+                            XiPressure = latest.XiPressure,
+                            HuPressure = latest.HuPressure
                         };
-                        apcpDataList.Add(beginData);
+                        apcpDataList.Add(endData);
                     }
                 }
                 else
@@ -412,16 +412,16 @@ namespace BelteTia.PDFData
 
                     // As in the CPAP pass, the latest event's pressures are extended to EndDate so
                     // the final step spans the rest of the period.
-                    var first = apcpDataList.OrderBy(x => x.BeginDate).LastOrDefault();
-                    if(first != null)
+                    var latest = apcpDataList.OrderBy(x => x.BeginDate).LastOrDefault();
+                    if(latest != null)
                     {
-                        var beginData = new ApcpAscpData
+                        var endData = new ApcpAscpData
                         {
                             BeginDate = usetimeData.EndDate,
-                            XiPressure = first.XiPressure,
-                            HuPressure = first.HuPressure
+                            XiPressure = latest.XiPressure,
+                            HuPressure = latest.HuPressure
                         };
-                        apcpDataList.Add(beginData);
+                        apcpDataList.Add(endData);
                     }
                 }
 
