@@ -452,12 +452,12 @@ namespace BelteTia.PDFData
 
                 // 绘制颜色方块
                 Contents.SetColorNonStroking(series.Color);
-                Contents.DrawRectangle(legendStartX, itemY, 0.1, rectHeight, PaintOp.FillStroke);
+                Contents.DrawRectangle(legendStartX, itemY, rectWidth, rectHeight, PaintOp.FillStroke);
             }
 
             // 统一绘制文字（确保位置一致）
             Contents.SetColorNonStroking(Color.Black);
-            double textX = legendStartX + 0.1 + bgPadding; // 文字位于颜色方块右侧
+            double textX = legendStartX + rectWidth + bgPadding; // 文字位于颜色方块右侧
             for (int i = 0; i < orderedSeries.Count; i++)
             {
                 var series = orderedSeries[i];
@@ -794,7 +794,7 @@ namespace BelteTia.PDFData
                 case ChartType.StackedBar:
                     // 绘制方块（柱状图）
                     Contents.SetColorStroking(Color.Black);
-                    this.Contents.DrawRectangle(x, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    this.Contents.DrawRectangle(x, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
             }
             this.Contents.SetColorNonStroking(Color.Black); // 恢复文本颜色
@@ -899,7 +899,7 @@ namespace BelteTia.PDFData
                 case ChartType.Bar:
                 case ChartType.StackedBar:
                     // 绘制方块
-                    DrawColoredRectangle(x - 0.3, y, 0.1, rectHeight, Color.Black, color, PaintOp.FillStroke);
+                    DrawColoredRectangle(x - 0.3, y, rectWidth, rectHeight, Color.Black, color, PaintOp.FillStroke);
                     break;
             }
         }

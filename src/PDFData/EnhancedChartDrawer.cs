@@ -133,14 +133,14 @@ namespace BelteTia.PDFData
                 double y = legendY - padding - (rectHeight * (i + 1));
 
                 Contents.SetColorNonStroking(s.Color);
-                Contents.DrawRectangle(legendX, y, 0.1, rectHeight, PaintOp.FillStroke);
+                Contents.DrawRectangle(legendX, y, rectWidth, rectHeight, PaintOp.FillStroke);
 
 
             }
 
             // 绘制图例文字
             Contents.SetColorNonStroking(Color.Black);
-            double textOffsetX = legendX + 0.1 + padding;
+            double textOffsetX = legendX + rectWidth + padding;
 
             for (int i = 0; i < orderedSeries.Count; i++)
             {
@@ -281,7 +281,7 @@ namespace BelteTia.PDFData
                     break;
                 case ChartType.Bar:
                 case ChartType.StackedBar:
-                    Contents.DrawRectangle(x, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
             }
 
@@ -551,10 +551,10 @@ namespace BelteTia.PDFData
                     Contents.DrawOval(x - 0.23, y, 0.06, 0.06, PaintOp.Fill);
                     break;
                 case ChartType.Bar:
-                    Contents.DrawRectangle(x - 0.3, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x - 0.3, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
                 case ChartType.StackedBar:
-                    Contents.DrawRectangle(x - 0.3, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x - 0.3, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
             }
         }
