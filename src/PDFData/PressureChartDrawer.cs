@@ -505,7 +505,6 @@ namespace BelteTia.PDFData
         private double GetGroupWidth(string[] labels)
         {
             double maxLabelWidth = labels.Max(label => normalFont.TextWidth(8, label));
-            double rectWidth = 0.1;  // colored rectangle width
             double spaceBetween = 0.05;  // colored rectangle and label space
             // This must match the totalWidth formula in DrawPressureGroupLegend so the next group
             // starts just after the background.
@@ -517,7 +516,6 @@ namespace BelteTia.PDFData
         /// </summary>
         private void DrawPressureGroupLegend(double x, double y, Color[] colors, string[] labels)
         {
-            double rectWidth = 0.1;  // 2 colored rectangle width
             double maxLabelWidth = labels.Max(label => normalFont.TextWidth(8, label));
             double spaceBetween = 0.05;  // colored rectangle and label space
             double itemHeight = 0.26;  // total height of all items
