@@ -410,7 +410,7 @@ namespace BelteTia.PDFData
 
             // Calculate width of Pressure50%/Pressure90% group
             double pressureGroupWidth = GetGroupWidth(pressureLabels);
-            double currentX = startX + pressureGroupWidth + 0.1; // space for interval
+            double currentX = startX + pressureGroupWidth + LEGEND_GROUP_SPACING; // space for interval
 
             // Draw Auto-BiPAP legend if there's data
             if ((summaryGraphics.AutoBpapSXiForDrawing != null && summaryGraphics.AutoBpapSXiForDrawing.Count > 0) ||
@@ -423,7 +423,7 @@ namespace BelteTia.PDFData
 
                 // Update X position
                 double autoSXiGroupWidth = GetGroupWidth(autoSXiLabels);
-                currentX += autoSXiGroupWidth + 0.1;
+                currentX += autoSXiGroupWidth + LEGEND_GROUP_SPACING;
 
                 // Auto-S Hu pressure group legend: 50% EP, 90% EP
                 Color[] autoSHuColors = { autoS_HuColor, autoS_HuDiDingColor };
@@ -434,7 +434,7 @@ namespace BelteTia.PDFData
                 double autoSHuGroupWidth = GetGroupWidth(autoSHuLabels);
                 // The extra 1.5 adds a wider gap before the limit-line legend, but only when the
                 // Auto-BiPAP groups are drawn.
-                currentX += autoSHuGroupWidth + 0.1 + 1.5;
+                currentX += autoSHuGroupWidth + LEGEND_GROUP_SPACING + 1.5;
             }
 
             // Draw pressure limit legend (if multiple limit lines exist)
