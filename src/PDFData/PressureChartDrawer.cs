@@ -662,17 +662,14 @@ namespace BelteTia.PDFData
         /// </summary>
         private void DrawMultiplePressureLimitLines(ChartInfo info)
         {
-            // The cast always succeeds inside this class, so only the list checks can return
-            // early.
-            var drawer = this as PressureChartDrawer;
-            if (drawer == null || drawer.pressureLimitLines == null || drawer.pressureLimitLines.Count == 0)
+            if (pressureLimitLines == null || pressureLimitLines.Count == 0)
                 return;
 
             Contents.SaveGraphicsState();
             Contents.Translate(info.Origin);
 
             // draw each pressure limit line
-            foreach (var limitLine in drawer.pressureLimitLines)
+            foreach (var limitLine in pressureLimitLines)
             {
                 DrawSinglePressureLimitLine(info, limitLine);
             }
