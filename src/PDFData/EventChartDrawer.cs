@@ -22,7 +22,7 @@ namespace BelteTia.PDFData
             string title,
             string unit,
             ChartInfo chartInfo)
-            : this(detailGraphics, date, title, unit, chartInfo, (Dictionary<NEsPair<DateTime>, double>)null)
+            : this(detailGraphics, date, title, unit, chartInfo, null)
         { }
 
         /// <summary>

@@ -444,9 +444,7 @@ namespace BelteTia.PDFData
                     DateTime pointTime = dataItem.Key.Begin.AddMilliseconds(msOffset);
 
                     double x = (pointTime - dynamicBegin).TotalHours * info.Xgap;
-                    // The cast makes the division floating point, so small byte values are not cut
-                    // to zero.
-                    double y = data[i] / (double)info.YMaxValue * info.YAxisHeight;
+                    double y = data[i] / info.YMaxValue * info.YAxisHeight;
 
                     // 裁剪到Y轴范围内
                     if (y > info.YAxisHeight) y = info.YAxisHeight;
