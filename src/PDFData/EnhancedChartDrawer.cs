@@ -86,12 +86,12 @@ namespace BelteTia.PDFData
         {
             // 起始位置
             double legendX = chartInfo.Origin.X;
-            double marginBottomtemp = 0.30;
-            double marginBottomtemp2 = 0.45;
+            double shortLegendOffset = 0.30;
+            double tallLegendOffset = 0.45;
             // With three or more series, the legend starts higher above the axis, giving the
             // taller list more room.
-            double marginBottomtemp3 = chartConfig.Series.Count >= 3 ? marginBottomtemp2 : marginBottomtemp;
-            double legendY = chartInfo.Origin.Y + chartInfo.YAxisHeight + marginBottomtemp3;
+            double legendOffset = chartConfig.Series.Count >= 3 ? tallLegendOffset : shortLegendOffset;
+            double legendY = chartInfo.Origin.Y + chartInfo.YAxisHeight + legendOffset;
             
 
             // 计算图例背景的宽度和高度
