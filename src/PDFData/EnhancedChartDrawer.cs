@@ -375,7 +375,7 @@ namespace BelteTia.PDFData
                     // 检查该日期是否有数据
                     if (data.ContainsKey(date))
                     {
-                        var pair2 = data[date];
+                        var value = data[date];
 
                         // value 就是那一点的值，类型是NEsPair<double>
                         // 优先使用Begin值
@@ -388,7 +388,7 @@ namespace BelteTia.PDFData
                         {
                             // Begin is used when it is positive; otherwise End is used, which
                             // includes the case where both are zero.
-                            actualValue = pair2.Begin > 0 ? pair2.Begin : pair2.End;
+                            actualValue = value.Begin > 0 ? value.Begin : value.End;
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace BelteTia.PDFData
                             }
 
                             // （0.5 + 0.5） - 1
-                            double currentTotal = pair2.Begin > 0 ? pair2.Begin : pair2.End;
+                            double currentTotal = value.Begin > 0 ? value.Begin : value.End;
                             // The difference is clamped to zero, so a total below the previous
                             // series draws nothing for this series rather than a negative bar.
                             actualValue = Math.Max(0, currentTotal - previousSeriesValue); // 绘制的时候不能低于0
