@@ -101,14 +101,14 @@ namespace BelteTia.PDFData
             // uses this scale.
             info.Xgap = info.XAxisLength / totalHours;
 
-            var labelPositions = new List<string>();
+            var timeLabels = new List<string>();
             var timePositions = new List<DateTime>();
 
             // The loop ticks every 2 hours from dynamicBegin. An odd span leaves the last tick
             // before dynamicEnd.
             for (var time = dynamicBegin; time <= dynamicEnd; time = time.AddHours(2))
             {
-                labelPositions.Add(time.ToString("HH") + ":00");
+                timeLabels.Add(time.ToString("HH") + ":00");
                 timePositions.Add(time);
             }
 
@@ -125,7 +125,7 @@ namespace BelteTia.PDFData
                 if (posX <= info.XAxisLength)
                 {
                     Contents.DrawLine(posX, 0, posX, 0.05, 0.012);
-                    Contents.DrawText(normalFont, 6, posX, -0.1, TextJustify.Center, labelPositions[i]);
+                    Contents.DrawText(normalFont, 6, posX, -0.1, TextJustify.Center, timeLabels[i]);
 
                     if (i < timePositions.Count - 1)
                     {
