@@ -86,12 +86,12 @@ namespace BelteTia.PDFData
         {
             // 起始位置
             double legendX = chartInfo.Origin.X;
-            double marginBottomtemp = 0.30;
-            double marginBottomtemp2 = 0.45;
+            double shortLegendOffset = 0.30;
+            double tallLegendOffset = 0.45;
             // With three or more series, the legend starts higher above the axis, giving the
             // taller list more room.
-            double marginBottomtemp3 = chartConfig.Series.Count >= 3 ? marginBottomtemp2 : marginBottomtemp;
-            double legendY = chartInfo.Origin.Y + chartInfo.YAxisHeight + marginBottomtemp3;
+            double legendOffset = chartConfig.Series.Count >= 3 ? tallLegendOffset : shortLegendOffset;
+            double legendY = chartInfo.Origin.Y + chartInfo.YAxisHeight + legendOffset;
             
 
             // 计算图例背景的宽度和高度
@@ -133,14 +133,14 @@ namespace BelteTia.PDFData
                 double y = legendY - padding - (rectHeight * (i + 1));
 
                 Contents.SetColorNonStroking(s.Color);
-                Contents.DrawRectangle(legendX, y, 0.1, rectHeight, PaintOp.FillStroke);
+                Contents.DrawRectangle(legendX, y, rectWidth, rectHeight, PaintOp.FillStroke);
 
 
             }
 
             // 绘制图例文字
             Contents.SetColorNonStroking(Color.Black);
-            double textOffsetX = legendX + 0.1 + padding;
+            double textOffsetX = legendX + rectWidth + padding;
 
             for (int i = 0; i < orderedSeries.Count; i++)
             {
@@ -281,7 +281,7 @@ namespace BelteTia.PDFData
                     break;
                 case ChartType.Bar:
                 case ChartType.StackedBar:
-                    Contents.DrawRectangle(x, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
             }
 
@@ -375,7 +375,7 @@ namespace BelteTia.PDFData
                     // 检查该日期是否有数据
                     if (data.ContainsKey(date))
                     {
-                        var pair2 = data[date];
+                        var value = data[date];
 
                         // value 就是那一点的值，类型是NEsPair<double>
                         // 优先使用Begin值
@@ -388,7 +388,7 @@ namespace BelteTia.PDFData
                         {
                             // Begin is used when it is positive; otherwise End is used, which
                             // includes the case where both are zero.
-                            actualValue = pair2.Begin > 0 ? pair2.Begin : pair2.End;
+                            actualValue = value.Begin > 0 ? value.Begin : value.End;
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace BelteTia.PDFData
                             }
 
                             // （0.5 + 0.5） - 1
-                            double currentTotal = pair2.Begin > 0 ? pair2.Begin : pair2.End;
+                            double currentTotal = value.Begin > 0 ? value.Begin : value.End;
                             // The difference is clamped to zero, so a total below the previous
                             // series draws nothing for this series rather than a negative bar.
                             actualValue = Math.Max(0, currentTotal - previousSeriesValue); // 绘制的时候不能低于0
@@ -551,10 +551,10 @@ namespace BelteTia.PDFData
                     Contents.DrawOval(x - 0.23, y, 0.06, 0.06, PaintOp.Fill);
                     break;
                 case ChartType.Bar:
-                    Contents.DrawRectangle(x - 0.3, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x - 0.3, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
                 case ChartType.StackedBar:
-                    Contents.DrawRectangle(x - 0.3, y, 0.1, rectHeight, PaintOp.FillStroke);
+                    Contents.DrawRectangle(x - 0.3, y, rectWidth, rectHeight, PaintOp.FillStroke);
                     break;
             }
         }

@@ -410,7 +410,7 @@ namespace BelteTia.PDFData
 
             // Calculate width of Pressure50%/Pressure90% group
             double pressureGroupWidth = GetGroupWidth(pressureLabels);
-            double currentX = startX + pressureGroupWidth + 0.1; // space for interval
+            double currentX = startX + pressureGroupWidth + LEGEND_GROUP_SPACING; // space for interval
 
             // Draw Auto-BiPAP legend if there's data
             if ((summaryGraphics.AutoBpapSXiForDrawing != null && summaryGraphics.AutoBpapSXiForDrawing.Count > 0) ||
@@ -423,7 +423,7 @@ namespace BelteTia.PDFData
 
                 // Update X position
                 double autoSXiGroupWidth = GetGroupWidth(autoSXiLabels);
-                currentX += autoSXiGroupWidth + 0.1;
+                currentX += autoSXiGroupWidth + LEGEND_GROUP_SPACING;
 
                 // Auto-S Hu pressure group legend: 50% EP, 90% EP
                 Color[] autoSHuColors = { autoS_HuColor, autoS_HuDiDingColor };
@@ -434,7 +434,7 @@ namespace BelteTia.PDFData
                 double autoSHuGroupWidth = GetGroupWidth(autoSHuLabels);
                 // The extra 1.5 adds a wider gap before the limit-line legend, but only when the
                 // Auto-BiPAP groups are drawn.
-                currentX += autoSHuGroupWidth + 0.1 + 1.5;
+                currentX += autoSHuGroupWidth + LEGEND_GROUP_SPACING + 1.5;
             }
 
             // Draw pressure limit legend (if multiple limit lines exist)
@@ -505,7 +505,6 @@ namespace BelteTia.PDFData
         private double GetGroupWidth(string[] labels)
         {
             double maxLabelWidth = labels.Max(label => normalFont.TextWidth(8, label));
-            double rectWidth = 0.1;  // colored rectangle width
             double spaceBetween = 0.05;  // colored rectangle and label space
             // This must match the totalWidth formula in DrawPressureGroupLegend so the next group
             // starts just after the background.
@@ -517,7 +516,6 @@ namespace BelteTia.PDFData
         /// </summary>
         private void DrawPressureGroupLegend(double x, double y, Color[] colors, string[] labels)
         {
-            double rectWidth = 0.1;  // 2 colored rectangle width
             double maxLabelWidth = labels.Max(label => normalFont.TextWidth(8, label));
             double spaceBetween = 0.05;  // colored rectangle and label space
             double itemHeight = 0.26;  // total height of all items
@@ -664,17 +662,14 @@ namespace BelteTia.PDFData
         /// </summary>
         private void DrawMultiplePressureLimitLines(ChartInfo info)
         {
-            // The cast always succeeds inside this class, so only the list checks can return
-            // early.
-            var drawer = this as PressureChartDrawer;
-            if (drawer == null || drawer.pressureLimitLines == null || drawer.pressureLimitLines.Count == 0)
+            if (pressureLimitLines == null || pressureLimitLines.Count == 0)
                 return;
 
             Contents.SaveGraphicsState();
             Contents.Translate(info.Origin);
 
             // draw each pressure limit line
-            foreach (var limitLine in drawer.pressureLimitLines)
+            foreach (var limitLine in pressureLimitLines)
             {
                 DrawSinglePressureLimitLine(info, limitLine);
             }

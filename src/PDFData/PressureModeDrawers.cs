@@ -42,18 +42,18 @@ namespace BelteTia.PDFData
             posY -= 0.22;
 
             // ramp升降的表现级别
-            int Blope;
+            int boostSlope;
             // A slope that does not parse as an integer leaves its cell empty. The row step below
             // still runs, so the PS row keeps its place.
-            if (int.TryParse(summaryData.STParameter.BoostSlope, out Blope))
+            if (int.TryParse(summaryData.STParameter.BoostSlope, out boostSlope))
             {
-                string levelText = UserInfoModify.GetLevel(Blope);
+                string levelText = UserInfoModify.GetLevel(boostSlope);
                 DrawLabelValue(contents, posX, posY, labelText.BoostSlopeText, levelText, valueColor);
             }
-            int DSlope;
-            if (int.TryParse(summaryData.STParameter.BuckSlope, out DSlope))
+            int buckSlope;
+            if (int.TryParse(summaryData.STParameter.BuckSlope, out buckSlope))
             {
-                string levelText = UserInfoModify.GetLevel(DSlope);
+                string levelText = UserInfoModify.GetLevel(buckSlope);
                 DrawLabelValue(contents, posX2, posY, labelText.BuckSlopeText, levelText, valueColor);
             }
             posY -= 0.22;
@@ -82,17 +82,17 @@ namespace BelteTia.PDFData
             // Same guard as in the settings: without is8C, no statistics rows are drawn.
             if (!summaryData.ASVand8CParameter.is8C) return;
             
-            double stats_posX2 = 4.57;
+            double posX2 = 4.57;
 
             // 平均IPAP 与 90% IPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanIPAPText, summaryData.MeanCurPressure1, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
 
             posY -= 0.22;
 
             // 平均EPAP 与 90% EPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
         }
 
         /// <summary>
@@ -145,17 +145,17 @@ namespace BelteTia.PDFData
 
 
             // ramp升降的表现级别
-            int Blope;
+            int boostSlope;
             // The slope levels are read from STParameter, not from the ASV parameter set.
-            if (int.TryParse(summaryData.STParameter.BoostSlope, out Blope))
+            if (int.TryParse(summaryData.STParameter.BoostSlope, out boostSlope))
             {
-                string levelText = UserInfoModify.GetLevel(Blope);
+                string levelText = UserInfoModify.GetLevel(boostSlope);
                 DrawLabelValue(contents, posX, posY, labelText.BoostSlopeText, levelText, valueColor);
             }
-            int DSlope;
-            if (int.TryParse(summaryData.STParameter.BuckSlope, out DSlope))
+            int buckSlope;
+            if (int.TryParse(summaryData.STParameter.BuckSlope, out buckSlope))
             {
-                string levelText = UserInfoModify.GetLevel(DSlope);
+                string levelText = UserInfoModify.GetLevel(buckSlope);
                 DrawLabelValue(contents, posX2, posY, labelText.BuckSlopeText, levelText, valueColor);
             }
             posY -= 0.22;
@@ -180,17 +180,17 @@ namespace BelteTia.PDFData
         {
             if (!summaryData.ASVand8CParameter.is8C) return;
             
-            double stats_posX2 = 4.57;
+            double posX2 = 4.57;
 
             // 平均IPAP 与 90% IPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanIPAPText, summaryData.MeanCurPressure1, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDIPAPText, summaryData.DidingPressure1, valueColor);
 
             posY -= 0.22;
 
             // 平均EPAP 与 90% EPAP
             DrawLabelValue(contents, posX, posY, labelText.MeanEPAPText, summaryData.MeanCurPressure2, valueColor);
-            DrawLabelValue(contents, stats_posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
+            DrawLabelValue(contents, posX2, posY, labelText.DDEPAPText, summaryData.DidingPressure2, valueColor);
         }
 
         protected override double GetStatisticsHeight()
